@@ -1,0 +1,11 @@
+using System;
+
+namespace MellaRex.BLL
+{
+    /// <summary>
+    /// Carries no data. Only its type signals the cancellation.
+    /// </summary>
+    class EventConnectorCancelledException: Exception
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace MellaRex.DbEntities
+{
+    public class BarCodeScanGalleryUpload : BaseImageUpload
+    {
+        public string BarCodes { get; set; }
+    }
+}

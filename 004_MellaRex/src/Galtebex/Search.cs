@@ -1,0 +1,6 @@
+namespace Galtebex
+{
+    public partial class Search
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace MellaRex.Services
+{
+    public class CustomizableButtonImage
+    {
+        public byte[] ImageData { get; set; }
+
+        public string Url { get; set; }
+    }
+}
