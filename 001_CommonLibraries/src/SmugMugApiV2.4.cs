@@ -34,12 +34,11 @@ namespace CommonLibraries
         public SmugMugAlbum GetAlbumByUrl(string albumUri)
         {
             string response = ApiRequest(albumUri, null, "GET", "application/json");
-            // Name and WebUri are read dynamically from the top-level JSON object, so missing
-            // properties yield null rather than failing here.
+            // Name and WebUri are read from Response.Album, as the album's creation reads them.
             dynamic jObj = JToken.Parse(response);
 
-            string name = jObj.Name;
-            string webUrl = jObj.WebUri;
+            string name = jObj.Response.Album.Name;
+            string webUrl = jObj.Response.Album.WebUri;
 
             // Uri keeps the address passed in, not one taken from the reply.
             return new SmugMugAlbum {Name = name, Uri = albumUri, WebUrl = webUrl};

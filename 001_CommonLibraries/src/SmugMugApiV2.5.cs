@@ -47,7 +47,8 @@ namespace CommonLibraries
                     newFolder.UrlName = newFolderName;
                     newFolder.Privacy = albumPrivacy;
                     string result555 = newFolder.ToString();
-                    var folderResult = createUri + "!folders";
+                    // An existing folder answers Conflict, which ApiRequest returns as text.
+                    var folderResult = ApiRequest(createUri + "!folders", result555, "POST", "application/json");
                     // Each non-empty segment is appended with its first letter upper-cased, so
                     // "/photos/2020" under the root folder URI gives root + "/Photos/2020", and
                     // the album is posted there.

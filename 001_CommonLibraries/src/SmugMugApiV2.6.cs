@@ -8,6 +8,7 @@ using System.Text;
 using System.IO;
 using Newtonsoft.Json.Serialization;
 using System.Text.RegularExpressions;
+using OAuthWrapper;
 
 namespace CommonLibraries
 {

@@ -53,7 +53,9 @@ namespace ImageProcessing
                 }
 
                 Bitmap bitmapGif = null;
-                using (MagickImage magick = new MagickImage(bitmap))
+                var bitmapStream = new MemoryStream();
+                bitmap.Save(bitmapStream, ImageFormat.Png);
+                using (MagickImage magick = new MagickImage(bitmapStream.ToArray()))
                 {
                     var settings = new QuantizeSettings();
 
@@ -66,7 +68,7 @@ namespace ImageProcessing
                     // Cutting the palette to 256 colours first means the GIF encoder gets a frame
                     // that already fits a GIF palette.
                     magick.Quantize(settings);
-                    bitmapGif = (Bitmap) magick.ToBitmap();
+                    bitmapGif = new Bitmap(new MemoryStream(magick.ToByteArray(MagickFormat.Png)));
                 }
 
                 // A list of durations shorter than the frame list is allowed; the frames past its
@@ -121,11 +123,14 @@ namespace ImageProcessing
 
                 for (int i = 0; i < frames; i++)
                 {
-                    int frameDurationCSecs = BitConverter.ToInt32(times, 4 * i);
-                    
                     // Drawing gifImg after this call draws only frame i, so the frame must be
                     // selected before the composite is drawn.
                     gifImg.SelectActiveFrame(FrameDimension.Time, i);
+
+                    // libgdiplus (Mono) keeps only the active frame's delay in the property.
+                    if (times.Length <= 4 * i)
+                        times = gifImg.GetPropertyItem(0x5100).Value;
+                    int frameDurationCSecs = BitConverter.ToInt32(times, times.Length > 4 * i ? 4 * i : 0);
 
                     string framePath = Path.Combine(randomDirectory, string.Format("{0:0000}.gif", i + 1));
                     using (Bitmap composite = new Bitmap(gifImg.Width, gifImg.Height, PixelFormat.Format32bppArgb))
@@ -184,9 +189,8 @@ namespace ImageProcessing
             // If the image is animated the Active Frame needs to be set
             img.SelectActiveFrame(FrameDimension.Time, timeout);
             MemoryStream stream = ImageUtils.ResizeImage(img, img.Width, img.Height, img.PixelFormat, ImageFormat.Jpeg);
-            // GetBuffer returns the whole buffer, which can be longer than the written data.
             stream.Seek(0, SeekOrigin.Begin);
-            File.WriteAllBytes(outputFilename, stream.GetBuffer());
+            File.WriteAllBytes(outputFilename, stream.ToArray());
             stream.Dispose();
         }
     }

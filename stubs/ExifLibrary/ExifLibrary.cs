@@ -1,0 +1,5 @@
+// Stand-in for the ExifLibrary namespace of ExifLibNet, which is not served:
+// ImageResolution.cs imports it and uses nothing from it.
+namespace ExifLibrary
+{
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using CommonLibraries;
+using OAuthWrapper;
+using Xunit;
+
+namespace MellaRex.Tests
+{
+    public class CommonLibrariesTests
+    {
+        /// <summary>Checks an OAuth 1.0a header as a server would, from the request alone.</summary>
+        private static bool SignatureIsValid(string header, string method, Uri url, string consumerSecret, string tokenSecret)
+        {
+            var fields = header.Substring("OAuth ".Length).Split(new[] { ", " }, StringSplitOptions.None)
+                .Select(f => f.Split('=')).ToDictionary(f => f[0], f => Uri.UnescapeDataString(f[1].Trim('"')));
+            var signed = fields.Where(f => f.Key != "oauth_signature")
+                .Concat(System.Web.HttpUtility.ParseQueryString(url.Query).AllKeys.Select(k => new System.Collections.Generic.KeyValuePair<string, string>(k, System.Web.HttpUtility.ParseQueryString(url.Query)[k])))
+                .Select(f => OAuthManager.UrlEncode(f.Key) + "=" + OAuthManager.UrlEncode(f.Value)).OrderBy(s => s, StringComparer.Ordinal);
+            string baseString = method + "&" + OAuthManager.UrlEncode(url.GetLeftPart(UriPartial.Path)) + "&" + OAuthManager.UrlEncode(string.Join("&", signed));
+            using (var hmac = new HMACSHA1(Encoding.ASCII.GetBytes(consumerSecret + "&" + tokenSecret)))
+                return Convert.ToBase64String(hmac.ComputeHash(Encoding.ASCII.GetBytes(baseString))) == fields["oauth_signature"];
+        }
+
+        [Fact]
+        public void OAuthManager_SignsTheMethodUrlAndQueryWithHmacSha1()
+        {
+            var url = new Uri("https://api.example.test/api/v2/album/x!images?_filter=Uri,Name&count=2");
+            string header = new OAuthManager("key", "secret", "token", "tsecret").GenerateAuthzHeader(url.ToString(), "GET");
+
+            Assert.StartsWith("OAuth ", header);
+            Assert.Contains("oauth_signature_method=\"HMAC-SHA1\"", header);
+            Assert.Contains("oauth_token=\"token\"", header);
+            Assert.True(SignatureIsValid(header, "GET", url, "secret", "tsecret"));
+            Assert.False(SignatureIsValid(header, "POST", url, "secret", "tsecret"));
+            Assert.Equal("a%20b%2Bc~%C3%A9%2F", OAuthManager.UrlEncode("a b+c~é/"));
+        }
+
+        [Fact]
+        public void GetAlbumByUrl_SendsASignedRequestAndReadsTheAlbum()
+        {
+            int port = TestFiles.FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://localhost:{port}/");
+            listener.Start();
+            bool signed = false;
+            var server = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                signed = SignatureIsValid(context.Request.Headers["Authorization"], "GET", context.Request.Url, "secret", "tsecret");
+                byte[] body = Encoding.UTF8.GetBytes("{\"Response\":{\"Album\":{\"Name\":\"Party\",\"WebUri\":\"https://photos.test/Party\"}}}");
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+
+            var album = new SmugMugApiV2("key", "secret", "token", "tsecret").GetAlbumByUrl($"http://localhost:{port}/api/v2/album/abc");
+            server.Wait();
+            listener.Stop();
+
+            Assert.True(signed);
+            Assert.Equal("Party", album.Name);
+            Assert.Equal("https://photos.test/Party", album.WebUrl);
+            Assert.Equal($"http://localhost:{port}/api/v2/album/abc", album.Uri);
+        }
+    }
+}
