@@ -328,6 +328,11 @@ namespace LogAPI
 
 
         /// <summary>
+        /// The program's logger, on its logs folder, for the code that has no folder at hand
+        /// </summary>
+        public static Logger Instance { get; set; }
+
+        /// <summary>
         /// Occurs when the log is written, sending the content as a parameter
         /// </summary>
         public static event Action<string, string> OnLog;
@@ -396,7 +401,7 @@ namespace LogAPI
         /// <summary>
         /// Logs under General, so the file prefix is "general".
         /// </summary>
-        string WriteLog(Exception ex)
+        public string WriteLog(Exception ex)
         {
             return WriteLog(ex, ErrorType.General);
         }

@@ -17,8 +17,10 @@ namespace MellaRex.Tests
         {
             var fields = header.Substring("OAuth ".Length).Split(new[] { ", " }, StringSplitOptions.None)
                 .Select(f => f.Split('=')).ToDictionary(f => f[0], f => Uri.UnescapeDataString(f[1].Trim('"')));
-            var signed = fields.Where(f => f.Key != "oauth_signature")
-                .Concat(System.Web.HttpUtility.ParseQueryString(url.Query).AllKeys.Select(k => new System.Collections.Generic.KeyValuePair<string, string>(k, System.Web.HttpUtility.ParseQueryString(url.Query)[k])))
+            // System.Web is left out: in the tests' AppDomain under Mono it hides the config file.
+            var query = url.Query.TrimStart('?').Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries).Select(p => p.Split('='))
+                .ToDictionary(p => Uri.UnescapeDataString(p[0]), p => Uri.UnescapeDataString(p[1]));
+            var signed = fields.Where(f => f.Key != "oauth_signature").Concat(query)
                 .Select(f => OAuthManager.UrlEncode(f.Key) + "=" + OAuthManager.UrlEncode(f.Value)).OrderBy(s => s, StringComparer.Ordinal);
             string baseString = method + "&" + OAuthManager.UrlEncode(url.GetLeftPart(UriPartial.Path)) + "&" + OAuthManager.UrlEncode(string.Join("&", signed));
             using (var hmac = new HMACSHA1(Encoding.ASCII.GetBytes(consumerSecret + "&" + tokenSecret)))

@@ -1,5 +1,8 @@
+using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
 using System.Data.Entity.Migrations;
+using System.Data.Entity.ModelConfiguration.Conventions;
+using System.Linq;
 using MellaRex.DbEntities;
 using MellaRex.DbEntities.Rfid;
 using MellaRex.Migrations;
@@ -16,6 +19,18 @@ namespace MellaRex.DataAccess {
         /// throws instead of creating a database by convention.
         /// </summary>
         public EntitiesContext() : base("name=ppuDB2") { }
+
+        protected override void OnModelCreating(DbModelBuilder modelBuilder)
+        {
+            // Effort's in-memory store (README) has no store type named "int": on it the [Column]
+            // attributes give their column names only.
+            if (Database.Connection is Effort.Provider.EffortConnection)
+            {
+                modelBuilder.Conventions.Remove<ColumnAttributeConvention>();
+                modelBuilder.Properties().Having(p => p.GetCustomAttributes(typeof(ColumnAttribute), true).FirstOrDefault() as ColumnAttribute)
+                    .Configure((c, a) => c.HasColumnName(a.Name));
+            }
+        }
         public DbSet<Event> Events { get; set; }
         public DbSet<LandmarkEvent> LandmarkEvents { get; set; }
         public DbSet<Application> Applications { get; set; }

@@ -23,7 +23,7 @@ namespace MellaRex.Helpers
                 }
                 catch (Exception ex)
                 {
-                    new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog(ex, LogAPI.Logger.ErrorType.Error);
+                    new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog(ex, LogAPI.Logger.ErrorType.Auth);
                     return false;
                 }
             }
@@ -47,10 +47,12 @@ namespace MellaRex.Helpers
                         if (!Program.EventId.HasValue)
                             return false;
                         Program.SetAuthToken(client.GetAuthTokenByEventId(Program.EventId.Value));
+                        // The Landmark service has no event login: the event's token stands for both.
+                        Program.SetLandMarkAuthToken(Program.AuthToken);
                     }
                     else
                     {
-                        Program.SetAuthToken(landmark_client.Authenticate(login, password));
+                        Program.SetAuthToken(client.Authenticate(login, password));
                         Program.SetLandMarkAuthToken(landmark_client.Authenticate(login, password));
                     }
                     // The keep-login choice is stored only when both tokens are present.
@@ -62,7 +64,7 @@ namespace MellaRex.Helpers
                 catch (System.ServiceModel.FaultException<AuthenticateService.NotAutenticatedException> ex)
                 {
                     new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog(ex,
-                       LogAPI.Logger.ErrorType.Error);
+                       LogAPI.Logger.ErrorType.Auth);
                     return false;
                 }
             }

@@ -110,8 +110,8 @@ namespace MellaRex.UI
         }
 
         /// <summary>
-        /// btSignIn carries DialogResult.OK from the designer. Any path that must keep the dialog
-        /// open has to reset DialogResult to None, and ProcessException does this too.
+        /// Only a successful sign-in sets DialogResult to OK; btSignIn carries none, since Mono closes a
+        /// modal form as soon as a button sets it. The other paths keep DialogResult at None.
         /// </summary>
         private void btSignIn_Click(object sender, EventArgs e)
         {
@@ -355,7 +355,6 @@ namespace MellaRex.UI
             // 
             // btSignIn
             // 
-            this.btSignIn.DialogResult = DialogResult.OK;
             this.btSignIn.Location = new Point(97, 214);
             this.btSignIn.Name = "btSignIn";
             this.btSignIn.Size = new Size(75, 23);

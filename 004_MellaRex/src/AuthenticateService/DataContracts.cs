@@ -1,0 +1,182 @@
+// The data contracts that the generated service code names and the service reference left out,
+// with the members their callers use.
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace MellaRex.AuthenticateService
+{
+    /// <summary>The fault detail of a call with an unknown token or wrong credentials.</summary>
+    [DataContract(Name = "NotAutenticatedException", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class NotAutenticatedException { }
+
+    [DataContract(Name = "Image", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class Image
+    {
+        [DataMember] public byte[] ImageBytes { get; set; }
+        [DataMember] public string ImageName { get; set; }
+    }
+
+    [DataContract(Name = "Video", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class Video
+    {
+        [DataMember] public byte[] ImageBytes { get; set; }
+        [DataMember] public string ImageName { get; set; }
+        [DataMember] public Image Thumbnail { get; set; }
+    }
+
+    [DataContract(Name = "Vr360Image", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class Vr360Image
+    {
+        [DataMember] public byte[] ImageBytes { get; set; }
+        [DataMember] public string ImageName { get; set; }
+        [DataMember] public Image Thumbnail { get; set; }
+    }
+
+    [DataContract(Name = "ImageUploaded", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class ImageUploaded
+    {
+        [DataMember] public Guid FileId { get; set; }
+        [DataMember] public string ImageName { get; set; }
+    }
+
+    [DataContract(Name = "VideoUploaded", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class VideoUploaded
+    {
+        [DataMember] public Guid FileId { get; set; }
+        [DataMember] public string ImageName { get; set; }
+        [DataMember] public ImageUploaded Thumbnail { get; set; }
+    }
+
+    [DataContract(Name = "Vr360imageUploaded", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class Vr360imageUploaded
+    {
+        [DataMember] public Guid FileId { get; set; }
+        [DataMember] public string ImageName { get; set; }
+        [DataMember] public ImageUploaded Thumbnail { get; set; }
+    }
+
+    [DataContract(Name = "RfidUser", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class RfidUser
+    {
+        [DataMember] public string UserCode { get; set; }
+        [DataMember] public string RfidCode { get; set; }
+        [DataMember] public string FirstName { get; set; }
+        [DataMember] public string LastName { get; set; }
+        [DataMember] public string State { get; set; }
+        [DataMember] public string City { get; set; }
+        [DataMember] public string PhoneNumber { get; set; }
+        [DataMember] public string Email { get; set; }
+        [DataMember] public int Age { get; set; }
+        [DataMember] public bool IsFemale { get; set; }
+        [DataMember] public int Role { get; set; }
+    }
+
+    /// <summary>An event as the service sends it; the members its callers read are added with them.</summary>
+    [DataContract(Name = "Event", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class Event { }
+
+    [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class CameraModeImageContainer { }
+
+    [DataContract(Name = "TwilioMmsPrintingMessage", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class TwilioMmsPrintingMessage { }
+
+    [DataContract(Name = "EMailContact", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class EMailContact { }
+
+    [DataContract(Name = "EMailContact2", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class EMailContact2 { }
+
+    [DataContract(Name = "SurveyResponse", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class SurveyResponse { }
+
+    [DataContract(Name = "DisclaimerResponse", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class DisclaimerResponse { }
+
+    [DataContract(Name = "UserInfo", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class UserInfo { }
+
+    [DataContract(Name = "DisclaimerMultipleChoiceOption", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Disclaimer")]
+    public partial class DisclaimerMultipleChoiceOption { }
+
+    [DataContract(Name = "AppType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public enum AppType : int
+    {
+        [EnumMember] iPad = 0,
+        [EnumMember] Win = 1,
+        [EnumMember] PBU = 2,
+        [EnumMember] PPS = 3,
+        [EnumMember] WinHelper = 4,
+        [EnumMember] iOS = 5,
+        [EnumMember] Unknown = 10,
+    }
+
+    [DataContract(Name = "EmailType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public enum EmailType : int
+    {
+        [EnumMember] None = 0,
+        [EnumMember] iPadUser = 1,
+        [EnumMember] emailRecipient = 2,
+        [EnumMember] iPadUserOptOut = 3,
+    }
+
+    [DataContract(Name = "DisclaimerPermissionType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Disclaimer")]
+    public enum DisclaimerPermissionType : int
+    {
+        [EnumMember] RecordGuestResponse = 0,
+        [EnumMember] DeleteDataAfter24H = 1,
+        [EnumMember] DontSaveData = 2,
+    }
+
+    [DataContract(Name = "DisclaimerQuestionType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Disclaimer")]
+    public enum DisclaimerQuestionType : int
+    {
+        [EnumMember] Text = 0,
+        [EnumMember] NameInput = 1,
+        [EnumMember] EmailInput = 2,
+        [EnumMember] Permission = 3,
+        [EnumMember] GenericTextInput = 4,
+        [EnumMember] MultipleChoice = 5,
+    }
+
+    [DataContract(Name = "FacebookFanPageUploadType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Template")]
+    public enum FacebookFanPageUploadType : int
+    {
+        [EnumMember] UploadAll = 0,
+        [EnumMember] UploadAllSent = 1,
+        [EnumMember] ReplacePersonal = 2,
+    }
+
+    [DataContract(Name = "FacebookUploadType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Template")]
+    public enum FacebookUploadType : int
+    {
+        [EnumMember] Album = 0,
+        [EnumMember] Wall = 1,
+        [EnumMember] AlbumWall = 2,
+    }
+
+    [DataContract(Name = "GenerateUniqueUrlFor", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Template")]
+    [Flags]
+    public enum GenerateUniqueUrlFor : byte
+    {
+        [EnumMember] None = 0,
+        [EnumMember] Facebook = 1,
+        [EnumMember] Email = 2,
+        [EnumMember] Twitter = 4,
+        [EnumMember] Sms = 8,
+    }
+
+    [DataContract(Name = "SurveyQuestionQuestionType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.Models.Survey")]
+    public enum SurveyQuestionQuestionType : int
+    {
+        [EnumMember] MultipleChoice = 0,
+        [EnumMember] InputText = 1,
+    }
+
+    [DataContract(Name = "EffectsInteractionType", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public enum EffectsInteractionType : int
+    {
+        [EnumMember] None = 0,
+    }
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Windows.Forms;
+using LogAPI;
+using MellaRex.DataAccess;
+using MellaRex.Helpers;
+
+namespace MellaRex
+{
+    /// <summary>
+    /// The start: signs the user in, then shows the program's window until the user signs out
+    /// (back to the sign-in dialog) or closes it. Holds the signed-in user's tokens.
+    /// </summary>
+    public static class Program
+    {
+        public static Guid? AuthToken { get; private set; }
+        public static Guid? LandmarkAuthToken { get; private set; }
+        public static Guid? EventId { get; private set; }
+        public static bool IsEventLogin { get; private set; }
+
+        public static void SetAuthToken(Guid? token) { AuthToken = token; }
+        public static void SetLandMarkAuthToken(Guid? token) { LandmarkAuthToken = token; }
+        public static void SetEventId(Guid? eventId) { EventId = eventId; }
+        public static void SetEventLoginMode(bool isEventLogin) { IsEventLogin = isEventLogin; }
+        public static void SetKeepLogin(bool keepLogin) { RegistryHelper.SetUseKeepLogin(keepLogin); }
+
+        public static void SignOutCurrentUser()
+        {
+            AuthToken = null;
+            LandmarkAuthToken = null;
+            EventId = null;
+        }
+
+        [STAThread]
+        public static void Main()
+        {
+            DependencyUtils.SetAssemblyResolveHandler();
+            Logger.Instance = new Logger(ApplicationSettings.LogsFolder);
+            using (var db = new EntitiesContext())
+                db.Database.Initialize(false);
+
+            Application.EnableVisualStyles();
+            while (AuthHelper.SignIn(null) == AuthHelper.SignInResult.Successed)
+            {
+                Application.Run(UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm());
+                if (AuthToken.HasValue)
+                    break;
+            }
+        }
+    }
+}

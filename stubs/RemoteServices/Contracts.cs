@@ -1,0 +1,55 @@
+// Part of the stand-in for the remote web services (README): the operations the program calls,
+// under the names and namespaces of its generated clients.
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+
+namespace RemoteServices
+{
+    public static class Names
+    {
+        public const string Tempuri = "http://tempuri.org/";
+        public const string Wcf = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices";
+    }
+
+    [DataContract(Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+    public class NotAutenticatedException
+    {
+    }
+
+    [ServiceContract(Name = "ICommonService", Namespace = Names.Tempuri)]
+    public interface ICommonService
+    {
+        [OperationContract]
+        bool Ping();
+    }
+
+    [ServiceContract(Name = "IAuthenticateServicePack", Namespace = Names.Tempuri)]
+    public interface IAuthenticateServicePack
+    {
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        bool Validate(string email, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Guid? Authenticate(string email, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Guid? AuthenticateWithEvent(string eventName, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Guid? GetAuthTokenByEventId(Guid EventId);
+    }
+
+    /// <summary>The Landmark service's contract, of the same name at its own address.</summary>
+    [ServiceContract(Name = "IAuthenticateServicePack", Namespace = Names.Tempuri)]
+    public interface ILandmarkAuthenticateServicePack
+    {
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Guid? Authenticate(string email, string password);
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the remote web services that the program signs in against and sends its shares to
+// (README): one console program hosting them on http://localhost:<port>/ (5080 unless the first
+// argument says otherwise), from the accounts and events of RemoteServices.json.
+using System;
+using System.IO;
+using System.ServiceModel;
+using System.Threading;
+
+namespace RemoteServices
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            string baseUrl = "http://localhost:" + (args.Length > 0 ? args[0] : "5080") + "/";
+            Store.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServices.json"));
+
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
+            binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+
+            var common = new ServiceHost(new CommonService());
+            common.AddServiceEndpoint(typeof(ICommonService), binding, baseUrl + "CommonService.svc");
+            common.AddServiceEndpoint(typeof(ICommonService), binding, baseUrl + "LandmarkCommonService.svc");
+            var auth = new ServiceHost(new AuthenticateService());
+            auth.AddServiceEndpoint(typeof(IAuthenticateServicePack), binding, baseUrl + "AuthenticateServicePack.svc");
+            var landmark = new ServiceHost(new LandmarkAuthenticateService());
+            landmark.AddServiceEndpoint(typeof(ILandmarkAuthenticateServicePack), binding, baseUrl + "LandmarkAuthenticateServicePack.svc");
+            common.Open();
+            auth.Open();
+            landmark.Open();
+
+            Console.WriteLine("RemoteServices listening on " + baseUrl);
+            Thread.Sleep(Timeout.Infinite);
+        }
+    }
+}

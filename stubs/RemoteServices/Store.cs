@@ -1,0 +1,54 @@
+// Part of the stand-in for the remote web services (README): the accounts and events it serves,
+// read from RemoteServices.json, and the sign-in tokens it hands out.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+
+namespace RemoteServices
+{
+    public class Account
+    {
+        public string Email { get; set; }
+        public string Password { get; set; }
+    }
+
+    public class EventData
+    {
+        public Guid EventId { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+        public string Owner { get; set; }
+    }
+
+    public class Store
+    {
+        public List<Account> Accounts { get; set; } = new List<Account>();
+        public List<EventData> Events { get; set; } = new List<EventData>();
+
+        /// <summary>The signed-in tokens: the account's e-mail, or the event's id for an event login.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<Guid, string> Tokens { get; } = new ConcurrentDictionary<Guid, string>();
+
+        public static Store Current { get; private set; }
+
+        public static void Load(string path)
+        {
+            Current = JsonConvert.DeserializeObject<Store>(File.ReadAllText(path));
+        }
+
+        public Account FindAccount(string email, string password)
+        {
+            return Accounts.FirstOrDefault(a => string.Equals(a.Email, email, StringComparison.OrdinalIgnoreCase) && a.Password == password);
+        }
+
+        public Guid NewToken(string holder)
+        {
+            Guid token = Guid.NewGuid();
+            Tokens[token] = holder;
+            return token;
+        }
+    }
+}
