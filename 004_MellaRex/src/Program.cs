@@ -39,12 +39,30 @@ namespace MellaRex
                 db.Database.Initialize(false);
 
             Application.EnableVisualStyles();
-            while (AuthHelper.SignIn(null) == AuthHelper.SignInResult.Successed)
+            while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
+                ServiceHelper.StartHost();
                 Application.Run(UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm());
                 if (AuthToken.HasValue)
                     break;
             }
+            ServiceHelper.StopHost();
+        }
+
+        /// <summary>
+        /// On sign-in: takes the user's events from the remote service, with progress in the
+        /// sign-in dialog; an event login works on its event.
+        /// </summary>
+        private static void SyncEvents(object sender, EventArgs e)
+        {
+            var form = (BLL.IProgresserForm)sender;
+            var connector = new BLL.EventConnector();
+            connector.GetEvents += form.UpdateProgresser;
+            form.InitProgresser(sender, e);
+            connector.GetEventList();
+            if (EventId.HasValue)
+                EventHelper.SetCurrentEvent(connector.GetEvent(EventId.Value));
+            form.CloseProgresser(sender, e);
         }
     }
 }

@@ -17,6 +17,25 @@ namespace RemoteServices
     {
     }
 
+    [DataContract(Name = "Event", Namespace = Names.Wcf)]
+    public class Event
+    {
+        [DataMember] public Guid EventId { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public DateTime EventDate { get; set; }
+        [DataMember] public bool IsFaceBookEnable { get; set; }
+        [DataMember] public bool IsTwitterEnable { get; set; }
+        [DataMember] public bool IsEmailEnable { get; set; }
+        [DataMember] public bool IsPrintEnable { get; set; }
+        [DataMember] public bool IsInstagramEnable { get; set; }
+        [DataMember] public bool IsSmsEnable { get; set; }
+        [DataMember] public bool CollectEmails { get; set; }
+        [DataMember] public byte[] PortraitOverlay { get; set; }
+        [DataMember] public byte[] LandscapeOverlay { get; set; }
+        [DataMember] public string PortraitOverlayHash { get; set; }
+        [DataMember] public string LandscapeOverlayHash { get; set; }
+    }
+
     [ServiceContract(Name = "ICommonService", Namespace = Names.Tempuri)]
     public interface ICommonService
     {
@@ -42,6 +61,14 @@ namespace RemoteServices
         [OperationContract]
         [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
         Guid? GetAuthTokenByEventId(Guid EventId);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Event[] GetEventsHeaders(Guid AuthenticationToken);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Event GetEvent(Guid AuthenticationToken, Guid eventId);
     }
 
     /// <summary>The Landmark service's contract, of the same name at its own address.</summary>
@@ -51,5 +78,9 @@ namespace RemoteServices
         [OperationContract]
         [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
         Guid? Authenticate(string email, string password);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        Event GetEvent(Guid AuthenticationToken, Guid eventId, bool ConvertFlows);
     }
 }

@@ -42,6 +42,30 @@ namespace RemoteServices
             return e.EventId;
         }
 
+        public Event[] GetEventsHeaders(Guid AuthenticationToken)
+        {
+            return Store.EventsOf(AuthenticationToken).Select(e => new Event { EventId = e.EventId, Name = e.Name, EventDate = e.EventDate }).ToArray();
+        }
+
+        public Event GetEvent(Guid AuthenticationToken, Guid eventId)
+        {
+            var e = Store.EventsOf(AuthenticationToken).FirstOrDefault(ev => ev.EventId == eventId);
+            return e == null ? null : Copy(e);
+        }
+
+        /// <summary>The event without the stand-in's own fields (password, owner).</summary>
+        internal static Event Copy(Event e)
+        {
+            return new Event
+            {
+                EventId = e.EventId, Name = e.Name, EventDate = e.EventDate, IsFaceBookEnable = e.IsFaceBookEnable,
+                IsTwitterEnable = e.IsTwitterEnable, IsEmailEnable = e.IsEmailEnable, IsPrintEnable = e.IsPrintEnable,
+                IsInstagramEnable = e.IsInstagramEnable, IsSmsEnable = e.IsSmsEnable, CollectEmails = e.CollectEmails,
+                PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
+                PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
+            };
+        }
+
         public Guid? GetAuthTokenByEventId(Guid EventId)
         {
             if (!Store.Events.Any(e => e.EventId == EventId)) throw NotAuthenticated("Unknown event");
@@ -59,6 +83,12 @@ namespace RemoteServices
         {
             var account = Store.Current.FindAccount(email, password) ?? throw AuthenticateService.NotAuthenticated("Invalid email or password");
             return Store.Current.NewToken(account.Email);
+        }
+
+        public Event GetEvent(Guid AuthenticationToken, Guid eventId, bool ConvertFlows)
+        {
+            var e = Store.Current.EventsOf(AuthenticationToken).FirstOrDefault(ev => ev.EventId == eventId);
+            return e == null ? null : AuthenticateService.Copy(e);
         }
     }
 }

@@ -15,10 +15,9 @@ namespace RemoteServices
         public string Password { get; set; }
     }
 
-    public class EventData
+    [JsonObject(MemberSerialization.OptOut)]
+    public class EventData : Event
     {
-        public Guid EventId { get; set; }
-        public string Name { get; set; }
         public string Password { get; set; }
         public string Owner { get; set; }
     }
@@ -42,6 +41,14 @@ namespace RemoteServices
         public Account FindAccount(string email, string password)
         {
             return Accounts.FirstOrDefault(a => string.Equals(a.Email, email, StringComparison.OrdinalIgnoreCase) && a.Password == password);
+        }
+
+        /// <summary>The events the token's holder may see: an account's own, or the signed-in event.</summary>
+        public IEnumerable<EventData> EventsOf(Guid token)
+        {
+            if (!Tokens.TryGetValue(token, out string holder))
+                throw AuthenticateService.NotAuthenticated("Unknown token");
+            return Events.Where(e => string.Equals(e.Owner, holder, StringComparison.OrdinalIgnoreCase) || e.EventId.ToString() == holder);
         }
 
         public Guid NewToken(string holder)

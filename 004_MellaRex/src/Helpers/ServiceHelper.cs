@@ -36,6 +36,17 @@ namespace MellaRex.Helpers
             }
         }
 
+        /// <summary>
+        /// Hosts the booth tablets' web service on http://localhost:{WebServerPort}/.
+        /// </summary>
+        public static void StartHost()
+        {
+            StopHost();
+            host = new System.ServiceModel.Web.WebServiceHost(new Services.ImageService(), new Uri("http://localhost:" + ApplicationSettings.WebServerPort + "/"));
+            host.AddServiceEndpoint(typeof(Services.IImageService), new WebHttpBinding { MaxReceivedMessageSize = int.MaxValue }, "");
+            host.Open();
+        }
+
         public static void StopHost()
         {
             if (host == null) return;

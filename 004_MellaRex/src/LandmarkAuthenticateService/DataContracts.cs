@@ -72,9 +72,25 @@ namespace MellaRex.LandmarkAuthenticateService
         [DataMember] public int Role { get; set; }
     }
 
-    /// <summary>An event as the service sends it; the members its callers read are added with them.</summary>
+    /// <summary>An event as the service sends it, with the settings the booth keeps.</summary>
     [DataContract(Name = "Event", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
-    public partial class Event { }
+    public partial class Event
+    {
+        [DataMember] public Guid EventId { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public DateTime EventDate { get; set; }
+        [DataMember] public bool IsFaceBookEnable { get; set; }
+        [DataMember] public bool IsTwitterEnable { get; set; }
+        [DataMember] public bool IsEmailEnable { get; set; }
+        [DataMember] public bool IsPrintEnable { get; set; }
+        [DataMember] public bool IsInstagramEnable { get; set; }
+        [DataMember] public bool IsSmsEnable { get; set; }
+        [DataMember] public bool CollectEmails { get; set; }
+        [DataMember] public byte[] PortraitOverlay { get; set; }
+        [DataMember] public byte[] LandscapeOverlay { get; set; }
+        [DataMember] public string PortraitOverlayHash { get; set; }
+        [DataMember] public string LandscapeOverlayHash { get; set; }
+    }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
     public partial class CameraModeImageContainer { }

@@ -1,0 +1,506 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using ImageProcessing;
+using LogAPI;
+using MellaRex.BLL;
+using MellaRex.DbEntities;
+using MellaRex.Helpers;
+using MellaRex.Models;
+
+namespace MellaRex.Services
+{
+    /// <summary>
+    /// The local web service that the booth tablets call (ServiceHelper hosts it). The operations
+    /// that later parts of the program fill throw NotImplementedException until then.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    public class ImageService : IImageService
+    {
+        private static readonly Guid HelperId = Guid.NewGuid();
+
+        /// <summary>The kept event of the id; for an unknown id null, and the call answers 404.</summary>
+        private static Event FindEvent(string eventId)
+        {
+            var e = new EventConnector().GetEvent(Guid.Parse(eventId));
+            if (e == null)
+                WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
+            return e;
+        }
+
+        private static ImageDetails[] Details(string eventId, IEnumerable<string> names)
+        {
+            return names.Select(name => new ImageDetails { Name = name, DateCreated = File.GetCreationTime(FileUtils.GetFullPath(eventId, name)) }).ToArray();
+        }
+
+        public HelperDescriptor ResolveHelper()
+        {
+            return new HelperDescriptor
+            {
+                Name = Environment.MachineName,
+                UniqueId = HelperId,
+                CurrentEvent = EventHelper.CurrentEvent?.EventId.ToString(),
+                HelperVersion = typeof(Program).Assembly.GetName().Version.ToString(),
+            };
+        }
+
+        public int Count(string eventId)
+        {
+            return FileUtils.GetAllFiles(eventId, true).Count();
+        }
+
+        /// <summary>The newest count files.</summary>
+        public string[] ListWithCount(string eventId, int count)
+        {
+            var files = FileUtils.GetAllFiles(eventId, true).ToList();
+            return files.Skip(Math.Max(0, files.Count - count)).ToArray();
+        }
+
+        public string[] List(string eventId)
+        {
+            return FileUtils.GetAllFiles(eventId, true).ToArray();
+        }
+
+        public ImageDetails[] ListImages(string eventId)
+        {
+            return Details(eventId, FileUtils.GetAllFiles(eventId, true));
+        }
+
+        public byte[] GetImage(string eventId, string name, ImageResolution resolution)
+        {
+            throw new NotImplementedException();
+        }
+
+        public ImageContainer[] GetAllThumnbails(string eventId, string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetSourceData(string eventId, string name, string noOverlay)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Stream DownloadImage(string eventId, string name, ImageResolution resolution)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Stream DownloadSourceData(string eventId, string name, string noOverlay)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void EmailImages(string eventId, string name, string msg, string emailaddresses)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PrintImages(string eventId, string name, int copies)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void EmailImages(string eventId, string userEmail, string sessionId, string name, string msg, string emailaddresses, int appType, string tagEmail, string tagSurvey, string favoritesFilenames, string bccEmail)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void LandmarkPrintImages(Stream request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void LandmarkPrintallFiles()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void LandmarkPrintallFiles(Stream request)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PrintImages(string eventId, string userEmail, string sessionId, string name, int copies, bool forcePrint, string printerOverride, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PrintFlipbook(string eventId, string userEmail, string sessionId, string name, int copies, string printerOverride, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SubmitEMail(string eventID, string email)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SubmitEMail(string eventId, string email, int type, string sessionId, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>The helper's token when the tablet's account is valid, otherwise null.</summary>
+        public string Authenticate(string login, string password)
+        {
+            return AuthHelper.Validate(login, password) ? Program.AuthToken?.ToString() : null;
+        }
+
+        public List<EventModel> GetEvents()
+        {
+            return EventConnector.KeptEvents();
+        }
+
+        public void SetEvent(string eventId)
+        {
+            var e = FindEvent(eventId);
+            if (e != null)
+                EventHelper.SetCurrentEvent(e);
+        }
+
+        public List<string> GetPrinters()
+        {
+            throw new NotImplementedException();
+        }
+
+        public string GetSelectedPrinter()
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<string> GetSelectedPrinters()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetPrinters(string printers)
+        {
+            throw new NotImplementedException();
+        }
+
+        public List<string> GetSelectedFlipbookPrinters()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetFlipbookPrinters(string printers)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetPrinter(string printer)
+        {
+            throw new NotImplementedException();
+        }
+
+        public EventProfile GetEventProfile(string eventId)
+        {
+            var e = FindEvent(eventId);
+            return e == null ? null : new EventProfile
+            {
+                EventId = e.EventId, Name = e.Name, EventDate = e.EventDate, IsFaceBookEnable = e.IsFaceBookEnable,
+                IsTwitterEnable = e.IsTwitterEnable, IsEmailEnable = e.IsEmailEnable, IsPrintEnable = e.IsPrintEnable,
+                IsInstagramEnable = e.IsInstagramEnable, IsSmsEnable = e.IsSmsEnable, CollectEmails = e.CollectEmails,
+                OverlaysHash = e.GetEventOverlaysHash(),
+            };
+        }
+
+        public string GetWatchFolder()
+        {
+            return ApplicationSettings.DataFolder;
+        }
+
+        /// <summary>Takes the events from the remote service again, showing the progress window.</summary>
+        public void RefreshEvents()
+        {
+            var connector = new EventConnector();
+            var window = UI.ServiceInfoForm.InfoForm;
+            if (window == null || window.IsDisposed)
+                connector.GetEventList();
+            else
+                window.Invoke(new Action(() => new UI.ProgressForm().ShowForm(() => connector.GetEventList(), connector)));
+        }
+
+        public TopRightBrandImage GetTopRightBrandImage(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public CustomBackgroundImage GetCustomBackgroundImage(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public SlideShowOverLayImage GetSlideShowOverLayImage(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public CustomizableButtonImage GetCustomizableButtonImage(string eventId, string type)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToFB(string eventId, string name, string accesstoken, string msg, string imagesTags)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToFB(string eventId, string userEmail, string sessionId, string name, string accesstoken, string msg, string imagesTags, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToTwitter(string eventId, string name, string accessToken, string accessSecret, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToTwitter(string eventId, string userEmail, string sessionId, string name, string accessToken, string accessSecret, string msg, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToInstagram(string eventId, string userEmail, string sessionId, string name, string accessToken, string msg, string cropRegions, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToSMS(string eventId, string userEmail, string sessionId, string name, string phoneNumber, string msg, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string UploadToUniqueUrl(string filenames, string userEmail, string sessionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SubmitUploadToFacebook(string url, string filenames, string accessToken, string userEmail, string sessionId, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddSurveyResponse(System.Guid batchId, string question, string answer, string email, int type, int appType, string sessionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddDisclaimerResponse(System.Guid questionId, System.Guid sessionId, string answer)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool ConfirmPayment(string attendantCode, string userEmail, string sessionId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FacebookLike(string eventId, string userEmail, string accesstoken, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void FacebookCheckin(string eventId, string userEmail, string accessToken, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SetWatchedFolder(string folderAbsPath)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string AcceptEffectedFilePrime(string fileName, string size)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void SubmitQueuedRfidScan(string eventId, string userEmail, string sessionId, string name, string rfidCode, int rfidServices, int appType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void UploadToFishApi(string eventId, string userEmail, string sessionId, string name, int appType, string apiUrl, string authId, string clientId, string badgeId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidTag(string rfidCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public RfidModel GetRfid(string rfidCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidFacebook(string rfidCode, string accesstoken, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidTwitter(string rfidCode, string accessToken, string accessSecret, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidEmail(string rfidCode, string email, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidInstagram(string rfidCode, string accessToken, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void RegisterRfidSms(string rfidCode, string phoneNumber, string msg)
+        {
+            throw new NotImplementedException();
+        }
+
+        public BackgroundCutModel[] GetBackgroundCutTemplates(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetBackgroundCutImage(string eventId, string backgroundId, int imageType)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PostBackgroundCutImage(string eventId, string backgroundId, string name, string backCutName, string foregroundPoints, string backgroundPoints, double foregroundCenterX, double foregroundCenterY, double foregroundScale, double foregroundRotation, string replaceOriginalImageName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PostBackgroundCutImage2(string imageData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PostEditedImage(string eventId, string editedImageName, string imageData, string replaceOriginalImageName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void PostEditedImage2(string imageData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public InstagramLoginModel InstagramLogin(string username, string password)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>A tablet's message, logged under its subject.</summary>
+        public void LogMessage(string subject, string msg)
+        {
+            new Logger(ApplicationSettings.LogsFolder).WriteLog(subject, msg, "tablets", false);
+        }
+
+        public string MoveFiles(string filenamePattern, string folderName)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string[] ListByRfidUser(string eventId, string rfidCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void AddFileToRfidUser(string name, string rfidCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ResetRfidUser(string rfidCode)
+        {
+            throw new NotImplementedException();
+        }
+
+        public ImageDetails[] ListImagesBySession(string eventId, string sessionName)
+        {
+            return Details(eventId, FileUtils.GetFiles(eventId, true, true, sessionName));
+        }
+
+        public string[] ListBySession(string eventId, string sessionName)
+        {
+            return FileUtils.GetFiles(eventId, true, true, sessionName).ToArray();
+        }
+
+        /// <summary>The data folder's name, then the session folders' names.</summary>
+        public string[] GetSessions(string eventId)
+        {
+            return new[] { ApplicationSettings.DataFolderName }.Concat(ApplicationSettings.SessionFolderNames).ToArray();
+        }
+
+        /// <summary>The files of one of GetSubFolders' folders, named as the listing names them.</summary>
+        public ImageDetails[] ListImagesBySubFolder(string subFolderName)
+        {
+            string eventId = EventHelper.CurrentEvent?.EventId.ToString() ?? "";
+            string tag = FileUtils.SessionFoldersPrefix + subFolderName + FileUtils.SessionFoldersSeparator;
+            var files = FileUtils.GetAllFiles(eventId, true).Where(f => subFolderName == ApplicationSettings.DataFolderName
+                ? !f.StartsWith(FileUtils.SessionFoldersPrefix) : f.StartsWith(tag));
+            return Details(eventId, files);
+        }
+
+        public string[] GetSubFolders()
+        {
+            return FileUtils.GetSubFolderNames().ToArray();
+        }
+
+        public DigitalPropModel[] GetDigitalProps(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetDigitalPropImage(string eventId, string propId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void ConfirmSessionProcessed(string sessionId, string filenames)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void DeleteImages(string eventId, string sessionId, string name)
+        {
+            throw new NotImplementedException();
+        }
+
+        public string[] MatchFaceImages(string imageData, int threshold)
+        {
+            throw new NotImplementedException();
+        }
+
+        public Dictionary<string, double> MatchAllFaceImages(string imageData, double faceLocationX, double faceLocationY)
+        {
+            throw new NotImplementedException();
+        }
+
+        public FaceMatchResult[] MatchAllFaceImages2(string imageData, double faceLocationX, double faceLocationY)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetPortraitOverlayImage(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+
+        public byte[] GetLandscapeOverlayImage(string eventId)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Xml.Linq;
+using MellaRex.BLL;
+using MellaRex.Helpers;
+using Xunit;
+
+namespace MellaRex.Tests
+{
+    /// <summary>The local web service, called over HTTP as a tablet calls it, with the user signed in.</summary>
+    public class WebServiceTests : IClassFixture<RemoteServicesFixture>, IDisposable
+    {
+        private static readonly string SummerParty = "6f1d3c52-6c43-4c1e-9d8e-2f5c1a7b9e01";
+        private static readonly string WinterGala = "0b7e2a41-93c5-4d2f-8a61-5e0c9f3d2b17";
+
+        public WebServiceTests(RemoteServicesFixture services)
+        {
+            Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
+            ServiceHelper.StartHost();
+        }
+
+        public void Dispose()
+        {
+            ServiceHelper.StopHost();
+        }
+
+        /// <summary>The operation's answer, with its elements' local names and text.</summary>
+        private static XElement Get(string operation)
+        {
+            string answer = Call(operation);
+            return answer.Length == 0 ? null : XElement.Parse(answer);
+        }
+
+        private static string Call(string operation)
+        {
+            using (var client = new WebClient())
+                return client.DownloadString("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+        }
+
+        private static string[] Strings(string operation)
+        {
+            return Get(operation).Elements().Select(e => e.Value).ToArray();
+        }
+
+        private static HttpStatusCode Status(string operation)
+        {
+            try
+            {
+                Call(operation);
+                return HttpStatusCode.OK;
+            }
+            catch (WebException e)
+            {
+                return ((HttpWebResponse)e.Response).StatusCode;
+            }
+        }
+
+        [Fact]
+        public void Tablet_FindsTheHelperAndSignsIn()
+        {
+            var helper = Get("ResolveHelper");
+            Assert.Equal(Environment.MachineName, helper.Elements().Single(e => e.Name.LocalName == "Name").Value);
+
+            Assert.Equal(Program.AuthToken.ToString(), Get("Authenticate?login=booth@example.com&password=booth-pass").Value);
+            Assert.True(Get("Authenticate?login=booth@example.com&password=wrong").IsEmpty);
+        }
+
+        [Fact]
+        public void Events_AreListedChosenAndProfiled()
+        {
+            Call("RefreshEvents");
+            var names = Get("GetEvents").Elements().Select(e => e.Elements().Single(x => x.Name.LocalName == "Name").Value).ToArray();
+            Assert.Equal(new[] { "Summer Party", "Winter Gala" }, names);
+
+            Call("SetEvent?eventId=" + WinterGala);
+            Assert.Equal(new Guid(WinterGala), EventHelper.CurrentEvent.EventId);
+            Assert.Equal(WinterGala, Get("ResolveHelper").Elements().Single(e => e.Name.LocalName == "CurrentEvent").Value);
+
+            var profile = Get("GetEventProfile?eventId=" + SummerParty).Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
+            Assert.Equal("Summer Party", profile["Name"]);
+            Assert.Equal("true", profile["IsEmailEnable"]);
+            Assert.Equal("false", profile["IsFaceBookEnable"]);
+            Assert.Equal(32, profile["OverlaysHash"].Length);
+
+            Assert.Equal(HttpStatusCode.NotFound, Status("SetEvent?eventId=" + Guid.NewGuid()));
+            Assert.Equal(new Guid(WinterGala), EventHelper.CurrentEvent.EventId);
+        }
+
+        [Fact]
+        public void EventSync_ReportsProgressStopsWhenCancelledAndArchivesEventsTheUserLost()
+        {
+            var connector = new EventConnector();
+            int steps = 0;
+            connector.GetEvents += (s, e) => { steps++; connector.Cancelled = true; };
+            connector.GetEventList();
+            Assert.Equal(1, steps);
+
+            Assert.True(AuthHelper.Authenticate("other@example.com", "other-pass", false));
+            Assert.Equal(new[] { "Other Wedding" }, new EventConnector().GetEventList().Select(e => e.Name).ToArray());
+        }
+
+        [Fact]
+        public void Files_AreListedAllBySessionAndBySubFolder()
+        {
+            string data = ApplicationSettings.DataFolder;
+            string session = TestFiles.NewFolder();
+            ApplicationSettings.SetSessionFolders(new System.Collections.Generic.List<string> { session });
+            TestFiles.DrawImage(Path.Combine(data, "a.jpg"), System.Drawing.Color.Red);
+            TestFiles.DrawImage(Path.Combine(data, "b.png"), System.Drawing.Color.Blue);
+            TestFiles.DrawImage(Path.Combine(session, "c.jpg"), System.Drawing.Color.Lime);
+            File.WriteAllText(Path.Combine(data, "notes.txt"), "not a photo");
+            string sessionName = Path.GetFileName(session);
+            string dataName = Path.GetFileName(data);
+
+            var all = Strings("List?eventId=" + SummerParty);
+            Assert.Equal(new[] { "a.jpg", "b.png", "[[[" + sessionName + "]]]c.jpg" }, all.OrderBy(n => n.Length).ThenBy(n => n).ToArray());
+            Assert.Equal("3", Get("Count?eventId=" + SummerParty).Value);
+            Assert.Single(Strings("ListWithCount?eventId=" + SummerParty + "&count=1"));
+            Assert.Equal(new[] { "[[[" + sessionName + "]]]c.jpg" }, Strings("ListBySession?eventId=" + SummerParty + "&sessionName=" + sessionName));
+            Assert.Empty(Strings("ListBySession?eventId=" + SummerParty + "&sessionName=no-such-session"));
+            Assert.Contains(sessionName, Strings("GetSessions?eventId=" + SummerParty));
+            Assert.Contains(dataName, Strings("GetSubFolders"));
+            Assert.Equal(2, Get("ListImagesBySubFolder?subFolderName=" + dataName).Elements().Count());
+            Assert.Equal(data, Get("GetWatchFolder").Value);
+        }
+
+        [Fact]
+        public void LogMessage_WritesTheTabletsMessageToTheLogFolder()
+        {
+            Call("LogMessage?subject=tablet7&msg=battery%20low");
+
+            string file = Directory.GetFiles(ApplicationSettings.LogsFolder, "tablet7-*", SearchOption.AllDirectories).Single();
+            Assert.Equal("battery low", File.ReadAllLines(file)[0]);
+        }
+    }
+}
