@@ -42,7 +42,12 @@ namespace MellaRex
             while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
                 ServiceHelper.StartHost();
-                Application.Run(UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm());
+                var window = UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm();
+                if (ApplicationSettings.CheckForUpdatesAtStartup)
+                    window.Shown += (s, e) => UpdateManager.Instance.CheckNewVersion(false);
+                // The loop has no main form: the window ends it when it is gone (ServiceInfoForm).
+                window.Show();
+                Application.Run();
                 if (AuthToken.HasValue)
                     break;
             }

@@ -1,6 +1,7 @@
 // Stand-in for the remote web services that the program signs in against and sends its shares to
 // (README): one console program hosting them on http://localhost:<port>/ (5080 unless the first
-// argument says otherwise), from the accounts and events of RemoteServices.json.
+// argument says otherwise), from the accounts and events of RemoteServices.json (or the data file
+// the second argument names).
 using System;
 using System.IO;
 using System.ServiceModel;
@@ -13,7 +14,7 @@ namespace RemoteServices
         public static void Main(string[] args)
         {
             string baseUrl = "http://localhost:" + (args.Length > 0 ? args[0] : "5080") + "/";
-            Store.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServices.json"));
+            Store.Load(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServices.json"));
 
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
@@ -29,6 +30,8 @@ namespace RemoteServices
             common.Open();
             auth.Open();
             landmark.Open();
+
+            Updates.Start(baseUrl + "updates");
 
             Console.WriteLine("RemoteServices listening on " + baseUrl);
             Thread.Sleep(Timeout.Infinite);

@@ -22,8 +22,19 @@ namespace RemoteServices
         public string Owner { get; set; }
     }
 
+    /// <summary>The newest version of the program, and its installer in the stand-in's folder.</summary>
+    public class UpdateData
+    {
+        public string Version { get; set; }
+        public string Installer { get; set; }
+        /// <summary>The MD5 the server publishes; the installer's own when not given.</summary>
+        public string Md5 { get; set; }
+    }
+
     public class Store
     {
+        public UpdateData Update { get; set; }
+
         public List<Account> Accounts { get; set; } = new List<Account>();
         public List<EventData> Events { get; set; } = new List<EventData>();
 

@@ -35,10 +35,13 @@ namespace MellaRex.Tests
             }
         }
 
-        public void Start()
+        public static string StubFolder => Path.Combine(RepositoryFolder, "stubs", "RemoteServices", "bin", "Debug", "net48");
+
+        /// <summary>Starts the stand-in, on its own data file or the one given.</summary>
+        public void Start(string dataFile = null)
         {
-            string exe = Path.Combine(RepositoryFolder, "stubs", "RemoteServices", "bin", "Debug", "net48", "RemoteServices.exe");
-            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port}") { UseShellExecute = false, RedirectStandardOutput = true });
+            string exe = Path.Combine(StubFolder, "RemoteServices.exe");
+            process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {Port} \"{dataFile ?? Path.Combine(StubFolder, "RemoteServices.json")}\"") { UseShellExecute = false, RedirectStandardOutput = true });
             process.StandardOutput.ReadLine();
             for (int i = 0; i < 50 && !Listening(); i++)
                 Thread.Sleep(100);

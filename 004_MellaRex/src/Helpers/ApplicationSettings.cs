@@ -510,7 +510,8 @@ namespace MellaRex.Helpers
 
         public static string UpdateUrl
         {
-            get { return "http://software.updates.example/ppuhelper/latestversion.php"; }
+            // The UpdateUrl app setting points it elsewhere, e.g. at stubs/RemoteServices.
+            get { return ConfigurationManager.AppSettings["UpdateUrl"] ?? "http://software.updates.example/ppuhelper/latestversion.php"; }
         }
 
         public static string LatestVersion

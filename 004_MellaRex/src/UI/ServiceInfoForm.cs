@@ -7,7 +7,7 @@ namespace MellaRex.UI
 {
     /// <summary>
     /// The program's window after sign-in: who is signed in, the data folder, the number of copies
-    /// that auto-print makes, and sign-out.
+    /// that auto-print makes, sign-out, and the check for a new version.
     /// </summary>
     public class ServiceInfoForm : Form
     {
@@ -20,6 +20,14 @@ namespace MellaRex.UI
         private readonly Label lbCopies = new Label { Text = "Copies:", Location = new Point(12, 72), AutoSize = true };
         private readonly NumericUpDown nudCopies = new NumericUpDown { Location = new Point(80, 70), Minimum = 1, Maximum = 99, Value = 1, Width = 50 };
         private readonly Button btSignOut = new Button { Text = "Sign out", Location = new Point(12, 110), Width = 90 };
+        private readonly Button btCheckUpdates = new Button { Text = "Check for updates", Location = new Point(110, 110), Width = 130 };
+        private readonly CheckBox cbxCheckAtStartup = new CheckBox { Text = "Check for updates at startup", Location = new Point(160, 70), AutoSize = true };
+
+        private static void ExitLoop(object sender, EventArgs e)
+        {
+            Application.Idle -= ExitLoop;
+            Application.ExitThread();
+        }
 
         public ServiceInfoForm()
         {
@@ -35,7 +43,14 @@ namespace MellaRex.UI
                 AuthHelper.SignOut();
                 Close();
             };
-            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, btSignOut });
+            btCheckUpdates.Click += (s, e) => UpdateManager.Instance.CheckNewVersion(true);
+            cbxCheckAtStartup.Checked = ApplicationSettings.CheckForUpdatesAtStartup;
+            cbxCheckAtStartup.CheckedChanged += (s, e) => ApplicationSettings.CheckForUpdatesAtStartup = cbxCheckAtStartup.Checked;
+            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, btSignOut, btCheckUpdates, cbxCheckAtStartup });
+            // Ends the program's loop once this window is gone and any dialog over it is over: Mono
+            // leaves a loop waiting when Application.Exit closes its form from a nested dialog, as
+            // an update does.
+            Disposed += (s, e) => Application.Idle += ExitLoop;
         }
     }
 }
