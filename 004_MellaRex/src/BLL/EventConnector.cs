@@ -35,15 +35,7 @@ namespace MellaRex.BLL
         {
             using (var client = new LandmarkAuthenticateServicePackClientPrep())
             {
-                var e = client.GetEvent(Program.LandmarkAuthToken.Value, eventId, false);
-                return Keep(e == null ? null : Map(new AuthenticateService.Event
-                {
-                    EventId = e.EventId, Name = e.Name, EventDate = e.EventDate, IsFaceBookEnable = e.IsFaceBookEnable,
-                    IsTwitterEnable = e.IsTwitterEnable, IsEmailEnable = e.IsEmailEnable, IsPrintEnable = e.IsPrintEnable,
-                    IsInstagramEnable = e.IsInstagramEnable, IsSmsEnable = e.IsSmsEnable, CollectEmails = e.CollectEmails,
-                    PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
-                    PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
-                }, true));
+                return Keep(Map(client.GetEvent(Program.LandmarkAuthToken.Value, eventId, false), true));
             }
         }
 

@@ -1,4 +1,5 @@
 namespace MellaRex.LandmarkAuthenticateService {
+    using MellaRex.AuthenticateService;
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class AuthenticateServicePackClient : System.ServiceModel.ClientBase<IAuthenticateServicePack>, IAuthenticateServicePack {

@@ -1,4 +1,5 @@
 namespace MellaRex.LandmarkAuthenticateService {
+    using MellaRex.AuthenticateService;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="LandmarkAuthenticateService.IAuthenticateServicePack")]
     public interface IAuthenticateServicePack {
