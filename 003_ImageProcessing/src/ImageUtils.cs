@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -39,6 +40,116 @@ namespace ImageProcessing
         public static bool IsGifFrameFile(string name) { return GifFrameName.IsMatch(name); }
         public static string GetOriginalGifFrameFile(string name) { return GifFrameName.Match(name).Groups[1].Value; }
         public static int GetGifFrameNumber(string name) { return int.Parse(GifFrameName.Match(name).Groups[2].Value); }
+
+        /// <summary>The thumbnail sizes made for every photo, smallest first.</summary>
+        public static readonly ImageResolution[] ThumbnailResolutions =
+            { ImageResolution.SmallThumb, ImageResolution.WallFacebookPreview, ImageResolution.MediumThumb, ImageResolution.iPad3_2x, ImageResolution.FullSizeThumb };
+
+        public static bool IsVideoFile(string name) { return VideoExts.Contains(Path.GetExtension(name).ToLowerInvariant()); }
+        public static bool IsAnimGifFile(string name) { return Path.GetExtension(name).ToLowerInvariant() == ".gif" && !IsGifFrameFile(name); }
+        /// <summary>A 360° photo or video is named with "_360" (and "_360_3d" for the stereo one) before its extension.</summary>
+        public static bool Is360DegreeFile(string name) { return Regex.IsMatch(Path.GetFileNameWithoutExtension(name), "_360(_3d)?$", RegexOptions.IgnoreCase); }
+        public static bool Is360Degree3DFile(string name) { return Regex.IsMatch(Path.GetFileNameWithoutExtension(name), "_360_3d$", RegexOptions.IgnoreCase); }
+        /// <summary>The original of an edited file: its name without EffectedFilenameTag.</summary>
+        public static string GetOrigionalFile(string name)
+        {
+            int tag = name.LastIndexOf(EffectedFilenameTag);
+            return tag < 0 ? name : name.Remove(tag, EffectedFilenameTag.Length);
+        }
+
+        /// <summary>
+        /// A file's rendering for the event's overlays (hash) at a resolution (null: full size), in
+        /// the folder "thumbs\{hash}" beside it; the extension is the rendering's format, by default
+        /// that of the file (".jpg" for a video's still).
+        /// </summary>
+        public static string GetThumbPath(string path, string hash, ImageResolution? r, string ext = null)
+        {
+            if (ext == null)
+                ext = IsAnimGifFile(path) && !r.HasValue ? ".gif" : ".jpg";
+            string name = (r.HasValue ? ((int)r.Value).ToString() : "full") + "_" + Path.GetFileName(path) + ext;
+            return Path.Combine(Path.GetDirectoryName(path), "thumbs", hash, name);
+        }
+
+        public static string GetVideoThumbPath(string path, string hash) { return GetThumbPath(path, hash, null, ".jpg"); }
+
+        /// <summary>
+        /// The rendering of a file that the uploads and the tablets take: a photo's thumbnail at the
+        /// resolution (null: full size with the overlay), a video's still. The logo, background and
+        /// slideshow images are not drawn on photos.
+        /// </summary>
+        public static string GetImageFilename(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay, ImageResolution? r,
+            byte[] customBrandLogo, byte[] customBackground, byte[] customVideoOverlay, byte[] customPromoVideo,
+            bool isPrintImage = false, byte[] slideShowOverlay = null, byte[] gifOverlay = null, bool isOriginalSize = false)
+        {
+            if (IsVideoFile(path))
+                return GetThumbPath(path, hash, r, ".jpg");
+            return GetThumbPath(path, hash, isPrintImage || isOriginalSize ? null : r);
+        }
+
+        /// <summary>The rendered source of a file: a video with the event's overlay, a photo at full size.</summary>
+        public static string GetSourceDataFilename(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay,
+            byte[] customBrandLogo, byte[] customBackground, byte[] customVideoOverlay, byte[] customPromoVideo, byte[] gifOverlay)
+        {
+            if (IsVideoFile(path))
+                return Path.Combine(Path.GetDirectoryName(path), "thumbs", hash, Path.GetFileName(path) + VideoFinalExt);
+            return GetThumbPath(path, hash, null);
+        }
+
+        public static bool DoAllThumbnailsForImageExist(string hash, string path)
+        {
+            return ThumbnailResolutions.All(r => File.Exists(GetThumbPath(path, hash, r))) && File.Exists(GetThumbPath(path, hash, null));
+        }
+
+        public static bool DoAllThumbnailsForVideoExist(string hash, string path)
+        {
+            return File.Exists(GetVideoThumbPath(path, hash)) && File.Exists(GetSourceDataFilename(path, hash, null, null, null, null, null, null, null));
+        }
+
+        public static byte[] GetImage(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay, ImageResolution? r,
+            byte[] customVideoOverlay = null, byte[] customPromoVideo = null, bool makeBgTransparent = false)
+        {
+            string filename = GetImageFilename(path, hash, portraitOverlay, landscapeOverlay, r, null, null, customVideoOverlay, customPromoVideo);
+            if (!File.Exists(filename))
+                throw new ImageDoesNotExistsException(filename);
+            return File.ReadAllBytes(filename);
+        }
+
+        /// <summary>The box a resolution's thumbnail fits in; empty for full size.</summary>
+        public static Size GetSizeForResolution(ImageResolution r)
+        {
+            switch (r)
+            {
+                case ImageResolution.SmallThumb: return new Size(240, 240);
+                case ImageResolution.WallFacebookPreview: return new Size(470, 470);
+                case ImageResolution.MediumThumb: return new Size(1024, 1024);
+                case ImageResolution.LargeSizeThumb: return new Size(1536, 1536);
+                case ImageResolution.iPad3_2x: return new Size(2048, 2048);
+                default: return Size.Empty;
+            }
+        }
+
+        /// <summary>The size fitting in the box with the same proportions, never larger than the original.</summary>
+        public static Size Resize(Size original, Size box)
+        {
+            if (box.IsEmpty || (original.Width <= box.Width && original.Height <= box.Height))
+                return original;
+            double scale = Math.Min((double)box.Width / original.Width, (double)box.Height / original.Height);
+            return new Size(Math.Max(1, (int)(original.Width * scale)), Math.Max(1, (int)(original.Height * scale)));
+        }
+
+        /// <summary>The image with the overlay drawn over all of it.</summary>
+        public static Image AddOverlay(byte[] overlay, Image image)
+        {
+            var result = new Bitmap(image.Width, image.Height, PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(result))
+            {
+                g.DrawImage(image, 0, 0, image.Width, image.Height);
+                if (overlay != null)
+                    using (var overlayImage = Image.FromStream(new MemoryStream(overlay)))
+                        g.DrawImage(overlayImage, 0, 0, image.Width, image.Height);
+            }
+            return result;
+        }
 
         /// <summary>The folder of the edited files that the tablets send.</summary>
         public static string GetEffectedPath(string dataFolder) { return Path.Combine(dataFolder, "effected"); }

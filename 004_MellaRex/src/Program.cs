@@ -37,6 +37,8 @@ namespace MellaRex
             Logger.Instance = new Logger(ApplicationSettings.LogsFolder);
             using (var db = new EntitiesContext())
                 db.Database.Initialize(false);
+            BLL.ConversionWorker.Start();
+            new System.Threading.Thread(new Services.FileTransferServer().run) { IsBackground = true }.Start();
 
             Application.EnableVisualStyles();
             while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)

@@ -27,13 +27,13 @@ namespace MellaRex.Tests
         }
 
         /// <summary>The operation's answer, with its elements' local names and text.</summary>
-        private static XElement Get(string operation)
+        internal static XElement Get(string operation)
         {
             string answer = Call(operation);
             return answer.Length == 0 ? null : XElement.Parse(answer);
         }
 
-        private static string Call(string operation)
+        internal static string Call(string operation)
         {
             using (var client = new WebClient())
                 return client.DownloadString("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
@@ -44,7 +44,7 @@ namespace MellaRex.Tests
             return Get(operation).Elements().Select(e => e.Value).ToArray();
         }
 
-        private static HttpStatusCode Status(string operation)
+        internal static HttpStatusCode Status(string operation)
         {
             try
             {

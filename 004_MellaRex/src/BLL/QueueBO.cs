@@ -25,6 +25,28 @@ namespace MellaRex.BLL
             }
         }
 
+        /// <summary>Queues a photo's (or GIF's) thumbnails for the conversion worker.</summary>
+        public void AddImageFileForConverion(string eventHash, string fullFilePath, byte[] portraitOverlay, byte[] landscapeOverlay,
+            byte[] gifOverlay, bool enableFaceRecognition, Guid eventId)
+        {
+            new ImageConversionEntityRepo().AddNew(new ImageConversionEntity
+            {
+                EventId = eventId, EventHash = eventHash, FullFilePath = fullFilePath, PortraitOverlay = portraitOverlay,
+                LandscapeOverlay = landscapeOverlay, GifOverlay = gifOverlay, EnableFaceRecognition = enableFaceRecognition,
+                State = QueueableItemState.Created, DateCreated = DateTime.Now,
+            });
+        }
+
+        /// <summary>Queues a video's still and rendering (isVideoEncode: the rendering with the overlay) for the conversion worker.</summary>
+        public void AddVideoFileForConverion(string eventHash, string fullFilePath, byte[] promoVideo, byte[] videoOverlay, bool isVideoEncode)
+        {
+            new VideoConversionEntityRepo().AddNew(new VideoConversionEntity
+            {
+                EventHash = eventHash, FullFilePath = fullFilePath, PromoVideo = promoVideo, VideoOverlay = videoOverlay,
+                IsVideoEncode = isVideoEncode, State = QueueableItemState.Created, DateCreated = DateTime.Now,
+            });
+        }
+
         public void AddImagesForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,
             bool confirmed, AppType appType, bool forcePrint, string printerOverride)
         {

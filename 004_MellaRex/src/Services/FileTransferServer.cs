@@ -63,7 +63,7 @@ namespace MellaRex.Services
 
                     if (lengthToRead == 0)
                     {
-                        new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog( "File Transfer Server recieved 0 body file: ", LogAPI.Logger.ErrorType.RemoteImageUpload);
+                        new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog( "File Transfer Server recieved 0 body file: ", LogAPI.Logger.ErrorType.FileServer);
 
                         networkStream.Close();
                         clientSocket.Close();
@@ -104,11 +104,12 @@ namespace MellaRex.Services
                 }
                 catch (Exception e)
                 {
-                    new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog(e, "File Transfer Server conn error: ", LogAPI.Logger.ErrorType.RemoteImageUpload);
+                    new LogAPI.Logger(ApplicationSettings.LogsFolder).WriteLog(e, "File Transfer Server conn error: ", LogAPI.Logger.ErrorType.FileServer);
 
                     RaiseOnNeedsUI("Conn - " + e.Message);
 
-                    networkStream.Close();
+                    // A failed accept has no stream yet.
+                    networkStream?.Close();
                 }
             }
         }

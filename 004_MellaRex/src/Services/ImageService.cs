@@ -32,6 +32,27 @@ namespace MellaRex.Services
             return e;
         }
 
+        /// <summary>
+        /// The path of a photo's rendering at the resolution, made now when the conversion worker has
+        /// not made it yet; a missing photo throws ImageDoesNotExistsException.
+        /// </summary>
+        private static string Rendering(string eventId, string name, ImageResolution? r)
+        {
+            var e = FindEvent(eventId) ?? throw new ImageDoesNotExistsException("Unknown event " + eventId);
+            string path = FileUtils.GetFullPath(e.EventId, name);
+            if (!File.Exists(path))
+                throw new ImageDoesNotExistsException(name);
+            string hash = e.GetEventOverlaysHash();
+            string filename = ImageUtils.GetImageFilename(path, hash, e.PortraitOverlay, e.LandscapeOverlay, r, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo);
+            if (!File.Exists(filename))
+                ConversionWorker.Convert(new ImageConversionEntity
+                {
+                    EventId = e.EventId, EventHash = hash, FullFilePath = path, PortraitOverlay = e.PortraitOverlay,
+                    LandscapeOverlay = e.LandscapeOverlay, GifOverlay = e.GetCustomGifOverlay(),
+                });
+            return filename;
+        }
+
         private static ImageDetails[] Details(string eventId, IEnumerable<string> names)
         {
             return names.Select(name => new ImageDetails { Name = name, DateCreated = File.GetCreationTime(FileUtils.GetFullPath(eventId, name)) }).ToArray();
@@ -70,14 +91,19 @@ namespace MellaRex.Services
             return Details(eventId, FileUtils.GetAllFiles(eventId, true));
         }
 
+        /// <summary>A photo's thumbnail at the resolution.</summary>
         public byte[] GetImage(string eventId, string name, ImageResolution resolution)
         {
-            throw new NotImplementedException();
+            return File.ReadAllBytes(Rendering(eventId, name, resolution));
         }
 
+        /// <summary>A photo's thumbnails at every size, smallest first.</summary>
         public ImageContainer[] GetAllThumnbails(string eventId, string name)
         {
-            throw new NotImplementedException();
+            return ImageUtils.ThumbnailResolutions.Select((r, i) => new ImageContainer
+            {
+                Resolution = r, Name = name, Order = i, Data = File.ReadAllBytes(Rendering(eventId, name, r)),
+            }).ToArray();
         }
 
         public byte[] GetSourceData(string eventId, string name, string noOverlay)
@@ -87,7 +113,8 @@ namespace MellaRex.Services
 
         public Stream DownloadImage(string eventId, string name, ImageResolution resolution)
         {
-            throw new NotImplementedException();
+            WebOperationContext.Current.OutgoingResponse.ContentType = "image/jpeg";
+            return new MemoryStream(GetImage(eventId, name, resolution));
         }
 
         public Stream DownloadSourceData(string eventId, string name, string noOverlay)
@@ -316,9 +343,13 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// Readies the effected folder for an edited file of the size that the tablet then pushes
+        /// over TCP 8888 (FileTransferServer); "False" when the file is already there.
+        /// </summary>
         public string AcceptEffectedFilePrime(string fileName, string size)
         {
-            throw new NotImplementedException();
+            return FileUtils.SaveEffectedFileIncoming(fileName, int.Parse(size)).ToString();
         }
 
         public void SubmitQueuedRfidScan(string eventId, string userEmail, string sessionId, string name, string rfidCode, int rfidServices, int appType)

@@ -1,0 +1,94 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using ImageProcessing;
+using LogAPI;
+using MellaRex.DataAccess;
+using MellaRex.DbEntities;
+using MellaRex.Helpers;
+
+namespace MellaRex.BLL
+{
+    /// <summary>
+    /// Makes the thumbnails of the photos and GIFs queued for conversion (QueueBO), in the background
+    /// from Start: the full-size rendering with the event's overlay (portrait or landscape by the
+    /// photo's shape, the GIF overlay on every frame of a GIF), then each thumbnail size of it.
+    /// </summary>
+    public static class ConversionWorker
+    {
+        private static Thread thread;
+
+        public static void Start()
+        {
+            if (thread != null) return;
+            thread = new Thread(() =>
+            {
+                while (true)
+                {
+                    foreach (var item in new ImageConversionEntityRepo().GetAll().Where(i => i.State == QueueableItemState.Created).ToList())
+                        Convert(item);
+                    Thread.Sleep(500);
+                }
+            }) { IsBackground = true, Name = "Conversion" };
+            thread.Start();
+        }
+
+        /// <summary>Makes the item's thumbnails; a failure is logged and the item left failed.</summary>
+        public static void Convert(ImageConversionEntity item)
+        {
+            item.State = QueueableItemState.Processing;
+            try
+            {
+                MakeThumbnails(item.FullFilePath, item.EventHash, item.PortraitOverlay, item.LandscapeOverlay, item.GifOverlay);
+                item.State = QueueableItemState.Successed;
+            }
+            catch (Exception ex)
+            {
+                item.AttemptsFailed++;
+                item.DateLastAttempt = DateTime.Now;
+                item.State = QueueableItemState.Suspended;
+                new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, "Thumbnails of " + item.FullFilePath, Logger.ErrorType.Image);
+            }
+        }
+
+        private static void MakeThumbnails(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay, byte[] gifOverlay)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(ImageUtils.GetThumbPath(path, hash, null)));
+            Image full;
+            if (ImageUtils.IsAnimGifFile(path))
+            {
+                string fullGif = ImageUtils.GetThumbPath(path, hash, null);
+                if (gifOverlay == null)
+                    File.Copy(path, fullGif, true);
+                else
+                    using (var gif = new Bitmap(path))
+                    using (var overlay = new Bitmap(new MemoryStream(gifOverlay)))
+                        GifUtils.ApplyOverlayToGif(gif, overlay, fullGif);
+                using (var firstFrame = Image.FromFile(fullGif))
+                    full = new Bitmap(firstFrame);
+            }
+            else
+            {
+                using (var photo = Image.FromFile(path))
+                {
+                    full = ImageUtils.AddOverlay(photo.Height > photo.Width ? portraitOverlay : landscapeOverlay, photo);
+                    Save(full, full.Size, ImageUtils.GetThumbPath(path, hash, null));
+                }
+            }
+            using (full)
+            {
+                foreach (var r in ImageUtils.ThumbnailResolutions)
+                    Save(full, ImageUtils.Resize(full.Size, ImageUtils.GetSizeForResolution(r)), ImageUtils.GetThumbPath(path, hash, r));
+            }
+        }
+
+        private static void Save(Image image, Size size, string thumbPath)
+        {
+            using (MemoryStream jpeg = ImageUtils.ResizeImage(image, size.Width, size.Height, PixelFormat.Format24bppRgb, ImageFormat.Jpeg))
+                File.WriteAllBytes(thumbPath, jpeg.ToArray());
+        }
+    }
+}

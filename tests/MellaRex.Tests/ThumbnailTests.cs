@@ -1,0 +1,109 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ImageProcessing;
+using MellaRex.BLL;
+using MellaRex.Helpers;
+using MellaRex.Services;
+using Xunit;
+
+namespace MellaRex.Tests
+{
+    /// <summary>Thumbnails made by the conversion worker and served to the tablets, as Program starts them.</summary>
+    public class ThumbnailTests : IClassFixture<RemoteServicesFixture>, IDisposable
+    {
+        private const string SummerParty = "6f1d3c52-6c43-4c1e-9d8e-2f5c1a7b9e01";
+
+        public ThumbnailTests(RemoteServicesFixture services)
+        {
+            Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
+            ServiceHelper.StartHost();
+            ConversionWorker.Start();
+            if (!FileTransferServer.IsRunning)
+                new Thread(new FileTransferServer().run) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            ServiceHelper.StopHost();
+        }
+
+        private static Bitmap Download(string name, ImageResolution resolution)
+        {
+            using (var client = new WebClient())
+                return new Bitmap(new MemoryStream(client.DownloadData($"http://localhost:{ApplicationSettings.WebServerPort}/DownloadImage?eventId={SummerParty}&name={name}&resolution={resolution}")));
+        }
+
+        [Fact]
+        public void Photo_GetsItsThumbnailsAtEachSizeWithTheEventsOverlay()
+        {
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "tall.jpg"), Color.Lime, 1200, 1800, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+            using (var small = Download("tall.jpg", ImageResolution.SmallThumb))
+            using (var medium = Download("tall.jpg", ImageResolution.MediumThumb))
+            {
+                Assert.Equal(new Size(160, 240), small.Size);
+                Assert.Equal(new Size(682, 1024), medium.Size);
+                // The portrait overlay of the event (a blue top-left quarter) is drawn over the photo.
+                Assert.True(medium.GetPixel(100, 100).B > 200 && medium.GetPixel(100, 100).G < 60);
+                Assert.True(medium.GetPixel(600, 900).G > 200 && medium.GetPixel(600, 900).B < 60);
+            }
+            var all = WebServiceTests.Get("GetAllThumnbails?eventId=" + SummerParty + "&name=tall.jpg").Elements().ToList();
+            Assert.Equal(ImageUtils.ThumbnailResolutions.Length, all.Count);
+        }
+
+        [Fact]
+        public void MissingPhoto_AnswersAnErrorAndTheServiceGoesOn()
+        {
+            Assert.Equal(HttpStatusCode.InternalServerError, WebServiceTests.Status($"GetImage?eventId={SummerParty}&name=nothing.jpg&resolution=SmallThumb"));
+            Assert.Equal(HttpStatusCode.OK, WebServiceTests.Status("ResolveHelper"));
+        }
+
+        [Fact]
+        public void EditedFile_PrimedOverHttpAndPushedOverTcp_LandsInTheEffectedFolderWithThumbnails()
+        {
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            byte[] edited = File.ReadAllBytes(TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), "e.jpg"), Color.Yellow, 300, 200, System.Drawing.Imaging.ImageFormat.Jpeg));
+            Assert.Equal("True", WebServiceTests.Get($"AcceptEffectedFilePrime?fileName=a_effected.jpg&size={edited.Length}").Value);
+
+            string reply;
+            using (var client = new TcpClient("localhost", 8888))
+            using (var stream = client.GetStream())
+            {
+                stream.Write(BitConverter.GetBytes(edited.Length), 0, 4);
+                stream.Write(edited, 0, edited.Length);
+                var buffer = new byte[64];
+                reply = System.Text.Encoding.UTF8.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+            }
+
+            string landed = FileUtils.GetEffectedFilePath("a_effected.jpg");
+            Assert.Equal("wrote " + edited.Length, reply);
+            Assert.Equal(edited, File.ReadAllBytes(landed));
+            string hash = EventHelper.CurrentEvent.GetEventOverlaysHash();
+            for (int i = 0; i < 100 && !ImageUtils.DoAllThumbnailsForImageExist(hash, landed); i++)
+                Thread.Sleep(100);
+            Assert.True(ImageUtils.DoAllThumbnailsForImageExist(hash, landed));
+        }
+
+        [Fact]
+        public void FileNameRules_TellFramesEditedAnd360Files()
+        {
+            Assert.True(ImageUtils.IsVideoFrameFile("clip.mp4_1.500.jpg"));
+            Assert.Equal("clip.mp4", ImageUtils.GetOriginalVideoFrameFile("clip.mp4_1.500.jpg"));
+            Assert.Equal(1.5, ImageUtils.GetVideoFrameTime("clip.mp4_1,500.jpg"));
+            Assert.False(ImageUtils.IsVideoFrameFile("photo_1.500.jpg"));
+            Assert.True(ImageUtils.IsGifFrameFile("anim.gif_3.gif"));
+            Assert.Equal(3, ImageUtils.GetGifFrameNumber("anim.gif_3.gif"));
+            Assert.False(ImageUtils.IsAnimGifFile("anim.gif_3.gif"));
+            Assert.Equal("a.jpg", ImageUtils.GetOrigionalFile("a_effected.jpg"));
+            Assert.True(ImageUtils.Is360DegreeFile("pano_360_3d.jpg") && ImageUtils.Is360Degree3DFile("pano_360_3d.jpg"));
+            Assert.False(ImageUtils.Is360Degree3DFile("pano_360.jpg"));
+            Assert.Equal(new Size(300, 200), ImageUtils.Resize(new Size(300, 200), new Size(1024, 1024)));
+            Assert.Equal(new Size(1024, 512), ImageUtils.Resize(new Size(4000, 2000), new Size(1024, 1024)));
+        }
+    }
+}
