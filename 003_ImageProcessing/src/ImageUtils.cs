@@ -70,7 +70,11 @@ namespace ImageProcessing
             return Path.Combine(Path.GetDirectoryName(path), "thumbs", hash, name);
         }
 
-        public static string GetVideoThumbPath(string path, string hash) { return GetThumbPath(path, hash, null, ".jpg"); }
+        /// <summary>A video's rendering with the event's overlay, beside its stills.</summary>
+        public static string GetVideoThumbPath(string path, string hash)
+        {
+            return Path.Combine(Path.GetDirectoryName(path), "thumbs", hash, Path.GetFileName(path) + VideoFinalExt);
+        }
 
         /// <summary>
         /// The rendering of a file that the uploads and the tablets take: a photo's thumbnail at the
@@ -90,9 +94,7 @@ namespace ImageProcessing
         public static string GetSourceDataFilename(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay,
             byte[] customBrandLogo, byte[] customBackground, byte[] customVideoOverlay, byte[] customPromoVideo, byte[] gifOverlay)
         {
-            if (IsVideoFile(path))
-                return Path.Combine(Path.GetDirectoryName(path), "thumbs", hash, Path.GetFileName(path) + VideoFinalExt);
-            return GetThumbPath(path, hash, null);
+            return IsVideoFile(path) ? GetVideoThumbPath(path, hash) : GetThumbPath(path, hash, null);
         }
 
         public static bool DoAllThumbnailsForImageExist(string hash, string path)
@@ -100,9 +102,10 @@ namespace ImageProcessing
             return ThumbnailResolutions.All(r => File.Exists(GetThumbPath(path, hash, r))) && File.Exists(GetThumbPath(path, hash, null));
         }
 
+        /// <summary>The video's stills (its rendering is checked apart, GetVideoThumbPath).</summary>
         public static bool DoAllThumbnailsForVideoExist(string hash, string path)
         {
-            return File.Exists(GetVideoThumbPath(path, hash)) && File.Exists(GetSourceDataFilename(path, hash, null, null, null, null, null, null, null));
+            return DoAllThumbnailsForImageExist(hash, path);
         }
 
         public static byte[] GetImage(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay, ImageResolution? r,

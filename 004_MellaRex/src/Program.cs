@@ -37,6 +37,7 @@ namespace MellaRex
             Logger.Instance = new Logger(ApplicationSettings.LogsFolder);
             using (var db = new EntitiesContext())
                 db.Database.Initialize(false);
+            VideoHelper.Initialize();
             BLL.ConversionWorker.Start();
             new System.Threading.Thread(new Services.FileTransferServer().run) { IsBackground = true }.Start();
 

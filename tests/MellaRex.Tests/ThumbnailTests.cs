@@ -22,6 +22,7 @@ namespace MellaRex.Tests
         {
             Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
             ServiceHelper.StartHost();
+            VideoHelper.Initialize();
             ConversionWorker.Start();
             if (!FileTransferServer.IsRunning)
                 new Thread(new FileTransferServer().run) { IsBackground = true }.Start();
@@ -54,6 +55,35 @@ namespace MellaRex.Tests
             }
             var all = WebServiceTests.Get("GetAllThumnbails?eventId=" + SummerParty + "&name=tall.jpg").Elements().ToList();
             Assert.Equal(ImageUtils.ThumbnailResolutions.Length, all.Count);
+        }
+
+        [Fact]
+        public void Video_GetsItsStillAndRenderingAndFramesOfVideosAndGifsAreServed()
+        {
+            string data = ApplicationSettings.DataFolder;
+            TestFiles.MakeVideo(Path.Combine(data, "clip.mp4"), 320, 240, 2);
+            var frames = new System.Collections.Generic.List<string>
+            {
+                TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), "1.png"), Color.Red),
+                TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), "2.png"), Color.Blue),
+            };
+            GifUtils.CreateGif(frames, 2, Path.Combine(data, "anim.gif"));
+
+            using (var still = Download("clip.mp4", ImageResolution.SmallThumb))
+                Assert.Equal(new Size(240, 180), still.Size);
+            using (var frame = Download("clip.mp4_1.500.jpg", ImageResolution.FullSizeThumb))
+                Assert.Equal(new Size(320, 240), frame.Size);
+            using (var gifFrame = Download("anim.gif_2.gif", ImageResolution.FullSizeThumb))
+                Assert.True(gifFrame.GetPixel(10, 10).B > 200 && gifFrame.GetPixel(10, 10).R < 60);
+
+            byte[] rendering;
+            using (var client = new WebClient())
+                rendering = client.DownloadData($"http://localhost:{ApplicationSettings.WebServerPort}/DownloadSourceData?eventId={SummerParty}&name=clip.mp4&noOverlay=false");
+            string renderingPath = Path.Combine(TestFiles.NewFolder(), "rendered.mp4");
+            File.WriteAllBytes(renderingPath, rendering);
+            var info = new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(renderingPath);
+            Assert.Equal(2, info.Duration.TotalSeconds, 0);
+            Assert.Equal(320, info.Width);
         }
 
         [Fact]

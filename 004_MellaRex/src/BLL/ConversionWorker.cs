@@ -13,9 +13,10 @@ using MellaRex.Helpers;
 namespace MellaRex.BLL
 {
     /// <summary>
-    /// Makes the thumbnails of the photos and GIFs queued for conversion (QueueBO), in the background
-    /// from Start: the full-size rendering with the event's overlay (portrait or landscape by the
-    /// photo's shape, the GIF overlay on every frame of a GIF), then each thumbnail size of it.
+    /// Makes the thumbnails of the photos, GIFs and videos queued for conversion (QueueBO), in the
+    /// background from Start: the full-size rendering with the event's overlay (portrait or landscape
+    /// by the photo's shape, the GIF overlay on every frame of a GIF, the video overlay on a video's
+    /// still), then each thumbnail size of it; and the videos' renderings with the video overlay.
     /// </summary>
     public static class ConversionWorker
     {
@@ -29,6 +30,9 @@ namespace MellaRex.BLL
                 while (true)
                 {
                     foreach (var item in new ImageConversionEntityRepo().GetAll().Where(i => i.State == QueueableItemState.Created).ToList())
+                        Convert(item);
+                    var videos = new VideoConversionEntityRepo();
+                    foreach (var item in videos.GetAll().Concat(videos.GetAllVideoEncode()).Where(i => i.State == QueueableItemState.Created).ToList())
                         Convert(item);
                     Thread.Sleep(500);
                 }
@@ -51,6 +55,37 @@ namespace MellaRex.BLL
                 item.DateLastAttempt = DateTime.Now;
                 item.State = QueueableItemState.Suspended;
                 new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, "Thumbnails of " + item.FullFilePath, Logger.ErrorType.Image);
+            }
+        }
+
+        /// <summary>Makes a video's stills, or (IsVideoEncode) its rendering with the overlay.</summary>
+        public static void Convert(VideoConversionEntity item)
+        {
+            item.State = QueueableItemState.Processing;
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash)));
+                if (item.IsVideoEncode)
+                {
+                    VideoUtils.RenderVideo(item.FullFilePath, item.VideoOverlay, ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash));
+                }
+                else
+                {
+                    string still = ImageUtils.GetThumbPath(item.FullFilePath, item.EventHash, null);
+                    double seconds = Math.Min(1, VideoUtils.Converter.GetVideoFileInfo(item.FullFilePath).Duration.TotalSeconds / 2);
+                    VideoUtils.GetPreviewImage(item.FullFilePath, item.VideoOverlay, still, seconds);
+                    using (var full = Image.FromFile(still))
+                        foreach (var r in ImageUtils.ThumbnailResolutions)
+                            Save(full, ImageUtils.Resize(full.Size, ImageUtils.GetSizeForResolution(r)), ImageUtils.GetThumbPath(item.FullFilePath, item.EventHash, r));
+                }
+                item.State = QueueableItemState.Successed;
+            }
+            catch (Exception ex)
+            {
+                item.AttemptsFailed++;
+                item.DateLastAttempt = DateTime.Now;
+                item.State = QueueableItemState.Suspended;
+                new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, "Video conversion of " + item.FullFilePath, Logger.ErrorType.Video);
             }
         }
 

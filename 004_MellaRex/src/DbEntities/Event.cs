@@ -593,12 +593,12 @@ namespace MellaRex.DbEntities
         }
 
         /// <summary>
-        /// Returns CustomVideoOverlay while IsCustomGifOverlay is set, otherwise null; callers must
+        /// Returns CustomAnimGifOverlay while IsCustomGifOverlay is set, otherwise null; callers must
         /// handle null.
         /// </summary>
         public byte[] GetCustomGifOverlay()
         {
-            return IsCustomGifOverlay ? CustomVideoOverlay : null;
+            return IsCustomGifOverlay ? CustomAnimGifOverlay : null;
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace MellaRex.DbEntities
         {
             // Each slot is empty unless its flag is on. Toggling a flag changes the result even
             // when no image bytes change.
-            string disclaimerHash = IsCustomGifOverlay ? this.CustomVideoOverlayHash : "";
+            string disclaimerHash = IsCustomGifOverlay ? this.CustomAnimGifOverlayHash : "";
             string textCaptureHash = IsCustomvideoOverlay ? this.CustomVideoOverlayHash : "";
             // Null parts become empty and a missing timestamp becomes 0. With nothing set on a
             // live event the input is ".....0.Live", and flipping IsTest alone changes the result.

@@ -363,7 +363,7 @@ namespace MellaRex.DbEntities
         {
             if (IsCustomGifOverlay)
             {
-                return CustomVideoOverlay;
+                return CustomAnimGifOverlay;
             }
             else
             {
@@ -394,7 +394,7 @@ namespace MellaRex.DbEntities
         {
             // When a flag is off, its field becomes empty. So switching an overlay off changes the
             // result even though the stored bytes and hash remain.
-            String animGifOverlayHash = IsCustomGifOverlay ? CustomVideoOverlayHash : "";
+            String animGifOverlayHash = IsCustomGifOverlay ? CustomAnimGifOverlayHash : "";
             String videoOverlayHash = IsCustomvideoOverlay ? CustomVideoOverlayHash : "";
 
             // Fields are joined with dots in a fixed order. Nulls become empty and a missing

@@ -33,22 +33,41 @@ namespace MellaRex.Services
         }
 
         /// <summary>
-        /// The path of a photo's rendering at the resolution, made now when the conversion worker has
-        /// not made it yet; a missing photo throws ImageDoesNotExistsException.
+        /// The path of a file's rendering at the resolution (null: full size), made now when the
+        /// conversion worker has not made it yet: a photo's thumbnail with the event's overlay, a
+        /// video's still, a video or GIF frame (cut once from it, without overlays); a missing file
+        /// throws ImageDoesNotExistsException.
         /// </summary>
         private static string Rendering(string eventId, string name, ImageResolution? r)
         {
             var e = FindEvent(eventId) ?? throw new ImageDoesNotExistsException("Unknown event " + eventId);
+            string hash = e.GetEventOverlaysHash();
             string path = FileUtils.GetFullPath(e.EventId, name);
+            byte[] portraitOverlay = e.PortraitOverlay, landscapeOverlay = e.LandscapeOverlay;
+            if (ImageUtils.IsVideoFrameFile(name) || ImageUtils.IsGifFrameFile(name))
+            {
+                string frame = ImageUtils.GetThumbPath(path, hash, null, "");
+                if (!File.Exists(frame))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(frame));
+                    if (ImageUtils.IsVideoFrameFile(name))
+                        VideoUtils.GetPreviewImage(FileUtils.GetFullPath(e.EventId, ImageUtils.GetOriginalVideoFrameFile(name)), null, frame, ImageUtils.GetVideoFrameTime(name));
+                    else
+                        GifUtils.SaveGifFrame(FileUtils.GetFullPath(e.EventId, ImageUtils.GetOriginalGifFrameFile(name)), ImageUtils.GetGifFrameNumber(name), frame);
+                }
+                path = frame;
+                portraitOverlay = landscapeOverlay = null;
+            }
             if (!File.Exists(path))
                 throw new ImageDoesNotExistsException(name);
-            string hash = e.GetEventOverlaysHash();
-            string filename = ImageUtils.GetImageFilename(path, hash, e.PortraitOverlay, e.LandscapeOverlay, r, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo);
-            if (!File.Exists(filename))
+            string filename = ImageUtils.GetImageFilename(path, hash, portraitOverlay, landscapeOverlay, r, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo);
+            if (!File.Exists(filename) && ImageUtils.IsVideoFile(path))
+                ConversionWorker.Convert(new VideoConversionEntity { EventId = e.EventId, EventHash = hash, FullFilePath = path, VideoOverlay = e.GetCustomVideoOverlay(), PromoVideo = e.CustomPromoVideo });
+            else if (!File.Exists(filename))
                 ConversionWorker.Convert(new ImageConversionEntity
                 {
-                    EventId = e.EventId, EventHash = hash, FullFilePath = path, PortraitOverlay = e.PortraitOverlay,
-                    LandscapeOverlay = e.LandscapeOverlay, GifOverlay = e.GetCustomGifOverlay(),
+                    EventId = e.EventId, EventHash = hash, FullFilePath = path, PortraitOverlay = portraitOverlay,
+                    LandscapeOverlay = landscapeOverlay, GifOverlay = e.GetCustomGifOverlay(),
                 });
             return filename;
         }
@@ -106,9 +125,24 @@ namespace MellaRex.Services
             }).ToArray();
         }
 
+        /// <summary>
+        /// A file as shared: a video rendered with the event's overlay, a photo at full size with it;
+        /// the original when noOverlay is "true".
+        /// </summary>
         public byte[] GetSourceData(string eventId, string name, string noOverlay)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId) ?? throw new ImageDoesNotExistsException("Unknown event " + eventId);
+            string path = FileUtils.GetFullPath(e.EventId, name);
+            if (!File.Exists(path))
+                throw new ImageDoesNotExistsException(name);
+            if (string.Equals(noOverlay, "true", StringComparison.OrdinalIgnoreCase))
+                return File.ReadAllBytes(path);
+            if (!ImageUtils.IsVideoFile(path))
+                return File.ReadAllBytes(Rendering(eventId, name, null));
+            string rendering = ImageUtils.GetSourceDataFilename(path, e.GetEventOverlaysHash(), e.PortraitOverlay, e.LandscapeOverlay, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo, null);
+            if (!File.Exists(rendering))
+                ConversionWorker.Convert(new VideoConversionEntity { EventId = e.EventId, EventHash = e.GetEventOverlaysHash(), FullFilePath = path, VideoOverlay = e.GetCustomVideoOverlay(), PromoVideo = e.CustomPromoVideo, IsVideoEncode = true });
+            return File.ReadAllBytes(rendering);
         }
 
         public Stream DownloadImage(string eventId, string name, ImageResolution resolution)
@@ -119,7 +153,8 @@ namespace MellaRex.Services
 
         public Stream DownloadSourceData(string eventId, string name, string noOverlay)
         {
-            throw new NotImplementedException();
+            WebOperationContext.Current.OutgoingResponse.ContentType = "application/octet-stream";
+            return new MemoryStream(GetSourceData(eventId, name, noOverlay));
         }
 
         public void EmailImages(string eventId, string name, string msg, string emailaddresses)
