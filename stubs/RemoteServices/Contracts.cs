@@ -34,6 +34,9 @@ namespace RemoteServices
         [DataMember] public byte[] LandscapeOverlay { get; set; }
         [DataMember] public string PortraitOverlayHash { get; set; }
         [DataMember] public string LandscapeOverlayHash { get; set; }
+        [DataMember] public byte[] CustomBrandLogo { get; set; }
+        [DataMember] public byte[] CustomBackground { get; set; }
+        [DataMember] public byte[] SlideShowOverlayImage { get; set; }
     }
 
     [ServiceContract(Name = "ICommonService", Namespace = Names.Tempuri)]

@@ -63,6 +63,7 @@ namespace RemoteServices
                 IsInstagramEnable = e.IsInstagramEnable, IsSmsEnable = e.IsSmsEnable, CollectEmails = e.CollectEmails,
                 PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
                 PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
+                CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
             };
         }
 

@@ -87,6 +87,22 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void EventImages_AreServedAsTheServiceSentThem()
+        {
+            var summerParty = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(RemoteServicesFixture.StubFolder, "RemoteServices.json")))["Events"][0];
+            Func<string, string> base64 = op => WebServiceTests.Get(op + "?eventId=" + SummerParty).Value;
+            Func<string, string> imageData = op => WebServiceTests.Get(op + "?eventId=" + SummerParty).Elements().Single(e => e.Name.LocalName == "ImageData").Value;
+            WebServiceTests.Call("RefreshEvents");
+
+            Assert.Equal((string)summerParty["PortraitOverlay"], base64("GetPortraitOverlayImage"));
+            Assert.Equal((string)summerParty["LandscapeOverlay"], base64("GetLandscapeOverlayImage"));
+            Assert.Equal((string)summerParty["CustomBrandLogo"], imageData("GetTopRightBrandImage"));
+            Assert.Equal((string)summerParty["CustomBackground"], imageData("GetCustomBackgroundImage"));
+            Assert.Equal((string)summerParty["SlideShowOverlayImage"], imageData("GetSlideShowOverLayImage"));
+            Assert.Equal(HttpStatusCode.NotFound, WebServiceTests.Status("GetPortraitOverlayImage?eventId=" + Guid.NewGuid()));
+        }
+
+        [Fact]
         public void MissingPhoto_AnswersAnErrorAndTheServiceGoesOn()
         {
             Assert.Equal(HttpStatusCode.InternalServerError, WebServiceTests.Status($"GetImage?eventId={SummerParty}&name=nothing.jpg&resolution=SmallThumb"));

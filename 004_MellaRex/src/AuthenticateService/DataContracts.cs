@@ -90,6 +90,9 @@ namespace MellaRex.AuthenticateService
         [DataMember] public byte[] LandscapeOverlay { get; set; }
         [DataMember] public string PortraitOverlayHash { get; set; }
         [DataMember] public string LandscapeOverlayHash { get; set; }
+        [DataMember] public byte[] CustomBrandLogo { get; set; }
+        [DataMember] public byte[] CustomBackground { get; set; }
+        [DataMember] public byte[] SlideShowOverlayImage { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]

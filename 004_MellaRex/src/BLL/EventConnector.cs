@@ -90,6 +90,7 @@ namespace MellaRex.BLL
                 IsPrintEnable = e.IsPrintEnable, IsInstagramEnable = e.IsInstagramEnable, IsSmsEnable = e.IsSmsEnable,
                 CollectEmails = e.CollectEmails, PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
                 PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
+                CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
             };
         }
 

@@ -290,17 +290,20 @@ namespace MellaRex.Services
 
         public TopRightBrandImage GetTopRightBrandImage(string eventId)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            return e == null ? null : new TopRightBrandImage { ImageData = e.CustomBrandLogo };
         }
 
         public CustomBackgroundImage GetCustomBackgroundImage(string eventId)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            return e == null ? null : new CustomBackgroundImage { ImageData = e.CustomBackground };
         }
 
         public SlideShowOverLayImage GetSlideShowOverLayImage(string eventId)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            return e == null ? null : new SlideShowOverLayImage { ImageData = e.SlideShowOverlayImage };
         }
 
         public CustomizableButtonImage GetCustomizableButtonImage(string eventId, string type)
@@ -561,12 +564,12 @@ namespace MellaRex.Services
 
         public byte[] GetPortraitOverlayImage(string eventId)
         {
-            throw new NotImplementedException();
+            return FindEvent(eventId)?.PortraitOverlay;
         }
 
         public byte[] GetLandscapeOverlayImage(string eventId)
         {
-            throw new NotImplementedException();
+            return FindEvent(eventId)?.LandscapeOverlay;
         }
     }
 }
