@@ -35,9 +35,10 @@ namespace MellaRex.Tests
         }
 
         /// <summary>Runs the check, answering each message box with the answer; returns the boxes' captions.</summary>
-        private static List<string> CheckNewVersion(bool alert, DialogResult answer, Func<bool> done)
+        private static List<string> CheckNewVersion(bool alert, DialogResult answer, Func<bool> done, int seconds = 15)
         {
             var captions = new List<string>();
+            var testContext = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -53,15 +54,23 @@ namespace MellaRex.Tests
                         progress.DialogResult = DialogResult.Cancel;
             };
             timer.Start();
-            UpdateManager.Instance.CheckNewVersion(alert);
-            var watch = Stopwatch.StartNew();
-            while (!done() && watch.Elapsed < TimeSpan.FromSeconds(15))
+            try
             {
+                UpdateManager.Instance.CheckNewVersion(alert);
+                var watch = Stopwatch.StartNew();
+                while (!done() && watch.Elapsed < TimeSpan.FromSeconds(seconds))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
                 Application.DoEvents();
-                Thread.Sleep(20);
             }
-            Application.DoEvents();
-            timer.Stop();
+            finally
+            {
+                timer.Stop();
+                // Later tests on this thread must not post to a window loop that no longer runs.
+                SynchronizationContext.SetSynchronizationContext(testContext);
+            }
             return captions;
         }
 
@@ -128,8 +137,8 @@ namespace MellaRex.Tests
                 Assert.False(File.Exists(Path.Combine(tempFolder, "PpuUpdater.exe")));
 
                 ServeUpdate("{ \"Version\": \"0.0.0.0\", \"Installer\": \"SetupStandIn.exe\" }");
-                Assert.Empty(CheckNewVersion(false, DialogResult.Yes, () => false));
-                Assert.Equal(new[] { "The program is up to date" }, CheckNewVersion(true, DialogResult.OK, () => false));
+                Assert.Empty(CheckNewVersion(false, DialogResult.Yes, () => false, 3));
+                Assert.Equal(new[] { "The program is up to date" }, CheckNewVersion(true, DialogResult.OK, () => false, 3));
             }
             finally
             {
