@@ -1,6 +1,6 @@
 // Stand-in for the remote web services that the program signs in against and sends its shares to
 // (README): one console program hosting them on http://localhost:<port>/ (5080 unless the first
-// argument says otherwise), from the accounts and events of RemoteServices.json (or the data file
+// argument says otherwise; the update server on the next port), from the accounts and events of RemoteServices.json (or the data file
 // the second argument names).
 using System;
 using System.IO;
@@ -31,7 +31,8 @@ namespace RemoteServices
             auth.Open();
             landmark.Open();
 
-            Updates.Start(baseUrl + "updates");
+            // The update server is another host, as the program's is: on the next port.
+            Updates.Start("http://localhost:" + (new Uri(baseUrl).Port + 1) + "/updates");
 
             Console.WriteLine("RemoteServices listening on " + baseUrl);
             Thread.Sleep(Timeout.Infinite);

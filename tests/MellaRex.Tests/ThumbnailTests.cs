@@ -35,8 +35,7 @@ namespace MellaRex.Tests
 
         private static Bitmap Download(string name, ImageResolution resolution)
         {
-            using (var client = new WebClient())
-                return new Bitmap(new MemoryStream(client.DownloadData($"http://localhost:{ApplicationSettings.WebServerPort}/DownloadImage?eventId={SummerParty}&name={name}&resolution={resolution}")));
+            return new Bitmap(new MemoryStream(WebServiceTests.Fetch($"DownloadImage?eventId={SummerParty}&name={name}&resolution={resolution}")));
         }
 
         [Fact]
@@ -76,9 +75,7 @@ namespace MellaRex.Tests
             using (var gifFrame = Download("anim.gif_2.gif", ImageResolution.FullSizeThumb))
                 Assert.True(gifFrame.GetPixel(10, 10).B > 200 && gifFrame.GetPixel(10, 10).R < 60);
 
-            byte[] rendering;
-            using (var client = new WebClient())
-                rendering = client.DownloadData($"http://localhost:{ApplicationSettings.WebServerPort}/DownloadSourceData?eventId={SummerParty}&name=clip.mp4&noOverlay=false");
+            byte[] rendering = WebServiceTests.Fetch($"DownloadSourceData?eventId={SummerParty}&name=clip.mp4&noOverlay=false");
             string renderingPath = Path.Combine(TestFiles.NewFolder(), "rendered.mp4");
             File.WriteAllBytes(renderingPath, rendering);
             var info = new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(renderingPath);

@@ -33,10 +33,25 @@ namespace MellaRex.Tests
             return answer.Length == 0 ? null : XElement.Parse(answer);
         }
 
+        /// <summary>
+        /// One request on a connection of its own: Mono's client waits forever on a kept-alive
+        /// connection that a stopped service has closed.
+        /// </summary>
+        internal static byte[] Fetch(string operation)
+        {
+            var request = (HttpWebRequest)WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+            request.KeepAlive = false;
+            using (var response = request.GetResponse())
+            using (var body = new MemoryStream())
+            {
+                response.GetResponseStream().CopyTo(body);
+                return body.ToArray();
+            }
+        }
+
         internal static string Call(string operation)
         {
-            using (var client = new WebClient())
-                return client.DownloadString("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+            return System.Text.Encoding.UTF8.GetString(Fetch(operation));
         }
 
         private static string[] Strings(string operation)
