@@ -15,6 +15,10 @@ namespace MellaRex.Tests
         public SignInTests(RemoteServicesFixture services)
         {
             this.services = services;
+            // The dialog's calls block this thread, which runs no window loop: Mono's client must not
+            // post its work to one.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
         }
 
         /// <summary>Types into the sign-in dialog and clicks Sign In; returns the message it shows, or null.</summary>
