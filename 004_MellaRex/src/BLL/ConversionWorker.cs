@@ -51,10 +51,7 @@ namespace MellaRex.BLL
             }
             catch (Exception ex)
             {
-                item.AttemptsFailed++;
-                item.DateLastAttempt = DateTime.Now;
-                item.State = QueueableItemState.Suspended;
-                new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, "Thumbnails of " + item.FullFilePath, Logger.ErrorType.Image);
+                Fail(item, ex, "Thumbnails of " + item.FullFilePath, Logger.ErrorType.Image);
             }
         }
 
@@ -82,11 +79,17 @@ namespace MellaRex.BLL
             }
             catch (Exception ex)
             {
-                item.AttemptsFailed++;
-                item.DateLastAttempt = DateTime.Now;
-                item.State = QueueableItemState.Suspended;
-                new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, "Video conversion of " + item.FullFilePath, Logger.ErrorType.Video);
+                Fail(item, ex, "Video conversion of " + item.FullFilePath, Logger.ErrorType.Video);
             }
+        }
+
+        /// <summary>A failed conversion: counted, left suspended and logged.</summary>
+        private static void Fail(BaseQueueItem item, Exception ex, string what, Logger.ErrorType errorType)
+        {
+            item.AttemptsFailed++;
+            item.DateLastAttempt = DateTime.Now;
+            item.State = QueueableItemState.Suspended;
+            new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, what, errorType);
         }
 
         private static void MakeThumbnails(string path, string hash, byte[] portraitOverlay, byte[] landscapeOverlay, byte[] gifOverlay)
