@@ -37,6 +37,67 @@ namespace RemoteServices
         [DataMember] public byte[] CustomBrandLogo { get; set; }
         [DataMember] public byte[] CustomBackground { get; set; }
         [DataMember] public byte[] SlideShowOverlayImage { get; set; }
+        [DataMember] public bool IsCustomizableButtonEnabled { get; set; }
+        [DataMember] public CustomizableButtonsModel CustomizableButtons { get; set; }
+        [DataMember] public bool IsBackgroundCutEnabled { get; set; }
+        [DataMember] public BackgroundRemovalData[] BackgroundRemovalData { get; set; }
+        [DataMember] public bool IsDigitalPropsEnabled { get; set; }
+        [DataMember] public DigitalImage[] DigitalImages { get; set; }
+    }
+
+    /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>
+    [DataContract(Name = "CustomizableButtonsModel", Namespace = Names.Wcf)]
+    public class CustomizableButtonsModel
+    {
+        [DataMember] public bool IsSelectButtonImageAvailable { get; set; }
+        [DataMember] public string SelectButtonImageHash { get; set; }
+        [DataMember] public bool IsUnselectButtonImageAvailable { get; set; }
+        [DataMember] public string UnselectButtonImageHash { get; set; }
+        [DataMember] public bool IsEmailButtonImageAvailable { get; set; }
+        [DataMember] public string EmailButtonImageHash { get; set; }
+        [DataMember] public bool IsFacebookButtonImageAvailable { get; set; }
+        [DataMember] public string FacebookButtonImageHash { get; set; }
+        [DataMember] public bool IsTwitterButtonImageAvailable { get; set; }
+        [DataMember] public string TwitterButtonImageHash { get; set; }
+        [DataMember] public bool IsSMSButtonImageAvailable { get; set; }
+        [DataMember] public string SMSButtonImageHash { get; set; }
+        [DataMember] public bool IsInstagramButtonImageAvailable { get; set; }
+        [DataMember] public string InstagramButtonImageHash { get; set; }
+        [DataMember] public bool IsPrintButtonImageAvailable { get; set; }
+        [DataMember] public string PrintButtonImageHash { get; set; }
+        [DataMember] public bool IsBackButtonImageAvailable { get; set; }
+        [DataMember] public string BackButtonImageHash { get; set; }
+        [DataMember] public bool IsDoneButtonImageAvailable { get; set; }
+        [DataMember] public string DoneButtonImageHash { get; set; }
+    }
+
+    /// <summary>A background-cut template; its images come from GetBackgroundImage and GetOverlayImageById.</summary>
+    [DataContract(Name = "BackgroundRemovalData", Namespace = Names.Wcf)]
+    public class BackgroundRemovalData
+    {
+        [DataMember] public int BackgroundID { get; set; }
+        [DataMember] public string BackgroundHash { get; set; }
+        [DataMember] public int OverlayId { get; set; }
+        [DataMember] public string OverlayHash { get; set; }
+        [DataMember] public bool IsDefault { get; set; }
+        [DataMember] public bool IsDefaultForLandscape { get; set; }
+        [DataMember] public decimal PortraitForegroundScale { get; set; }
+        [DataMember] public decimal PortraitForegroundX { get; set; }
+        [DataMember] public decimal PortraitForegroundY { get; set; }
+        [DataMember] public decimal PortraitForegroundAngle { get; set; }
+        [DataMember] public decimal LandscapeForegroundScale { get; set; }
+        [DataMember] public decimal LandscapeForegroundX { get; set; }
+        [DataMember] public decimal LandscapeForegroundY { get; set; }
+        [DataMember] public decimal LandscapeForegroundAngle { get; set; }
+    }
+
+    /// <summary>A digital prop; its image comes from DownloadDigitalProp.</summary>
+    [DataContract(Name = "DigitalImage", Namespace = Names.Wcf)]
+    public class DigitalImage
+    {
+        [DataMember] public int ImageId { get; set; }
+        [DataMember] public string FolderName { get; set; }
+        [DataMember] public string ImageHash { get; set; }
     }
 
     [ServiceContract(Name = "ICommonService", Namespace = Names.Tempuri)]
@@ -72,6 +133,20 @@ namespace RemoteServices
         [OperationContract]
         [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
         Event GetEvent(Guid AuthenticationToken, Guid eventId);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        byte[] GetCustomizableButtonImage(Guid AuthenticationToken, Guid eventId, int type);
+
+        [OperationContract]
+        byte[] GetBackgroundImage(Guid AuthenticationToken, int backgroundId);
+
+        [OperationContract]
+        byte[] GetOverlayImageById(Guid AuthenticationToken, int overlayId);
+
+        [OperationContract]
+        [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
+        byte[] DownloadDigitalProp(Guid AuthenticationToken, int imageId);
     }
 
     /// <summary>The Landmark service's contract, of the same name at its own address.</summary>

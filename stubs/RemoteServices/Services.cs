@@ -1,6 +1,8 @@
 // Part of the stand-in for the remote web services (README): the operations' work.
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography;
 using System.ServiceModel;
 
 namespace RemoteServices
@@ -64,7 +66,62 @@ namespace RemoteServices
                 PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
                 PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
                 CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
+                IsCustomizableButtonEnabled = e.IsCustomizableButtonEnabled, CustomizableButtons = Buttons(e as EventData),
+                IsBackgroundCutEnabled = e.IsBackgroundCutEnabled, IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
+                BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
+                {
+                    BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,
+                    OverlayHash = Hash(b.Overlay), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,
+                    PortraitForegroundScale = b.PortraitForegroundScale, PortraitForegroundX = b.PortraitForegroundX,
+                    PortraitForegroundY = b.PortraitForegroundY, PortraitForegroundAngle = b.PortraitForegroundAngle,
+                    LandscapeForegroundScale = b.LandscapeForegroundScale, LandscapeForegroundX = b.LandscapeForegroundX,
+                    LandscapeForegroundY = b.LandscapeForegroundY, LandscapeForegroundAngle = b.LandscapeForegroundAngle,
+                }).ToArray(),
+                DigitalImages = (e as EventData)?.Props.Select(p => new DigitalImage { ImageId = p.ImageId, FolderName = p.FolderName, ImageHash = Hash(p.Image) }).ToArray(),
             };
+        }
+
+        internal static string Hash(byte[] data)
+        {
+            if (data == null) return null;
+            using (var md5 = MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(data)).Replace("-", "").ToLowerInvariant();
+        }
+
+        /// <summary>The numbers of the program's CustomizableButtonType, by name.</summary>
+        private static readonly string[] ButtonTypes = { null, "Select", "Unselect", "Email", "Facebook", "Twitter", "SMS", "Instagram", "Print", "Back", "Done" };
+
+        private static CustomizableButtonsModel Buttons(EventData e)
+        {
+            var model = new CustomizableButtonsModel();
+            foreach (var button in e?.Buttons ?? new Dictionary<string, byte[]>())
+            {
+                typeof(CustomizableButtonsModel).GetProperty("Is" + button.Key + "ButtonImageAvailable").SetValue(model, true);
+                typeof(CustomizableButtonsModel).GetProperty(button.Key + "ButtonImageHash").SetValue(model, Hash(button.Value));
+            }
+            return model;
+        }
+
+        public byte[] GetCustomizableButtonImage(Guid AuthenticationToken, Guid eventId, int type)
+        {
+            var e = Store.EventsOf(AuthenticationToken).FirstOrDefault(ev => ev.EventId == eventId);
+            return e != null && type > 0 && type < ButtonTypes.Length && e.Buttons.TryGetValue(ButtonTypes[type], out byte[] image) ? image : null;
+        }
+
+        public byte[] GetBackgroundImage(Guid AuthenticationToken, int backgroundId)
+        {
+            return Store.EventsOf(AuthenticationToken).SelectMany(e => e.Backgrounds).FirstOrDefault(b => b.BackgroundID == backgroundId)?.Image;
+        }
+
+        /// <summary>A template's overlay has its template's id.</summary>
+        public byte[] GetOverlayImageById(Guid AuthenticationToken, int overlayId)
+        {
+            return Store.EventsOf(AuthenticationToken).SelectMany(e => e.Backgrounds).FirstOrDefault(b => b.BackgroundID == overlayId)?.Overlay;
+        }
+
+        public byte[] DownloadDigitalProp(Guid AuthenticationToken, int imageId)
+        {
+            return Store.EventsOf(AuthenticationToken).SelectMany(e => e.Props).FirstOrDefault(p => p.ImageId == imageId)?.Image;
         }
 
         public Guid? GetAuthTokenByEventId(Guid EventId)

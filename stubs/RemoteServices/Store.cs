@@ -20,6 +20,24 @@ namespace RemoteServices
     {
         public string Password { get; set; }
         public string Owner { get; set; }
+        /// <summary>The button images by CustomizableButtonType name (Select, Email, ..., Done).</summary>
+        public Dictionary<string, byte[]> Buttons { get; set; } = new Dictionary<string, byte[]>();
+        public List<Background> Backgrounds { get; set; } = new List<Background>();
+        public List<Prop> Props { get; set; } = new List<Prop>();
+    }
+
+    /// <summary>A background-cut template with its images (the overlay optional).</summary>
+    [JsonObject(MemberSerialization.OptOut)]
+    public class Background : BackgroundRemovalData
+    {
+        public byte[] Image { get; set; }
+        public byte[] Overlay { get; set; }
+    }
+
+    [JsonObject(MemberSerialization.OptOut)]
+    public class Prop : DigitalImage
+    {
+        public byte[] Image { get; set; }
     }
 
     /// <summary>The newest version of the program, and its installer in the stand-in's folder.</summary>

@@ -87,8 +87,8 @@ namespace MellaRex.Tests
         public void EventImages_AreServedAsTheServiceSentThem()
         {
             var summerParty = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(Path.Combine(RemoteServicesFixture.StubFolder, "RemoteServices.json")))["Events"][0];
-            Func<string, string> base64 = op => WebServiceTests.Get(op + "?eventId=" + SummerParty).Value;
-            Func<string, string> imageData = op => WebServiceTests.Get(op + "?eventId=" + SummerParty).Elements().Single(e => e.Name.LocalName == "ImageData").Value;
+            Func<string, string> base64 = op => WebServiceTests.Get(op + (op.Contains("?") ? "&" : "?") + "eventId=" + SummerParty).Value;
+            Func<string, string> imageData = op => WebServiceTests.Get(op + (op.Contains("?") ? "&" : "?") + "eventId=" + SummerParty).Elements().Single(e => e.Name.LocalName == "ImageData").Value;
             WebServiceTests.Call("RefreshEvents");
 
             Assert.Equal((string)summerParty["PortraitOverlay"], base64("GetPortraitOverlayImage"));
@@ -97,6 +97,21 @@ namespace MellaRex.Tests
             Assert.Equal((string)summerParty["CustomBackground"], imageData("GetCustomBackgroundImage"));
             Assert.Equal((string)summerParty["SlideShowOverlayImage"], imageData("GetSlideShowOverLayImage"));
             Assert.Equal(HttpStatusCode.NotFound, WebServiceTests.Status("GetPortraitOverlayImage?eventId=" + Guid.NewGuid()));
+
+            Assert.Equal((string)summerParty["Buttons"]["Email"], imageData("GetCustomizableButtonImage?type=Email"));
+            Assert.Equal((string)summerParty["Buttons"]["Print"], imageData("GetCustomizableButtonImage?type=8"));
+            Assert.Equal("", imageData("GetCustomizableButtonImage?type=Back"));
+
+            var prop = WebServiceTests.Get("GetDigitalProps?eventId=" + SummerParty).Elements().Single().Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
+            Assert.Equal("Hats", prop["FolderName"]);
+            Assert.Equal((string)summerParty["Props"][0]["Image"], base64("GetDigitalPropImage?propId=" + prop["PropId"]));
+
+            var template = WebServiceTests.Get("GetBackgroundCutTemplates?eventId=" + SummerParty).Elements().Single().Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
+            Assert.Equal("0.6", template["PortraitForegroundCenterY"]);
+            Func<int, string> cut = type => base64($"GetBackgroundCutImage?backgroundId={template["BackgroundId"]}&imageType={type}");
+            Assert.Equal((string)summerParty["Backgrounds"][0]["Image"], cut(0));
+            Assert.Equal((string)summerParty["Backgrounds"][0]["Overlay"], cut(1));
+            Assert.Equal(HttpStatusCode.NotFound, WebServiceTests.Status($"GetDigitalPropImage?eventId={SummerParty}&propId=999"));
         }
 
         [Fact]

@@ -93,6 +93,12 @@ namespace MellaRex.AuthenticateService
         [DataMember] public byte[] CustomBrandLogo { get; set; }
         [DataMember] public byte[] CustomBackground { get; set; }
         [DataMember] public byte[] SlideShowOverlayImage { get; set; }
+        [DataMember] public bool IsCustomizableButtonEnabled { get; set; }
+        [DataMember] public CustomizableButtonsModel CustomizableButtons { get; set; }
+        [DataMember] public bool IsBackgroundCutEnabled { get; set; }
+        [DataMember] public BackgroundRemovalData[] BackgroundRemovalData { get; set; }
+        [DataMember] public bool IsDigitalPropsEnabled { get; set; }
+        [DataMember] public DigitalImage[] DigitalImages { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity;
 using System.Linq;
 using MellaRex.DataAccess;
 using MellaRex.DbEntities;
@@ -27,7 +28,7 @@ namespace MellaRex.BLL
             }
             using (var client = new AuthenticateServicePackClientPrep())
             {
-                return Keep(Map(client.GetEvent(Program.AuthToken.Value, eventId), false));
+                return Keep(WithImages(client, client.GetEvent(Program.AuthToken.Value, eventId)));
             }
         }
 
@@ -52,7 +53,7 @@ namespace MellaRex.BLL
                 for (int i = 0; i < headers.Length && !Cancelled; i++)
                 {
                     GetEvents?.Invoke(this, new ProgressEventArg { Message = "Synchronizing " + headers[i].Name, Total = headers.Length, Value = i + 1 });
-                    Keep(Map(client.GetEvent(Program.AuthToken.Value, headers[i].EventId), false));
+                    Keep(WithImages(client, client.GetEvent(Program.AuthToken.Value, headers[i].EventId)));
                 }
                 if (!Cancelled)
                     ArchiveAllBut(headers.Select(h => h.EventId).ToList());
@@ -91,7 +92,48 @@ namespace MellaRex.BLL
                 CollectEmails = e.CollectEmails, PortraitOverlay = e.PortraitOverlay, LandscapeOverlay = e.LandscapeOverlay,
                 PortraitOverlayHash = e.PortraitOverlayHash, LandscapeOverlayHash = e.LandscapeOverlayHash,
                 CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
+                IsCustomizableButtonEnabled = e.IsCustomizableButtonEnabled, IsBackgroundCutEnabled = e.IsBackgroundCutEnabled,
+                IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
+                BackgroundCutTemplates = (e.BackgroundRemovalData ?? new AuthenticateService.BackgroundRemovalData[0]).Select(b => new BackgroundCutTemplate
+                {
+                    BackgroundId = b.BackgroundID.ToString(), Name = b.BackgroundID.ToString(), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,
+                    BackgroundImage = new BackgroundCutImage { ServerId = b.BackgroundID, ImageHash = b.BackgroundHash },
+                    OverlayImage = b.OverlayId == 0 ? null : new BackgroundCutImage { ServerId = b.OverlayId, ImageHash = b.OverlayHash, IsOverlay = true },
+                    PortraitForegroundScale = (double)b.PortraitForegroundScale, PortraitForegroundCenterX = (double)b.PortraitForegroundX,
+                    PortraitForegroundCenterY = (double)b.PortraitForegroundY, PortraitForegroundRotation = (double)b.PortraitForegroundAngle,
+                    LandscapeForegroundScale = (double)b.LandscapeForegroundScale, LandscapeForegroundCenterX = (double)b.LandscapeForegroundX,
+                    LandscapeForegroundCenterY = (double)b.LandscapeForegroundY, LandscapeForegroundRotation = (double)b.LandscapeForegroundAngle,
+                }).ToList(),
+                DigitalProps = (e.DigitalImages ?? new AuthenticateService.DigitalImage[0]).Select(d => new DigitalProp
+                {
+                    EventPropId = d.ImageId.ToString(), FolderName = d.FolderName, Image = new DigitalPropImage { ServerId = d.ImageId, ImageHash = d.ImageHash },
+                }).ToList(),
             };
+        }
+
+        /// <summary>The event with the button, background-cut and digital prop images that it names, downloaded.</summary>
+        private static Event WithImages(AuthenticateService.AuthenticateServicePackClient client, AuthenticateService.Event source)
+        {
+            var e = Map(source, false);
+            if (e == null) return null;
+            Guid token = Program.AuthToken.Value;
+            var buttons = source.CustomizableButtons;
+            foreach (CustomizableButtonType type in Enum.GetValues(typeof(CustomizableButtonType)))
+            {
+                if (buttons == null || !(bool)buttons.GetType().GetProperty("Is" + type + "ButtonImageAvailable").GetValue(buttons))
+                    continue;
+                typeof(Event).GetProperty(type + "ButtonImage").SetValue(e, client.GetCustomizableButtonImage(token, e.EventId, (int)type));
+                typeof(Event).GetProperty(type + "ButtonHash").SetValue(e, buttons.GetType().GetProperty(type + "ButtonImageHash").GetValue(buttons));
+            }
+            foreach (var t in e.BackgroundCutTemplates)
+            {
+                t.BackgroundImage.ImageData = client.GetBackgroundImage(token, t.BackgroundImage.ServerId);
+                if (t.OverlayImage != null)
+                    t.OverlayImage.ImageData = client.GetOverlayImageById(token, t.OverlayImage.ServerId);
+            }
+            foreach (var p in e.DigitalProps)
+                p.Image.ImageData = client.DownloadDigitalProp(token, p.Image.ServerId);
+            return e;
         }
 
         /// <summary>Adds the event, or replaces the kept one of the same id.</summary>
@@ -100,11 +142,20 @@ namespace MellaRex.BLL
             if (e == null) return null;
             using (var db = new EntitiesContext())
             {
-                var kept = db.Events.Find(e.EventId);
+                var kept = db.Events.Include(k => k.BackgroundCutTemplates.Select(t => t.BackgroundImage)).Include(k => k.BackgroundCutTemplates.Select(t => t.OverlayImage))
+                    .Include(k => k.DigitalProps.Select(p => p.Image)).FirstOrDefault(k => k.EventId == e.EventId);
                 if (kept == null)
                     db.Events.Add(e);
                 else
+                {
                     db.Entry(kept).CurrentValues.SetValues(e);
+                    db.BackgroundCutImages.RemoveRange(kept.BackgroundCutTemplates.SelectMany(t => new[] { t.BackgroundImage, t.OverlayImage }).Where(i => i != null));
+                    db.BackgroundCutTemplates.RemoveRange(kept.BackgroundCutTemplates);
+                    db.DigitalPropImages.RemoveRange(kept.DigitalProps.Select(p => p.Image).Where(i => i != null));
+                    db.DigitalProps.RemoveRange(kept.DigitalProps);
+                    kept.BackgroundCutTemplates = e.BackgroundCutTemplates;
+                    kept.DigitalProps = e.DigitalProps;
+                }
                 db.SaveChanges();
             }
             return e;

@@ -1,5 +1,9 @@
 namespace MellaRex.Helpers
 {
+    using System;
+    using System.Data.Entity;
+    using System.Linq;
+    using MellaRex.DataAccess;
     using MellaRex.DbEntities;
 
     /// <summary>
@@ -22,6 +26,23 @@ namespace MellaRex.Helpers
         public static void SetCurrentLandmarkEvent(LandmarkEvent e)
         {
             CurrentLandmarkEvent = e;
+        }
+
+        /// <summary>The current event's background-cut template of the id.</summary>
+        public static BackgroundCutTemplate GetBackgroundCutTemplate(Guid eventId, string backgroundId)
+        {
+            using (var db = new EntitiesContext())
+            {
+                return db.Events.Where(e => e.EventId == eventId).SelectMany(e => e.BackgroundCutTemplates)
+                    .Include(t => t.BackgroundImage).Include(t => t.OverlayImage).FirstOrDefault(t => t.BackgroundId == backgroundId);
+            }
+        }
+
+        /// <summary>The background (or its overlay) of the current event's template; null when it has none.</summary>
+        public static byte[] GetBackgroundCutImage(string backgroundId, bool overlay)
+        {
+            var t = GetBackgroundCutTemplate(CurrentEvent.EventId, backgroundId);
+            return (overlay ? t?.OverlayImage : t?.BackgroundImage)?.ImageData;
         }
     }
 }

@@ -7,14 +7,36 @@ namespace MellaRex.Models
     [DataContract]
     public class RfidModel { }
 
+    /// <summary>A background-cut template of the event, without its images (GetBackgroundCutImage serves them).</summary>
     [DataContract]
-    public class BackgroundCutModel { }
+    public class BackgroundCutModel
+    {
+        [DataMember] public string BackgroundId { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public bool HasOverlay { get; set; }
+        [DataMember] public bool IsDefault { get; set; }
+        [DataMember] public bool IsDefaultForLandscape { get; set; }
+        [DataMember] public double PortraitForegroundScale { get; set; }
+        [DataMember] public double PortraitForegroundCenterX { get; set; }
+        [DataMember] public double PortraitForegroundCenterY { get; set; }
+        [DataMember] public double PortraitForegroundRotation { get; set; }
+        [DataMember] public double LandscapeForegroundScale { get; set; }
+        [DataMember] public double LandscapeForegroundCenterX { get; set; }
+        [DataMember] public double LandscapeForegroundCenterY { get; set; }
+        [DataMember] public double LandscapeForegroundRotation { get; set; }
+    }
 
     [DataContract]
     public class InstagramLoginModel { }
 
+    /// <summary>A digital prop of the event, without its image (GetDigitalPropImage serves it).</summary>
     [DataContract]
-    public class DigitalPropModel { }
+    public class DigitalPropModel
+    {
+        [DataMember] public string PropId { get; set; }
+        [DataMember] public string FolderName { get; set; }
+        [DataMember] public string ImageHash { get; set; }
+    }
 
     [DataContract]
     public class FaceMatchResult { }

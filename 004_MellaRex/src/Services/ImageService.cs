@@ -306,9 +306,12 @@ namespace MellaRex.Services
             return e == null ? null : new SlideShowOverLayImage { ImageData = e.SlideShowOverlayImage };
         }
 
+        /// <summary>The event's image of the button type (a CustomizableButtonType name or number).</summary>
         public CustomizableButtonImage GetCustomizableButtonImage(string eventId, string type)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            var button = (CustomizableButtonType)Enum.Parse(typeof(CustomizableButtonType), type, true);
+            return e == null ? null : new CustomizableButtonImage { ImageData = (byte[])typeof(Event).GetProperty(button + "ButtonImage").GetValue(e) };
         }
 
         public void UploadToFB(string eventId, string name, string accesstoken, string msg, string imagesTags)
@@ -437,12 +440,28 @@ namespace MellaRex.Services
 
         public BackgroundCutModel[] GetBackgroundCutTemplates(string eventId)
         {
-            throw new NotImplementedException();
+            using (var db = new DataAccess.EntitiesContext())
+            {
+                Guid id = Guid.Parse(eventId);
+                return db.Events.Where(e => e.EventId == id).SelectMany(e => e.BackgroundCutTemplates).Select(t => new BackgroundCutModel
+                {
+                    BackgroundId = t.BackgroundId, Name = t.Name, HasOverlay = t.OverlayImage != null, IsDefault = t.IsDefault, IsDefaultForLandscape = t.IsDefaultForLandscape,
+                    PortraitForegroundScale = t.PortraitForegroundScale, PortraitForegroundCenterX = t.PortraitForegroundCenterX,
+                    PortraitForegroundCenterY = t.PortraitForegroundCenterY, PortraitForegroundRotation = t.PortraitForegroundRotation,
+                    LandscapeForegroundScale = t.LandscapeForegroundScale, LandscapeForegroundCenterX = t.LandscapeForegroundCenterX,
+                    LandscapeForegroundCenterY = t.LandscapeForegroundCenterY, LandscapeForegroundRotation = t.LandscapeForegroundRotation,
+                }).ToArray();
+            }
         }
 
+        /// <summary>A template's background (imageType 0) or overlay (1); 404 for an unknown one.</summary>
         public byte[] GetBackgroundCutImage(string eventId, string backgroundId, int imageType)
         {
-            throw new NotImplementedException();
+            var t = EventHelper.GetBackgroundCutTemplate(Guid.Parse(eventId), backgroundId);
+            byte[] image = (imageType == 1 ? t?.OverlayImage : t?.BackgroundImage)?.ImageData;
+            if (image == null)
+                WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
+            return image;
         }
 
         public void PostBackgroundCutImage(string eventId, string backgroundId, string name, string backCutName, string foregroundPoints, string backgroundPoints, double foregroundCenterX, double foregroundCenterY, double foregroundScale, double foregroundRotation, string replaceOriginalImageName)
@@ -529,12 +548,26 @@ namespace MellaRex.Services
 
         public DigitalPropModel[] GetDigitalProps(string eventId)
         {
-            throw new NotImplementedException();
+            using (var db = new DataAccess.EntitiesContext())
+            {
+                Guid id = Guid.Parse(eventId);
+                return db.Events.Where(e => e.EventId == id).SelectMany(e => e.DigitalProps)
+                    .Select(p => new DigitalPropModel { PropId = p.EventPropId, FolderName = p.FolderName, ImageHash = p.Image.ImageHash }).ToArray();
+            }
         }
 
+        /// <summary>A digital prop's image; 404 for an unknown one.</summary>
         public byte[] GetDigitalPropImage(string eventId, string propId)
         {
-            throw new NotImplementedException();
+            using (var db = new DataAccess.EntitiesContext())
+            {
+                Guid id = Guid.Parse(eventId);
+                byte[] image = db.Events.Where(e => e.EventId == id).SelectMany(e => e.DigitalProps)
+                    .Where(p => p.EventPropId == propId).Select(p => p.Image.ImageData).FirstOrDefault();
+                if (image == null)
+                    WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
+                return image;
+            }
         }
 
         public void ConfirmSessionProcessed(string sessionId, string filenames)
