@@ -154,6 +154,49 @@ namespace ImageProcessing
             return result;
         }
 
+        /// <summary>The full image of a 3D (stereo) 360 file: the file itself, no overlay is drawn on it.</summary>
+        public static string Get360Full3DImageFilename(string path, string hash)
+        {
+            return path;
+        }
+
+        /// <summary>Makes the GIF frame that a frame name ("anim.gif_3.gif") names the active one; the first for the GIF itself.</summary>
+        public static void SetGifActiveFrame(Bitmap gif, string imageName)
+        {
+            int frame = IsGifFrameFile(imageName) ? GetGifFrameNumber(imageName) : 0;
+            gif.SelectActiveFrame(FrameDimension.Time, Math.Min(frame, gif.GetFrameCount(FrameDimension.Time) - 1));
+        }
+
+        /// <summary>A video's still with a play button in the middle.</summary>
+        public static byte[] AddPlayButtonOverlay(byte[] image) { return AddButtonOverlay(image, null); }
+
+        public static byte[] Add360PlayButtonOverlay(byte[] image) { return AddButtonOverlay(image, "360"); }
+
+        public static byte[] AddGifPlayButtonOverlay(byte[] image) { return AddButtonOverlay(image, "GIF"); }
+
+        /// <summary>A round button in the middle of the JPEG with a play triangle, or the label.</summary>
+        private static byte[] AddButtonOverlay(byte[] image, string label)
+        {
+            using (var bitmap = new Bitmap(new MemoryStream(image)))
+            using (var result = new Bitmap(bitmap.Width, bitmap.Height, PixelFormat.Format24bppRgb))
+            using (var g = Graphics.FromImage(result))
+            using (var button = new SolidBrush(Color.FromArgb(160, 0, 0, 0)))
+            {
+                g.SmoothingMode = SmoothingMode.HighQuality;
+                g.DrawImage(bitmap, 0, 0, bitmap.Width, bitmap.Height);
+                float d = Math.Min(bitmap.Width, bitmap.Height) / 4f, x = (bitmap.Width - d) / 2, y = (bitmap.Height - d) / 2;
+                g.FillEllipse(button, x, y, d, d);
+                if (label == null)
+                    g.FillPolygon(Brushes.White, new[] { new PointF(x + d * 0.38f, y + d * 0.28f), new PointF(x + d * 0.38f, y + d * 0.72f), new PointF(x + d * 0.75f, y + d / 2) });
+                else
+                    using (var font = new Font(FontFamily.GenericSansSerif, d / 4, FontStyle.Bold, GraphicsUnit.Pixel))
+                        g.DrawString(label, font, Brushes.White, new RectangleF(x, y, d, d), new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+                var stream = new MemoryStream();
+                result.Save(stream, ImageFormat.Jpeg);
+                return stream.ToArray();
+            }
+        }
+
         /// <summary>The folder of the edited files that the tablets send.</summary>
         public static string GetEffectedPath(string dataFolder) { return Path.Combine(dataFolder, "effected"); }
         /// <summary>The markers of the edited files announced but not yet received.</summary>

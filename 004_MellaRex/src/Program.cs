@@ -45,6 +45,7 @@ namespace MellaRex
             while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
                 ServiceHelper.StartHost();
+                BLL.QueueBO.Instance.StartUploaders();
                 var window = UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm();
                 if (ApplicationSettings.CheckForUpdatesAtStartup)
                     window.Shown += (s, e) => UpdateManager.Instance.CheckNewVersion(false);

@@ -43,6 +43,14 @@ namespace RemoteServices
         [DataMember] public BackgroundRemovalData[] BackgroundRemovalData { get; set; }
         [DataMember] public bool IsDigitalPropsEnabled { get; set; }
         [DataMember] public DigitalImage[] DigitalImages { get; set; }
+        [DataMember] public int GenerateUniqueUrlFor { get; set; }
+        [DataMember] public bool IsInline { get; set; }
+        [DataMember] public bool IsAttachment { get; set; }
+        [DataMember] public bool SendMmsImages { get; set; }
+        [DataMember] public bool CollectUserData { get; set; }
+        [DataMember] public bool SellPhotos { get; set; }
+        [DataMember] public string AttendantCode { get; set; }
+        [DataMember] public int ImageSharingSizeType { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>
@@ -147,6 +155,22 @@ namespace RemoteServices
         [OperationContract]
         [FaultContract(typeof(NotAutenticatedException), Name = "NotAutenticatedException", Namespace = Names.Wcf)]
         byte[] DownloadDigitalProp(Guid AuthenticationToken, int imageId);
+
+        [OperationContract]
+        string GenerateUniqueUrlFilesUploaded(Guid AuthenticationToken, Guid eventId, ImageUploaded[] images, VideoUploaded[] videos, Vr360imageUploaded[] vr360images, Vr360imageUploaded[] vr360videos, string confirmedEmail, bool IsTestEvent);
+
+        [OperationContract]
+        string GenerateUniqueUrl3(Guid AuthenticationToken, Guid eventId, Image[] images, Video[] videos, Vr360Image[] vr360images, Vr360Image[] vr360videos, string confirmedEmail);
+
+        [OperationContract]
+        string SubmitEMail6(Guid AuthenticationToken, Guid eventId, string RecipientEMail, Image[] images, string message, string uniqueUrl, string[] imageUrls, string customSubject, Image[] imagesAttachment);
+
+        [OperationContract]
+        string UploadPhoto(Guid AuthenticationToken, Guid eventId, string imageName, Image content);
+
+        /// <summary>Every other operation: recorded (Shares.Record) and answered empty.</summary>
+        [OperationContract(Action = "*", ReplyAction = "*")]
+        System.ServiceModel.Channels.Message Other(System.ServiceModel.Channels.Message request);
     }
 
     /// <summary>The Landmark service's contract, of the same name at its own address.</summary>

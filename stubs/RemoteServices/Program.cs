@@ -27,6 +27,13 @@ namespace RemoteServices
             auth.AddServiceEndpoint(typeof(IAuthenticateServicePack), binding, baseUrl + "AuthenticateServicePack.svc");
             var landmark = new ServiceHost(new LandmarkAuthenticateService());
             landmark.AddServiceEndpoint(typeof(ILandmarkAuthenticateServicePack), binding, baseUrl + "LandmarkAuthenticateServicePack.svc");
+            Shares.BaseUrl = baseUrl;
+            var shares = new ServiceHost(new Shares());
+            shares.AddServiceEndpoint(typeof(IFileUploadService), binding, baseUrl + "FileUploadService.svc");
+            shares.Open();
+            var pages = new System.ServiceModel.Web.WebServiceHost(new Shares(), new Uri(baseUrl + "share"));
+            pages.AddServiceEndpoint(typeof(ISharePages), new System.ServiceModel.WebHttpBinding(), "");
+            pages.Open();
             common.Open();
             auth.Open();
             landmark.Open();

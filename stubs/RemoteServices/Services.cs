@@ -1,9 +1,12 @@
 // Part of the stand-in for the remote web services (README): the operations' work.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Xml;
 
 namespace RemoteServices
 {
@@ -68,6 +71,8 @@ namespace RemoteServices
                 CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
                 IsCustomizableButtonEnabled = e.IsCustomizableButtonEnabled, CustomizableButtons = Buttons(e as EventData),
                 IsBackgroundCutEnabled = e.IsBackgroundCutEnabled, IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
+                GenerateUniqueUrlFor = e.GenerateUniqueUrlFor, IsInline = e.IsInline, IsAttachment = e.IsAttachment, SendMmsImages = e.SendMmsImages,
+                CollectUserData = e.CollectUserData, SellPhotos = e.SellPhotos, AttendantCode = e.AttendantCode, ImageSharingSizeType = e.ImageSharingSizeType,
                 BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
                 {
                     BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,
@@ -117,6 +122,43 @@ namespace RemoteServices
         public byte[] GetOverlayImageById(Guid AuthenticationToken, int overlayId)
         {
             return Store.EventsOf(AuthenticationToken).SelectMany(e => e.Backgrounds).FirstOrDefault(b => b.BackgroundID == overlayId)?.Overlay;
+        }
+
+        public string GenerateUniqueUrlFilesUploaded(Guid AuthenticationToken, Guid eventId, ImageUploaded[] images, VideoUploaded[] videos, Vr360imageUploaded[] vr360images, Vr360imageUploaded[] vr360videos, string confirmedEmail, bool IsTestEvent)
+        {
+            var uploaded = (images ?? new ImageUploaded[0]).Select(i => new VideoUploaded { FileId = i.FileId, ImageName = i.ImageName })
+                .Concat(videos ?? new VideoUploaded[0]).Concat(vr360images ?? new Vr360imageUploaded[0]).Concat(vr360videos ?? new Vr360imageUploaded[0]);
+            return Shares.NewShare(AuthenticationToken, eventId, Shares.Files(uploaded).ToList());
+        }
+
+        public string GenerateUniqueUrl3(Guid AuthenticationToken, Guid eventId, Image[] images, Video[] videos, Vr360Image[] vr360images, Vr360Image[] vr360videos, string confirmedEmail)
+        {
+            var files = (images ?? new Image[0]).Select(i => new Video { ImageName = i.ImageName, ImageBytes = i.ImageBytes })
+                .Concat(videos ?? new Video[0]).Concat(vr360images ?? new Vr360Image[0]).Concat(vr360videos ?? new Vr360Image[0]);
+            return Shares.NewShare(AuthenticationToken, eventId, Shares.Files(files).ToList());
+        }
+
+        /// <summary>Sends (writes to the outbox) the guest's e-mail: the message, the share link and other links, the images inline and attached.</summary>
+        public string SubmitEMail6(Guid AuthenticationToken, Guid eventId, string RecipientEMail, Image[] images, string message, string uniqueUrl, string[] imageUrls, string customSubject, Image[] imagesAttachment)
+        {
+            var e = Store.EventsOf(AuthenticationToken).Single(ev => ev.EventId == eventId);
+            string text = string.Join("\n", new[] { message, uniqueUrl }.Concat(imageUrls ?? new string[0]).Where(t => !string.IsNullOrEmpty(t)));
+            return Shares.WriteEmail("photos@example.com", RecipientEMail, customSubject ?? "Your photos from " + e.Name, text, images, imagesAttachment);
+        }
+
+        /// <summary>Keeps an image for a text message (MMS): its address.</summary>
+        public string UploadPhoto(Guid AuthenticationToken, Guid eventId, string imageName, Image content)
+        {
+            return Shares.NewShare(AuthenticationToken, eventId, new[] { new KeyValuePair<string, byte[]>(imageName, content.ImageBytes) }) + "/" + Path.GetFileName(imageName);
+        }
+
+        public Message Other(Message request)
+        {
+            string action = request.Headers.Action;
+            Shares.Record(request);
+            string operation = action.Substring(action.LastIndexOf('/') + 1);
+            return Message.CreateMessage(request.Version, action + "Response",
+                XmlReader.Create(new StringReader("<" + operation + "Response xmlns=\"" + Names.Tempuri + "\"/>")));
         }
 
         public byte[] DownloadDigitalProp(Guid AuthenticationToken, int imageId)

@@ -99,6 +99,14 @@ namespace MellaRex.AuthenticateService
         [DataMember] public BackgroundRemovalData[] BackgroundRemovalData { get; set; }
         [DataMember] public bool IsDigitalPropsEnabled { get; set; }
         [DataMember] public DigitalImage[] DigitalImages { get; set; }
+        [DataMember] public int GenerateUniqueUrlFor { get; set; }
+        [DataMember] public bool IsInline { get; set; }
+        [DataMember] public bool IsAttachment { get; set; }
+        [DataMember] public bool SendMmsImages { get; set; }
+        [DataMember] public bool CollectUserData { get; set; }
+        [DataMember] public bool SellPhotos { get; set; }
+        [DataMember] public string AttendantCode { get; set; }
+        [DataMember] public int ImageSharingSizeType { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
@@ -111,13 +119,33 @@ namespace MellaRex.AuthenticateService
     public partial class EMailContact { }
 
     [DataContract(Name = "EMailContact2", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
-    public partial class EMailContact2 { }
+    public partial class EMailContact2
+    {
+        [DataMember] public string Email { get; set; }
+        [DataMember] public EmailType EmailType { get; set; }
+        [DataMember] public AppType AppType { get; set; }
+        [DataMember] public string SessionId { get; set; }
+    }
 
     [DataContract(Name = "SurveyResponse", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
-    public partial class SurveyResponse { }
+    public partial class SurveyResponse
+    {
+        [DataMember] public Guid EventId { get; set; }
+        [DataMember] public Guid BatchId { get; set; }
+        [DataMember] public string Question { get; set; }
+        [DataMember] public string Answer { get; set; }
+        [DataMember] public string Email { get; set; }
+        [DataMember] public EmailType Type { get; set; }
+    }
 
     [DataContract(Name = "DisclaimerResponse", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
-    public partial class DisclaimerResponse { }
+    public partial class DisclaimerResponse
+    {
+        [DataMember] public Guid EventId { get; set; }
+        [DataMember] public Guid QuestionId { get; set; }
+        [DataMember] public Guid BatchId { get; set; }
+        [DataMember] public string Answer { get; set; }
+    }
 
     [DataContract(Name = "UserInfo", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
     public partial class UserInfo { }

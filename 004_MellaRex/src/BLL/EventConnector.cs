@@ -94,6 +94,8 @@ namespace MellaRex.BLL
                 CustomBrandLogo = e.CustomBrandLogo, CustomBackground = e.CustomBackground, SlideShowOverlayImage = e.SlideShowOverlayImage,
                 IsCustomizableButtonEnabled = e.IsCustomizableButtonEnabled, IsBackgroundCutEnabled = e.IsBackgroundCutEnabled,
                 IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
+                GenerateUniqueUrlForValue = e.GenerateUniqueUrlFor, IsInline = e.IsInline, IsAttachment = e.IsAttachment, SendMmsImages = e.SendMmsImages,
+                CollectUserData = e.CollectUserData, SellPhotos = e.SellPhotos, AttendantCode = e.AttendantCode, ImageSharingSizeType = e.ImageSharingSizeType,
                 BackgroundCutTemplates = (e.BackgroundRemovalData ?? new AuthenticateService.BackgroundRemovalData[0]).Select(b => new BackgroundCutTemplate
                 {
                     BackgroundId = b.BackgroundID.ToString(), Name = b.BackgroundID.ToString(), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using LogAPI;
 using MellaRex.AuthenticateService;
 using MellaRex.DataAccess;
 using MellaRex.DbEntities;
+using MellaRex.Uploaders;
 
 namespace MellaRex.BLL
 {
@@ -13,6 +16,38 @@ namespace MellaRex.BLL
     public class QueueBO
     {
         public static QueueBO Instance { get; } = new QueueBO();
+
+        private readonly List<Action> resumes = new List<Action>();
+
+        /// <summary>Starts each queue's processor (once, after sign-in: they send with Program.AuthToken).</summary>
+        public void StartUploaders()
+        {
+            if (resumes.Count > 0) return;
+            var logger = new Logger(Helpers.ApplicationSettings.LogsFolder);
+            Start(new EmailProcessor(logger));
+            Start(new MultiEmailProcessor(logger));
+            Start(new SmsProcessor(logger));
+            Start(new MultiSmsProcessor(logger));
+            Start(new EventDataProcessor(logger));
+            Start(new PbuCounterProcessor(logger));
+            Start(new CounterProcessor(logger));
+            Start(new SurveyProcessor(logger));
+            Start(new DisclaimerProcessor(logger));
+            Start(new EmailAddressProcessor(logger));
+        }
+
+        private void Start<T>(BaseQueueProcessor<T> processor) where T : class, IQueueableItem
+        {
+            processor.Start();
+            resumes.Add(processor.Resume);
+        }
+
+        /// <summary>Makes every processor take its queue now.</summary>
+        public void ResumeUploaders()
+        {
+            foreach (var resume in resumes)
+                resume();
+        }
 
         private static void Add<T>(T item) where T : BaseQueueItem
         {
@@ -45,6 +80,103 @@ namespace MellaRex.BLL
                 EventHash = eventHash, FullFilePath = fullFilePath, PromoVideo = promoVideo, VideoOverlay = videoOverlay,
                 IsVideoEncode = isVideoEncode, State = QueueableItemState.Created, DateCreated = DateTime.Now,
             });
+        }
+
+        public void AddImagesForEmail(Guid eventId, string recipientEmail, IEnumerable<string> imagesNames, string message, string userSessionEmail,
+            string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites, bool isBccEmail, string uniqueUrl)
+        {
+            Add(new EmailUpload
+            {
+                EventId = eventId, RecepientEmail = recipientEmail, Images = string.Join("|", imagesNames), Message = message,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites), IsBccEmail = isBccEmail, UniqueUrl = uniqueUrl,
+            });
+            ResumeUploaders();
+        }
+
+        public void AddImagesForMultipleEmails(Guid eventId, IEnumerable<string> recipientEmails, IEnumerable<string> imagesNames, string message,
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites, string bccEmail)
+        {
+            Add(new MultiEmailUpload
+            {
+                EventId = eventId, RecepientEmails = string.Join("|", recipientEmails), Images = string.Join("|", imagesNames), Message = message,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites), BccEmail = bccEmail,
+            });
+            ResumeUploaders();
+        }
+
+        public void AddImagesForSms(Guid eventId, IEnumerable<string> imagesNames, string phoneNumber, string message, string userSessionEmail,
+            string sessionId, bool confirmed, AppType appType, string uniqueUrl, string mmsImageUrls, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+        {
+            Add(new SmsUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), PhoneNumber = phoneNumber, Message = message,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, UniqueUrl = uniqueUrl,
+                MmsImageUrls = mmsImageUrls, TagEmail = tagEmail, TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
+            });
+            ResumeUploaders();
+        }
+
+        public void AddImagesForMultipleSms(Guid eventId, IEnumerable<string> phoneNumbers, IEnumerable<string> imagesNames, string message,
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+        {
+            Add(new MultiSmsUpload
+            {
+                EventId = eventId, PhoneNumbers = string.Join("|", phoneNumbers), Images = string.Join("|", imagesNames), Message = message,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
+            });
+            ResumeUploaders();
+        }
+
+        /// <summary>Reports a share to the event's guest data (who, how, which files, the link) when the event collects it.</summary>
+        public void AddEventData(BaseUpload item, string addressee, SharingOption sharingOption, string uniqueUrl = null, int numberFollowers = 0, string customUploadId = null)
+        {
+            Add(new EventDataUpload
+            {
+                EventId = item.EventId, ShareAdress = addressee, SharingOption = sharingOption, Filenames = (item as BaseImageUpload)?.Images,
+                UniqueUrl = uniqueUrl, NumberFollowers = numberFollowers, CustomUploadId = customUploadId, ActionDtm = DateTime.Now,
+                UserSessionEmail = item.UserSessionEmail, SessionId = item.SessionId, AppType = item.AppType, Confirmed = true,
+                EmailType = EmailType.emailRecipient,
+            });
+            ResumeUploaders();
+        }
+
+        /// <summary>Counts shared files for the event's statistics, the counts of all the groups together.</summary>
+        public void AddCounter(Guid eventId, CounterUpload.CounterType type, AppType appType, params FileCount[] counts)
+        {
+            if (counts.Sum(c => c.NormalCount + c.PbuCount + c.PpsCount) == 0)
+                return;
+            Add(new CounterUpload
+            {
+                EventId = eventId, Type = type, AppType = appType, Confirmed = true, NormalCount = counts.Sum(c => c.NormalCount),
+                PbuCount = counts.Sum(c => c.PbuCount), PpsCount = counts.Sum(c => c.PpsCount),
+            });
+            ResumeUploaders();
+        }
+
+        /// <summary>A guest's e-mail address collected by a tablet.</summary>
+        public void AddEmailAddress(Guid eventId, string email, EmailType type, string sessionId, AppType appType)
+        {
+            Add(new EmailAddressUpload { EventId = eventId, EmailAddress = email, EmailType = type, SessionId = sessionId, AppType = appType, Confirmed = true });
+            ResumeUploaders();
+        }
+
+        public void AddSurveyResponse(Guid eventId, Guid batchId, string question, string answer, string email, EmailType type, AppType appType, string sessionId)
+        {
+            Add(new SurveyUpload
+            {
+                EventId = eventId, BatchId = batchId, Question = question, Answer = answer, Email = email, UserSessionEmail = email, Type = type,
+                AppType = appType, SessionId = sessionId, Confirmed = true,
+            });
+            ResumeUploaders();
+        }
+
+        public void AddDisclaimerResponse(Guid eventId, Guid questionId, Guid sessionId, string answer)
+        {
+            Add(new DisclaimerUpload { EventId = eventId, QuestionId = questionId, BatchId = sessionId, SessionId = sessionId.ToString(), Answer = answer, Confirmed = true });
+            ResumeUploaders();
         }
 
         public void AddImagesForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,

@@ -63,19 +63,19 @@ namespace MellaRex.Helpers
                 {
                     var items = ec.SurveyUploads.Where(x => x.Email == sessionEmail && x.EventId == selEvent.EventId).ToList();
 
-                    var ageQuestion = false;
+                    SurveyUpload ageQuestion = null;
                     foreach (var i in items)
                     {
                         if (i.Question.ToLower().Contains("age") || i.Question.ToLower().Contains("old"))
                         {
-                            ageQuestion = true;
+                            ageQuestion = i;
                             break;
                         }
                     }
 
-                    if (ageQuestion)
+                    if (ageQuestion != null)
                     {
-                        var si = items.Last();
+                        var si = ageQuestion;
                         var num = GetNumberInAnswer(si.Answer);
                         if (num < 18)
                         {

@@ -72,6 +72,28 @@ namespace MellaRex.Services
             return filename;
         }
 
+        /// <summary>The file names of a list joined by '|'; e-mail addresses and numbers may be joined by ',' or ';' too.</summary>
+        private static string[] Split(string list, bool addresses = false)
+        {
+            return (list ?? "").Split(addresses ? new[] { '|', ',', ';' } : new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToArray();
+        }
+
+        private static bool Flag(string value)
+        {
+            return value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Whether a guest's shares may go now: those of an event that sells its photos wait for
+        /// ConfirmPayment, and the guest's session starts.
+        /// </summary>
+        private static bool Confirmed(Event e, string userEmail, string sessionId)
+        {
+            if (!e.SellPhotos) return true;
+            SessionHelper.StartNewSession(e.EventId, userEmail, sessionId);
+            return false;
+        }
+
         private static ImageDetails[] Details(string eventId, IEnumerable<string> names)
         {
             return names.Select(name => new ImageDetails { Name = name, DateCreated = File.GetCreationTime(FileUtils.GetFullPath(eventId, name)) }).ToArray();
@@ -159,7 +181,7 @@ namespace MellaRex.Services
 
         public void EmailImages(string eventId, string name, string msg, string emailaddresses)
         {
-            throw new NotImplementedException();
+            EmailImages(eventId, null, null, name, msg, emailaddresses, 0, null, null, null, null);
         }
 
         public void PrintImages(string eventId, string name, int copies)
@@ -167,9 +189,13 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>Queues the files (names joined by '|') for e-mail to each address.</summary>
         public void EmailImages(string eventId, string userEmail, string sessionId, string name, string msg, string emailaddresses, int appType, string tagEmail, string tagSurvey, string favoritesFilenames, string bccEmail)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForMultipleEmails(e.EventId, Split(emailaddresses, true), Split(name), msg, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames), bccEmail);
         }
 
         public void LandmarkPrintImages(Stream request)
@@ -199,12 +225,13 @@ namespace MellaRex.Services
 
         public void SubmitEMail(string eventID, string email)
         {
-            throw new NotImplementedException();
+            SubmitEMail(eventID, email, (int)AuthenticateService.EmailType.iPadUser, null, 0);
         }
 
+        /// <summary>A guest's e-mail address for the event's list.</summary>
         public void SubmitEMail(string eventId, string email, int type, string sessionId, int appType)
         {
-            throw new NotImplementedException();
+            QueueBO.Instance.AddEmailAddress(Guid.Parse(eventId), email, (AuthenticateService.EmailType)type, sessionId, (AuthenticateService.AppType)appType);
         }
 
         /// <summary>The helper's token when the tablet's account is valid, otherwise null.</summary>
@@ -339,14 +366,23 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>Queues a text message with the files' link (or MMS) to each number.</summary>
         public void UploadToSMS(string eventId, string userEmail, string sessionId, string name, string phoneNumber, string msg, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForMultipleSms(e.EventId, Split(phoneNumber, true), Split(name), msg, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
+        /// <summary>The share link of the current event's files (names joined by '|').</summary>
         public string UploadToUniqueUrl(string filenames, string userEmail, string sessionId)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(EventHelper.CurrentEvent.EventId.ToString());
+            return new Uploaders.UniqueUrlGenerator(Logger.Instance).Generate(new WebGalleryUpload
+            {
+                Event = e, EventId = e.EventId, Images = string.Join("|", Split(filenames)), UserSessionEmail = userEmail, SessionId = sessionId,
+            });
         }
 
         public void SubmitUploadToFacebook(string url, string filenames, string accessToken, string userEmail, string sessionId, int appType)
@@ -356,17 +392,24 @@ namespace MellaRex.Services
 
         public void AddSurveyResponse(System.Guid batchId, string question, string answer, string email, int type, int appType, string sessionId)
         {
-            throw new NotImplementedException();
+            QueueBO.Instance.AddSurveyResponse(EventHelper.CurrentEvent.EventId, batchId, question, answer, email, (AuthenticateService.EmailType)type,
+                (AuthenticateService.AppType)appType, sessionId);
         }
 
         public void AddDisclaimerResponse(System.Guid questionId, System.Guid sessionId, string answer)
         {
-            throw new NotImplementedException();
+            QueueBO.Instance.AddDisclaimerResponse(EventHelper.CurrentEvent.EventId, questionId, sessionId, answer);
         }
 
+        /// <summary>The attendant's code releases the guest's held shares of the current event.</summary>
         public bool ConfirmPayment(string attendantCode, string userEmail, string sessionId)
         {
-            throw new NotImplementedException();
+            var e = EventHelper.CurrentEvent;
+            if (e == null || string.IsNullOrEmpty(e.AttendantCode) || e.AttendantCode != attendantCode)
+                return false;
+            SessionHelper.ConfirmPayment(e.EventId, userEmail, sessionId);
+            QueueBO.Instance.ResumeUploaders();
+            return true;
         }
 
         public void FacebookLike(string eventId, string userEmail, string accesstoken, int appType)
@@ -570,9 +613,10 @@ namespace MellaRex.Services
             }
         }
 
+        /// <summary>The files of a session the tablet finished: the shares that wait for them go on.</summary>
         public void ConfirmSessionProcessed(string sessionId, string filenames)
         {
-            throw new NotImplementedException();
+            ProcessingSessionHelper.ConfirmSessionProcessed(sessionId, Split(filenames).ToList());
         }
 
         public void DeleteImages(string eventId, string sessionId, string name)

@@ -11,6 +11,8 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using EntityState = System.Data.Entity.EntityState;
+using Event = MellaRex.DbEntities.Event;
+using Image = MellaRex.AuthenticateService.Image;
 
 namespace MellaRex.Uploaders
 {
@@ -319,7 +321,7 @@ namespace MellaRex.Uploaders
             string filename = FileUtils.GetFullPath(e.EventId, imageName, null);
             // Conversion is queued on every call before the rendered path is returned. Nothing
             // here waits for that conversion.
-            QueueBO.Instance.AddVideoFileForConverion(e.GetEventOverlaysHash(),filename, e.GetCustomVideoOverlay(), e.CustomPromoVideo, true);
+            QueueBO.Instance.AddVideoFileForConverion(e.GetEventOverlaysHash(),filename, e.CustomPromoVideo, e.GetCustomVideoOverlay(), true);
             return ImageUtils.GetSourceDataFilename(filename, e.GetEventOverlaysHash(), e.PortraitOverlay, e.LandscapeOverlay, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo, null);
         }
 
@@ -459,7 +461,7 @@ namespace MellaRex.Uploaders
                         $"source: {source}\r\n" +
                         $"email: {confirmedEmail}";
 
-                    je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.Experience);
+                    je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
 
                     return guid;
                 }
@@ -561,7 +563,7 @@ namespace MellaRex.Uploaders
                     $"source: {source}\r\n" +
                     $"email: {confirmedEmail}";
 
-                je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.Experience);
+                je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
 
                 return guid;
             }
@@ -701,7 +703,7 @@ namespace MellaRex.Uploaders
                         throwException = true;
                     }
                 }
-                else if (!ImageUtils.IsAnimGifFile(name) && !ImageUtils.IsGifFrameFile(name))
+                else if (!ImageUtils.IsVideoFile(name) && !ImageUtils.IsAnimGifFile(name) && !ImageUtils.IsGifFrameFile(name))
                 {
 
                     if (!ImageUtils.DoAllThumbnailsForImageExist(e.GetEventOverlaysHash(), filename))

@@ -23,7 +23,7 @@ namespace MellaRex.Uploaders
         private int _maxEmailSize;
 
         public EmailProcessor(Logger logger)
-            : base(logger, Logger.ErrorType.Upload)
+            : base(logger, Logger.ErrorType.Email)
         {
             try
             {
@@ -188,7 +188,7 @@ namespace MellaRex.Uploaders
                 // channel.
                 uniqueUrl = GenerateOrLoadUniqueUrl(
                     item,
-                    Logger.ServiceDataCollected.Email,
+                    Logger.ServiceDataCollected.UploadToEmail,
                     !item.Event.UploadVideosToYoutubeChannel);
             }
 

@@ -141,7 +141,7 @@ namespace MellaRex.Uploaders
                 )
             {
                 //asking authentication service for the link
-                url = GenerateOrLoadUniqueUrl(item, Logger.ServiceDataCollected.Facebook, true);
+                url = GenerateOrLoadUniqueUrl(item, Logger.ServiceDataCollected.UploadToFacebook, true);
 
                 // With no URL, the post carries only the message.
                 if(!string.IsNullOrEmpty(url))

@@ -35,7 +35,7 @@ namespace MellaRex.Uploaders
             string image_id = null;
             if (generateUniqueUrl)
             {
-                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.EMAIL_EXIT_TRIGGERED_BY_EVENT,
+                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.UploadToEmail,
                     !item.Event.UploadVideosToYoutubeChannel);
             }
 

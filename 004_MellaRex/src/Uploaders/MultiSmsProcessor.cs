@@ -119,7 +119,7 @@ namespace MellaRex.Uploaders
             // one of image_id or img_url and the other is null.
             if (string.IsNullOrEmpty(img_url))
             {
-                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.SMS_EXIT_TRIGGERED, !item.Event.UploadVideosToYoutubeChannel);
+                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.UploadToSms, !item.Event.UploadVideosToYoutubeChannel);
             }
 
             // Numbers are not de-duplicated; a repeated number is queued twice with the same

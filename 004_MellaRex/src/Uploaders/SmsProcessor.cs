@@ -37,7 +37,7 @@ namespace MellaRex.Uploaders
             // image_id stays null.
             if(mms_urls.Count == 0)
             {
-                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.SMS_EXIT_TRIGGERED, 
+                image_id = GenerateOrLoadUniqueUrl(item, LogAPI.Logger.ServiceDataCollected.UploadToSms, 
                     !item.Event.UploadVideosToYoutubeChannel);
             }
 

@@ -1,0 +1,8 @@
+// Namespaces that the first commit's files import and use nothing from.
+namespace MellaRex.Model
+{
+}
+
+namespace ImageProcessing.Objects
+{
+}
