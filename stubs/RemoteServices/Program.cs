@@ -13,6 +13,8 @@ namespace RemoteServices
     {
         public static void Main(string[] args)
         {
+            // Each host's listener holds a pool thread: enough threads for them and the calls at once.
+            ThreadPool.SetMinThreads(64, 64);
             string baseUrl = "http://localhost:" + (args.Length > 0 ? args[0] : "5080") + "/";
             Store.Load(args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RemoteServices.json"));
 
@@ -27,6 +29,9 @@ namespace RemoteServices
             auth.AddServiceEndpoint(typeof(IAuthenticateServicePack), binding, baseUrl + "AuthenticateServicePack.svc");
             var landmark = new ServiceHost(new LandmarkAuthenticateService());
             landmark.AddServiceEndpoint(typeof(ILandmarkAuthenticateServicePack), binding, baseUrl + "LandmarkAuthenticateServicePack.svc");
+            // The update server is another host, as the program's is: on the next port (up before
+            // this port listens, which callers wait for).
+            Updates.Start("http://localhost:" + (new Uri(baseUrl).Port + 1) + "/updates");
             Shares.BaseUrl = baseUrl;
             var shares = new ServiceHost(new Shares());
             shares.AddServiceEndpoint(typeof(IFileUploadService), binding, baseUrl + "FileUploadService.svc");
@@ -37,9 +42,6 @@ namespace RemoteServices
             common.Open();
             auth.Open();
             landmark.Open();
-
-            // The update server is another host, as the program's is: on the next port.
-            Updates.Start("http://localhost:" + (new Uri(baseUrl).Port + 1) + "/updates");
 
             Console.WriteLine("RemoteServices listening on " + baseUrl);
             Thread.Sleep(Timeout.Infinite);

@@ -23,8 +23,11 @@ namespace MellaRex.Tests
         private static readonly string Outbox = Path.Combine(RemoteServicesFixture.StubFolder, "outbox");
         private static readonly string Records = Path.Combine(RemoteServicesFixture.StubFolder, "records");
 
+        private readonly RemoteServicesFixture services;
+
         public UploadQueueTests(RemoteServicesFixture services)
         {
+            this.services = services;
             foreach (var folder in new[] { Outbox, Records }.Where(Directory.Exists))
                 Directory.Delete(folder, true);
             Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
@@ -48,6 +51,7 @@ namespace MellaRex.Tests
                 change(db.Events.Find(new Guid(SummerParty)));
                 db.SaveChanges();
             }
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
         }
 
         private static string Photo(string name, Color color)
@@ -89,6 +93,115 @@ namespace MellaRex.Tests
             Assert.DoesNotContain("Content-Disposition", linked);
             string link = linked.Split(new[] { "<br>", "\r\n", "<p>", "</p>" }, StringSplitOptions.None).First(l => l.StartsWith("http://localhost:5080/share/"));
             Assert.Contains("mail.jpg", new System.Net.WebClient().DownloadString(link));
+        }
+
+        [Fact]
+        public void Sms_SendsTheShortShareLinkOrTheImagesAsMmsToEachNumber()
+        {
+            SetEvent(e => { e.IsSmsEnable = true; e.SendMmsImages = false; });
+            string photo = Photo("sms.jpg", Color.Teal);
+            WebServiceTests.Call($"UploadToSMS?eventId={SummerParty}&name={photo}&phoneNumber=%2B15550001|%2B15550002&msg=Hi&appType=0");
+            foreach (var number in new[] { "+15550001", "+15550002" })
+            {
+                var sms = System.Xml.Linq.XElement.Parse(WaitFor(Records, r => r.Contains("<SendSms2") && r.Contains(number)));
+                string text = sms.Elements().Single(x => x.Name.LocalName == "message").Value;
+                Assert.StartsWith("http://localhost:5080/share/s/", text);
+                Assert.EndsWith(" Hi", text);
+                // The short link leads to the share's page, which shows the photo.
+                var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(text.Split(' ')[0]);
+                request.KeepAlive = false;
+                using (var page = new StreamReader(request.GetResponse().GetResponseStream()))
+                    Assert.Contains("sms.jpg", page.ReadToEnd());
+            }
+
+            SetEvent(e => e.SendMmsImages = true);
+            WebServiceTests.Call($"UploadToSMS?eventId={SummerParty}&name={photo}&phoneNumber=%2B15550003&msg=Hi&appType=0");
+            var mms = System.Xml.Linq.XElement.Parse(WaitFor(Records, r => r.Contains("<SendSms2") && r.Contains("+15550003")));
+            string image = mms.Elements().Single(x => x.Name.LocalName == "mmsImageUrls").Elements().Single().Value;
+            Assert.Equal(new Size(240, 180), new Bitmap(new MemoryStream(new System.Net.WebClient().DownloadData(image))).Size);
+        }
+
+        [Fact]
+        public void ShareLink_OfASessionsPhotoAndVideo_ServesThemOnItsPage()
+        {
+            string photo = Photo("link.jpg", Color.Navy);
+            string video = Path.GetFileName(TestFiles.MakeVideo(Path.Combine(ApplicationSettings.DataFolder, "link.mp4")));
+            string link = WebServiceTests.Get($"UploadToUniqueUrl?filenames={photo}|{video}&userEmail=guest@example.com&sessionId=s1").Value;
+
+            string page = new System.Net.WebClient().DownloadString(link);
+            Assert.Contains("<img src=", page);
+            Assert.Contains("<video controls", page);
+            byte[] rendering = new System.Net.WebClient().DownloadData(link + "/link.mp4");
+            string path = Path.Combine(TestFiles.NewFolder(), "shared.mp4");
+            File.WriteAllBytes(path, rendering);
+            Assert.Equal(320, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(path).Width);
+        }
+
+        [Fact]
+        public void GuestData_AddressesSurveyAndDisclaimerAnswersAndEventData_ReachTheServer()
+        {
+            SetEvent(e => { e.CollectUserData = true; e.IsInline = true; e.IsAttachment = false; });
+            WebServiceTests.Call($"SubmitEMail2?eventId={SummerParty}&email=eve@example.com&type=1&sessionId=s2&appType=0");
+            WebServiceTests.Call($"AddSurveyResponse?batchId={Guid.NewGuid()}&question=Favourite%20drink&answer=Tea&email=eve@example.com&type=1&appType=0&sessionId=s2");
+            Guid question = Guid.NewGuid();
+            WebServiceTests.Call($"AddDisclaimerResponse?questionId={question}&sessionId={Guid.NewGuid()}&answer=Agree");
+            WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&name={Photo("data.jpg", Color.Plum)}&msg=&emailaddresses=eve@example.com&appType=0");
+
+            Assert.Contains("eve@example.com", WaitFor(Records, r => r.Contains("<EMailList2")));
+            Assert.Contains("Tea", WaitFor(Records, r => r.Contains("<AddSurveyResponses2") && r.Contains("Favourite drink")));
+            Assert.Contains("Agree", WaitFor(Records, r => r.Contains("<AddDisclaimerResponses") && r.Contains(question.ToString())));
+            string data = WaitFor(Records, r => r.Contains("<CaptureEventData6") && r.Contains("eve@example.com"));
+            Assert.Contains("data.jpg", data);
+            Assert.Contains("<sharingOption>Email</sharingOption>", data);
+        }
+
+        [Fact]
+        public void PaidEvent_HoldsTheGuestsSharesUntilTheAttendantsCodeConfirmsPayment()
+        {
+            SetEvent(e => { e.SellPhotos = true; e.AttendantCode = "4321"; e.IsInline = true; });
+            try
+            {
+                WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&userEmail=fay@example.com&sessionId=paid1&name={Photo("paid.jpg", Color.Gold)}&msg=&emailaddresses=fay@example.com&appType=0");
+                Thread.Sleep(3000);
+                QueueBO.Instance.ResumeUploaders();
+                Thread.Sleep(2000);
+                Assert.False(Directory.Exists(Outbox) && Directory.GetFiles(Outbox).Select(File.ReadAllText).Any(m => m.Contains("To: fay@example.com")));
+
+                Assert.Equal("false", WebServiceTests.Get("ConfirmPayment?attendantCode=0000&userEmail=fay@example.com&sessionId=paid1").Value);
+                Assert.Equal("true", WebServiceTests.Get("ConfirmPayment?attendantCode=4321&userEmail=fay@example.com&sessionId=paid1").Value);
+                WaitFor(Outbox, m => m.Contains("To: fay@example.com"));
+            }
+            finally
+            {
+                SetEvent(e => e.SellPhotos = false);
+            }
+        }
+
+        [Fact]
+        public void FailingUpload_IsRetriedAndSuspendedAfterTheAttemptsLimit()
+        {
+            SetEvent(e => e.IsInline = true);
+            string photo = Photo("fail.jpg", Color.Red);
+            services.Stop();
+            try
+            {
+                QueueBO.Instance.AddImagesForEmail(new Guid(SummerParty), "gus@example.com", new[] { photo }, "", null, null, true,
+                    AuthenticateService.AppType.iPad, false, false, new string[0], false, null);
+                EmailUpload item = null;
+                for (int i = 0; i < 240 && item?.State != QueueableItemState.Suspended; i++)
+                {
+                    Thread.Sleep(250);
+                    QueueBO.Instance.ResumeUploaders();
+                    using (var db = new EntitiesContext())
+                        item = db.EmailUploads.Single(u => u.RecepientEmail == "gus@example.com");
+                }
+                Assert.Equal(QueueableItemState.Suspended, item.State);
+                Assert.Equal(ApplicationSettings.AttemptsLimit, item.AttemptsFailed);
+            }
+            finally
+            {
+                services.Start();
+            }
         }
 
         private static void SetProcessorField(string processor, string field, object value)

@@ -14,8 +14,6 @@ namespace MellaRex.ServicePrep
             var binding = new CustomBinding(endpoint.Binding);
             binding.Elements.Find<HttpTransportBindingElement>().KeepAliveEnabled = false;
             endpoint.Binding = binding;
-            // A fault's connection is kept all the same: none is kept idle.
-            System.Net.ServicePointManager.FindServicePoint(endpoint.Address.Uri).MaxIdleTime = 0;
         }
     }
 }

@@ -379,7 +379,7 @@ namespace MellaRex.Services
         public string UploadToUniqueUrl(string filenames, string userEmail, string sessionId)
         {
             var e = FindEvent(EventHelper.CurrentEvent.EventId.ToString());
-            return new Uploaders.UniqueUrlGenerator(Logger.Instance).Generate(new WebGalleryUpload
+            return new Uploaders.UniqueUrlGenerator(new Logger(ApplicationSettings.LogsFolder)).Generate(new WebGalleryUpload
             {
                 Event = e, EventId = e.EventId, Images = string.Join("|", Split(filenames)), UserSessionEmail = userEmail, SessionId = sessionId,
             });

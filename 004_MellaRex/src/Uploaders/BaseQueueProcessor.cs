@@ -56,7 +56,10 @@ namespace MellaRex.Uploaders
                 {
                     try
                     {
-                        LoadItemsAndProcess();
+                        // The queues take turns: the in-memory database (Effort) makes its row
+                        // types with Reflection.Emit, which Mono does not keep safe across threads.
+                        lock (BLL.QueueBO.Instance)
+                            LoadItemsAndProcess();
                     }
                     catch (Exception ex)
                     {
