@@ -70,7 +70,7 @@ namespace VideoProcessing
             return LaunchConverter(arguments);
         }
 
-        public VideoFileInfo GetVideoFileInfo(string filePath)
+        public VideoFileInformation GetVideoFileInfo(string filePath)
         {
             if (string.IsNullOrEmpty(filePath))
             {
@@ -84,7 +84,7 @@ namespace VideoProcessing
             string conversionResult = LaunchConverter(arguments);
 
             // ffmpeg returns its output to the standard error
-            VideoFileInfo videoFileInfo = VideoFileInfo.Parse(conversionResult);
+            VideoFileInformation videoFileInfo = VideoFileInformation.Parse(conversionResult);
             return videoFileInfo;
         }
 

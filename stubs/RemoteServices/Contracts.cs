@@ -51,6 +51,14 @@ namespace RemoteServices
         [DataMember] public bool SellPhotos { get; set; }
         [DataMember] public string AttendantCode { get; set; }
         [DataMember] public int ImageSharingSizeType { get; set; }
+        [DataMember] public bool UploadVideosToYoutubeChannel { get; set; }
+        [DataMember] public string YoutubeChannelAccessToken { get; set; }
+        [DataMember] public string YoutubeChannelClientId { get; set; }
+        [DataMember] public string YoutubeChannelClientSecret { get; set; }
+        [DataMember] public string YoutubeChannelVideoTitle { get; set; }
+        [DataMember] public string YoutubeChannelVideoDescription { get; set; }
+        [DataMember] public string YoutubeChannelVideoTags { get; set; }
+        [DataMember] public string YoutubeChannelVideoPrivacy { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the remote web services that the program signs in against and sends its shares to
 // (README): one console program hosting them on http://localhost:<port>/ (5080 unless the first
-// argument says otherwise; the update server on the next port), from the accounts and events of RemoteServices.json (or the data file
+// argument says otherwise; the update server on the next port, the video site on the one after), from the accounts and events of RemoteServices.json (or the data file
 // the second argument names).
 using System;
 using System.IO;
@@ -33,6 +33,8 @@ namespace RemoteServices
             // this port listens, which callers wait for).
             Updates.Start("http://localhost:" + (new Uri(baseUrl).Port + 1) + "/updates");
             Shares.BaseUrl = baseUrl;
+            // The video site is a host of its own too, two ports on.
+            YouTube.Start("http://localhost:" + (new Uri(baseUrl).Port + 2) + "/youtube/");
             var shares = new ServiceHost(new Shares());
             shares.AddServiceEndpoint(typeof(IFileUploadService), binding, baseUrl + "FileUploadService.svc");
             shares.Open();

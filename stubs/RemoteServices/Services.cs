@@ -73,6 +73,10 @@ namespace RemoteServices
                 IsBackgroundCutEnabled = e.IsBackgroundCutEnabled, IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
                 GenerateUniqueUrlFor = e.GenerateUniqueUrlFor, IsInline = e.IsInline, IsAttachment = e.IsAttachment, SendMmsImages = e.SendMmsImages,
                 CollectUserData = e.CollectUserData, SellPhotos = e.SellPhotos, AttendantCode = e.AttendantCode, ImageSharingSizeType = e.ImageSharingSizeType,
+                UploadVideosToYoutubeChannel = e.UploadVideosToYoutubeChannel, YoutubeChannelAccessToken = e.YoutubeChannelAccessToken,
+                YoutubeChannelClientId = e.YoutubeChannelClientId, YoutubeChannelClientSecret = e.YoutubeChannelClientSecret,
+                YoutubeChannelVideoTitle = e.YoutubeChannelVideoTitle, YoutubeChannelVideoDescription = e.YoutubeChannelVideoDescription,
+                YoutubeChannelVideoTags = e.YoutubeChannelVideoTags, YoutubeChannelVideoPrivacy = e.YoutubeChannelVideoPrivacy,
                 BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
                 {
                     BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,

@@ -48,7 +48,7 @@ namespace Google.Apis.YouTube.v3
         public class InsertMediaUpload : ResumableUpload<Video, Video>
         {
             public InsertMediaUpload(IClientService service, Video body, string part, Stream stream, string contentType)
-                : base(service, string.Format("/{0}/{1}{2}", "upload", service.BasePath, "videos"), "POST", stream, contentType)
+                : base(service, string.Format("{0}/{1}{2}", "upload", service.BasePath, "videos"), "POST", stream, contentType)
             {
                 Part = part;
                 Body = body;

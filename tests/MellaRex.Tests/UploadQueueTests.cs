@@ -86,13 +86,22 @@ namespace MellaRex.Tests
             }
             WaitFor(Records, r => r.Contains("<IncreaseEmailCount2") && r.Contains(SummerParty) && r.Contains("<normalCount>1<"));
 
-            // Over the cap the guest gets the share link alone, and its page serves the photo.
-            SetProcessorField("EmailProcessor", "_maxEmailSize", 100);
-            WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&name={photo}&msg=Big&emailaddresses=carl@example.com&appType=0");
-            string linked = WaitFor(Outbox, m => m.Contains("To: carl@example.com"));
+            // Over the cap the guest gets the share link alone; its page serves the photo, tagged with the guest's address.
+            object cap = SetProcessorField("EmailProcessor", "_maxEmailSize", 100);
+            string linked;
+            try
+            {
+                WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&userEmail=carl@example.com&tagEmail=true&name={photo}&msg=Big&emailaddresses=carl@example.com&appType=0");
+                linked = WaitFor(Outbox, m => m.Contains("To: carl@example.com"));
+            }
+            finally
+            {
+                SetProcessorField("EmailProcessor", "_maxEmailSize", cap);
+            }
             Assert.DoesNotContain("Content-Disposition", linked);
             string link = linked.Split(new[] { "<br>", "\r\n", "<p>", "</p>" }, StringSplitOptions.None).First(l => l.StartsWith("http://localhost:5080/share/"));
             Assert.Contains("mail.jpg", new System.Net.WebClient().DownloadString(link));
+            Assert.Contains("<rdf:li>carl@example.com</rdf:li>", System.Text.Encoding.UTF8.GetString(new System.Net.WebClient().DownloadData(link + "/mail.jpg")));
         }
 
         [Fact]
@@ -178,6 +187,49 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void Share_OfASessionStillProcessing_GoesWhenTheTabletConfirmsItsFiles()
+        {
+            SetEvent(e => e.IsInline = true);
+            string photo = Photo("late.jpg", Color.Olive);
+            WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&name=sess9{ImageProcessing.ImageUtils.ProcessingExt}&msg=&emailaddresses=hal@example.com&appType=0");
+            Thread.Sleep(3000);
+            using (var db = new EntitiesContext())
+                Assert.Equal(QueueableItemState.WaitingForFilesToProcess, db.MultiEmailUploads.Single(u => u.RecepientEmails == "hal@example.com").State);
+
+            WebServiceTests.Call($"ConfirmSessionProcessed?sessionId=sess9&filenames={photo}");
+            Assert.Contains("filename=\"late.jpg\"", WaitFor(Outbox, m => m.Contains("To: hal@example.com")));
+        }
+
+        [Fact]
+        public void Video_GoesToTheEventsYouTubeChannel_UnlistedForAGuestUnder18()
+        {
+            SetEvent(e =>
+            {
+                e.UploadVideosToYoutubeChannel = true; e.YoutubeChannelAccessToken = "refresh-1"; e.YoutubeChannelClientId = "client";
+                e.YoutubeChannelClientSecret = "secret"; e.YoutubeChannelVideoTitle = "Party"; e.YoutubeChannelVideoPrivacy = "public"; e.IsInline = true;
+            });
+            try
+            {
+                // The guest's age answer comes before another answer with a larger number in it.
+                WebServiceTests.Call($"AddSurveyResponse?batchId={Guid.NewGuid()}&question=How%20old%20are%20you&answer=15&email=ida@example.com&type=1&appType=0&sessionId=");
+                Thread.Sleep(50);
+                WebServiceTests.Call($"AddSurveyResponse?batchId={Guid.NewGuid()}&question=Lucky%20number&answer=42&email=ida@example.com&type=1&appType=0&sessionId=");
+                string video = Path.GetFileName(TestFiles.MakeVideo(Path.Combine(ApplicationSettings.DataFolder, "tube.mp4")));
+                WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&userEmail=ida@example.com&name={video}&msg=Watch&emailaddresses=ida@example.com&appType=0");
+
+                string mail = WaitFor(Outbox, m => m.Contains("To: ida@example.com"), 120);
+                string id = System.Text.RegularExpressions.Regex.Match(mail, @"youtube\.com/watch\?v=(\w+)").Groups[1].Value;
+                string uploaded = Path.Combine(RemoteServicesFixture.StubFolder, "shares", "youtube", id);
+                Assert.Contains("\"privacyStatus\":\"unlisted\"", File.ReadAllText(uploaded + ".json"));
+                Assert.Equal(320, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(uploaded + ".mp4").Width);
+            }
+            finally
+            {
+                SetEvent(e => e.UploadVideosToYoutubeChannel = false);
+            }
+        }
+
+        [Fact]
         public void FailingUpload_IsRetriedAndSuspendedAfterTheAttemptsLimit()
         {
             SetEvent(e => e.IsInline = true);
@@ -204,11 +256,15 @@ namespace MellaRex.Tests
             }
         }
 
-        private static void SetProcessorField(string processor, string field, object value)
+        /// <summary>Sets a field of the running processor; its value before.</summary>
+        private static object SetProcessorField(string processor, string field, object value)
         {
             var resumes = RemoteServicesFixture.Field<List<Action>>(QueueBO.Instance, "resumes");
             var target = resumes.Select(r => r.Target).Single(t => t.GetType().Name == processor);
-            target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(target, value);
+            var info = target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            object before = info.GetValue(target);
+            info.SetValue(target, value);
+            return before;
         }
     }
 }

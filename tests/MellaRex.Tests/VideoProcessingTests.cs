@@ -26,12 +26,12 @@ namespace MellaRex.Tests
         [Fact]
         public void Parse_SwapsWidthAndHeightOfARotatedVideo()
         {
-            var info = VideoFileInfo.Parse("Duration: 00:01:02.50, start: 0.0, bitrate: 900 kb/s Stream #0:0: Video: h264 (Main), yuv420p, 1280x720, 29.97 fps    rotate          : 90");
+            var info = VideoFileInformation.Parse("Duration: 00:01:02.50, start: 0.0, bitrate: 900 kb/s Stream #0:0: Video: h264 (Main), yuv420p, 1280x720, 29.97 fps    rotate          : 90");
 
             Assert.Equal(62.5, info.Duration.TotalSeconds);
             Assert.Equal(720, info.Width);
             Assert.Equal(1280, info.Height);
-            Assert.Throws<ArgumentNullException>(() => VideoFileInfo.Parse(""));
+            Assert.Throws<ArgumentNullException>(() => VideoFileInformation.Parse(""));
         }
 
         [Fact]

@@ -96,6 +96,10 @@ namespace MellaRex.BLL
                 IsDigitalPropsEnabled = e.IsDigitalPropsEnabled,
                 GenerateUniqueUrlForValue = e.GenerateUniqueUrlFor, IsInline = e.IsInline, IsAttachment = e.IsAttachment, SendMmsImages = e.SendMmsImages,
                 CollectUserData = e.CollectUserData, SellPhotos = e.SellPhotos, AttendantCode = e.AttendantCode, ImageSharingSizeType = e.ImageSharingSizeType,
+                UploadVideosToYoutubeChannel = e.UploadVideosToYoutubeChannel, YoutubeChannelAccessToken = e.YoutubeChannelAccessToken,
+                YoutubeChannelClientId = e.YoutubeChannelClientId, YoutubeChannelClientSecret = e.YoutubeChannelClientSecret,
+                YoutubeChannelVideoTitle = e.YoutubeChannelVideoTitle, YoutubeChannelVideoDescription = e.YoutubeChannelVideoDescription,
+                YoutubeChannelVideoTags = e.YoutubeChannelVideoTags, YoutubeChannelVideoPrivacy = e.YoutubeChannelVideoPrivacy,
                 BackgroundCutTemplates = (e.BackgroundRemovalData ?? new AuthenticateService.BackgroundRemovalData[0]).Select(b => new BackgroundCutTemplate
                 {
                     BackgroundId = b.BackgroundID.ToString(), Name = b.BackgroundID.ToString(), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,

@@ -133,7 +133,7 @@ namespace MellaRex.Helpers
                     };
 
                     var authorizationCodeFlow = new GoogleAuthorizationCodeFlow(
-                        new GoogleAuthorizationCodeFlow.Initializer
+                        new TokenServerInitializer(System.Configuration.ConfigurationManager.AppSettings["YouTubeTokenUrl"] ?? GoogleAuthConsts.OidcTokenUrl)
                         {
                             ClientSecrets = clientSecrets,
                             Scopes = new[] { YouTubeService.Scope.YoutubeUpload }
@@ -194,6 +194,15 @@ namespace MellaRex.Helpers
                 }
 
                 return link.Url;
+            }
+        }
+
+        /// <summary>Google's sign-in flow, with the token server that app.config's YouTubeTokenUrl names (Google's when unset).</summary>
+        private class TokenServerInitializer : GoogleAuthorizationCodeFlow.Initializer
+        {
+            public TokenServerInitializer(string tokenServerUrl)
+                : base(GoogleAuthConsts.OidcAuthorizationUrl, tokenServerUrl, GoogleAuthConsts.RevokeTokenUrl)
+            {
             }
         }
 

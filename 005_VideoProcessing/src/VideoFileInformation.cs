@@ -8,9 +8,9 @@ namespace VideoProcessing
     /// Values are read from the converter's text output; any field whose pattern is not found keeps
     /// its default (null or zero).
     /// </summary>
-    public class VideoFileInfo
+    public class VideoFileInformation
     {
-        private VideoFileInfo()
+        private VideoFileInformation()
         {
         }
 
@@ -22,7 +22,7 @@ namespace VideoProcessing
         public int Width { get; private set; }
         public double Framerate { get; private set; }
 
-        public static VideoFileInfo Parse(string input)
+        public static VideoFileInformation Parse(string input)
         {
             // Throws on empty input, so a launch that failed silently and returned no text
             // surfaces here.
@@ -31,7 +31,7 @@ namespace VideoProcessing
                 throw new ArgumentNullException("input");
             }
 
-            VideoFileInfo info = new VideoFileInfo();
+            VideoFileInformation info = new VideoFileInformation();
 
             // duration
             Regex durationRegex = new Regex(@"[D|d]uration:.((\d|:|\.)*)");
