@@ -6,3 +6,7 @@ namespace MellaRex.Model
 namespace ImageProcessing.Objects
 {
 }
+
+namespace MellaRex.DatabaseSimpleQueueService
+{
+}

@@ -34,6 +34,8 @@ namespace MellaRex.BLL
             Start(new SurveyProcessor(logger));
             Start(new DisclaimerProcessor(logger));
             Start(new EmailAddressProcessor(logger));
+            Start(new PrintProcessor(logger));
+            Start(new FlipBookPrintProcessor(logger));
         }
 
         private void Start<T>(BaseQueueProcessor<T> processor) where T : class, IQueueableItem
@@ -179,6 +181,17 @@ namespace MellaRex.BLL
             ResumeUploaders();
         }
 
+        public void AddFlipbookForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,
+            bool confirmed, AppType appType, string printerOverride)
+        {
+            Add(new FlipBookPrintUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), NumberOfPrints = (short)copies, UserSessionEmail = userSessionEmail,
+                SessionId = sessionId, Confirmed = confirmed, AppType = appType, PrinterOverride = printerOverride,
+            });
+            ResumeUploaders();
+        }
+
         public void AddImagesForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,
             bool confirmed, AppType appType, bool forcePrint, string printerOverride)
         {
@@ -194,6 +207,7 @@ namespace MellaRex.BLL
                 ForcePrint = forcePrint,
                 PrinterOverride = printerOverride,
             });
+            ResumeUploaders();
         }
     }
 }

@@ -28,6 +28,23 @@ namespace MellaRex.Helpers
             CurrentLandmarkEvent = e;
         }
 
+        /// <summary>The stamp drawn over a test event's landscape frames: "TEST" across a transparent 4:3 image (PNG).</summary>
+        public static byte[] LandscapeTestStap()
+        {
+            using (var stamp = new System.Drawing.Bitmap(800, 600))
+            using (var g = System.Drawing.Graphics.FromImage(stamp))
+            using (var font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 160, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel))
+            using (var brush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(110, 255, 0, 0)))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                g.TranslateTransform(400, 300);
+                g.RotateTransform(-30);
+                g.DrawString("TEST", font, brush, 0, 0, new System.Drawing.StringFormat { Alignment = System.Drawing.StringAlignment.Center, LineAlignment = System.Drawing.StringAlignment.Center });
+                stamp.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
         /// <summary>The current event's background-cut template of the id.</summary>
         public static BackgroundCutTemplate GetBackgroundCutTemplate(Guid eventId, string backgroundId)
         {

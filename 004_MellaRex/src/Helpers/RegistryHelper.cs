@@ -71,6 +71,8 @@ namespace MellaRex.Helpers
         public static List<string> GetSessionFolders() { return GetList("SessionFolders"); }
         public static void SaveSessionFolders(List<string> folders) { SetList("SessionFolders", folders); }
 
+        public static List<string> GetPrinterNames() { return GetList("PrinterNames") ?? new List<string>(); }
+        public static void SavePrinterNames(List<string> names) { SetList("PrinterNames", names); }
         public static List<string> GetFlipbookPrinterNames() { return GetList("FlipbookPrinterNames") ?? new List<string>(); }
         public static void SaveFlipbookPrinterNames(List<string> names) { SetList("FlipbookPrinterNames", names); }
 

@@ -186,7 +186,7 @@ namespace MellaRex.Services
 
         public void PrintImages(string eventId, string name, int copies)
         {
-            throw new NotImplementedException();
+            PrintImages(eventId, null, null, name, copies, false, null, 0);
         }
 
         /// <summary>Queues the files (names joined by '|') for e-mail to each address.</summary>
@@ -213,14 +213,22 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>Queues the files (names joined by '|') for printing, on the printer named or the chosen ones.</summary>
         public void PrintImages(string eventId, string userEmail, string sessionId, string name, int copies, bool forcePrint, string printerOverride, int appType)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForPrint(e.EventId, Split(name), copies, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, forcePrint, printerOverride);
         }
 
+        /// <summary>Queues a flipbook of the video or GIF for printing.</summary>
         public void PrintFlipbook(string eventId, string userEmail, string sessionId, string name, int copies, string printerOverride, int appType)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddFlipbookForPrint(e.EventId, Split(name), copies, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, printerOverride);
         }
 
         public void SubmitEMail(string eventID, string email)
@@ -254,37 +262,39 @@ namespace MellaRex.Services
 
         public List<string> GetPrinters()
         {
-            throw new NotImplementedException();
+            return Uploaders.PrintProcessor.GetAvailablePrinters();
         }
 
+        /// <summary>The first chosen printer; the default printer when none is chosen.</summary>
         public string GetSelectedPrinter()
         {
-            throw new NotImplementedException();
+            return Uploaders.PrintProcessor.SelectedPrinters.FirstOrDefault() ?? new System.Drawing.Printing.PrinterSettings().PrinterName;
         }
 
         public List<string> GetSelectedPrinters()
         {
-            throw new NotImplementedException();
+            return Uploaders.PrintProcessor.SelectedPrinters;
         }
 
+        /// <summary>Chooses the printers (names joined by '|') that the prints take turns on.</summary>
         public void SetPrinters(string printers)
         {
-            throw new NotImplementedException();
+            Uploaders.PrintProcessor.SelectedPrinters = Split(printers).ToList();
         }
 
         public List<string> GetSelectedFlipbookPrinters()
         {
-            throw new NotImplementedException();
+            return Uploaders.FlipBookPrintProcessor.SelectedFlipbookPrinters;
         }
 
         public void SetFlipbookPrinters(string printers)
         {
-            throw new NotImplementedException();
+            Uploaders.FlipBookPrintProcessor.SelectedFlipbookPrinters = Split(printers).ToList();
         }
 
         public void SetPrinter(string printer)
         {
-            throw new NotImplementedException();
+            SetPrinters(printer);
         }
 
         public EventProfile GetEventProfile(string eventId)

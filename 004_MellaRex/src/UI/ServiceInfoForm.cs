@@ -19,8 +19,9 @@ namespace MellaRex.UI
         private readonly LinkLabel lbDataFolder = new LinkLabel { Location = new Point(12, 40), AutoSize = true };
         private readonly Label lbCopies = new Label { Text = "Copies:", Location = new Point(12, 72), AutoSize = true };
         private readonly NumericUpDown nudCopies = new NumericUpDown { Location = new Point(80, 70), Minimum = 1, Maximum = 99, Value = 1, Width = 50 };
-        private readonly Button btSignOut = new Button { Text = "Sign out", Location = new Point(12, 110), Width = 90 };
-        private readonly Button btCheckUpdates = new Button { Text = "Check for updates", Location = new Point(110, 110), Width = 130 };
+        private readonly Button btSignOut = new Button { Text = "Sign out", Location = new Point(12, 125), Width = 90 };
+        private readonly Button btCheckUpdates = new Button { Text = "Check for updates", Location = new Point(110, 125), Width = 130 };
+        private readonly CheckBox cbxAutoPrint = new CheckBox { Text = "Auto print", Location = new Point(12, 95), AutoSize = true };
         private readonly CheckBox cbxCheckAtStartup = new CheckBox { Text = "Check for updates at startup", Location = new Point(160, 70), AutoSize = true };
 
         private static void ExitLoop(object sender, EventArgs e)
@@ -32,12 +33,20 @@ namespace MellaRex.UI
         public ServiceInfoForm()
         {
             Text = "Photo Party Upload Helper";
-            ClientSize = new Size(420, 150);
+            ClientSize = new Size(420, 165);
             StartPosition = FormStartPosition.CenterScreen;
             lbUser.Text = Program.IsEventLogin ? "Signed in to the event" : "Signed in";
             lbDataFolder.Text = ApplicationSettings.DataFolder;
             lbDataFolder.LinkClicked += (s, e) => System.Diagnostics.Process.Start(ApplicationSettings.DataFolder);
             nudCopies.ValueChanged += (s, e) => copies = (int)nudCopies.Value;
+            cbxAutoPrint.Checked = EventHelper.EnableAutoPrint;
+            cbxAutoPrint.CheckedChanged += (s, e) =>
+            {
+                // The watcher stops itself at its first file once auto-print is off.
+                EventHelper.EnableAutoPrint = cbxAutoPrint.Checked;
+                if (cbxAutoPrint.Checked)
+                    WatchFolderHelper.StartWatchingFolder();
+            };
             btSignOut.Click += (s, e) =>
             {
                 AuthHelper.SignOut();
@@ -46,7 +55,7 @@ namespace MellaRex.UI
             btCheckUpdates.Click += (s, e) => UpdateManager.Instance.CheckNewVersion(true);
             cbxCheckAtStartup.Checked = ApplicationSettings.CheckForUpdatesAtStartup;
             cbxCheckAtStartup.CheckedChanged += (s, e) => ApplicationSettings.CheckForUpdatesAtStartup = cbxCheckAtStartup.Checked;
-            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, btSignOut, btCheckUpdates, cbxCheckAtStartup });
+            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, cbxAutoPrint, btSignOut, btCheckUpdates, cbxCheckAtStartup });
             // Ends the program's loop once this window is gone and any dialog over it is over: Mono
             // leaves a loop waiting when Application.Exit closes its form from a nested dialog, as
             // an update does.

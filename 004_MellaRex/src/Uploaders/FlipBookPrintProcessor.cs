@@ -29,7 +29,7 @@ namespace MellaRex.Uploaders
         private const string CoverImageName = "CoverImage";
         private const string ImageExtension = ".jpg";
 
-        public FlipBookPrintProcessor(Logger logger) : base(logger, Logger.ErrorType.PrintFlipbookProcessor)
+        public FlipBookPrintProcessor(Logger logger) : base(logger, Logger.ErrorType.FlipbookPrint)
         {
             this.Logger = logger;
         }
@@ -608,7 +608,7 @@ namespace MellaRex.Uploaders
             }
             catch(Exception ex)
             {
-                this.Logger.WriteLog(ex, Logger.ErrorType.PrintFlipbookProcessor);
+                this.Logger.WriteLog(ex, Logger.ErrorType.FlipbookPrint);
             }
 
             // Copies are forced to 1 because PrintPage repeats the page set itself, driven by
@@ -782,7 +782,7 @@ namespace MellaRex.Uploaders
                 logMessage.AppendLine("Paper Size: " + e.PageSettings.PaperSize?.ToString());
                 logMessage.AppendLine("Total Pages: " + flipBookSettings.Pages.Count.ToString());
                 logMessage.AppendLine("Visible Bounds: " + e.Graphics.VisibleClipBounds.ToString());
-                this.Logger.WriteLog(logMessage.ToString(), Logger.ErrorType.PrintFlipbookProcessor);
+                this.Logger.WriteLog(logMessage.ToString(), Logger.ErrorType.FlipbookPrint);
             }
 
             float pageWidth = flipBookSettings.PageWidthInches;

@@ -1,0 +1,138 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using MellaRex.BLL;
+using MellaRex.DataAccess;
+using MellaRex.Helpers;
+using Xunit;
+
+namespace MellaRex.Tests
+{
+    /// <summary>
+    /// Prints asked for by a tablet or by a photo dropped into the watched folder, on the CUPS PDF
+    /// printers PDF and PDF2 that .ci/run sets up (cups-pdf writes each job into ~/PDF).
+    /// </summary>
+    public class PrintTests : IClassFixture<RemoteServicesFixture>, IDisposable
+    {
+        private const string SummerParty = "6f1d3c52-6c43-4c1e-9d8e-2f5c1a7b9e01";
+        private static readonly string PdfFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        public PrintTests(RemoteServicesFixture services)
+        {
+            Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
+            ServiceHelper.StartHost();
+            VideoHelper.Initialize();
+            ConversionWorker.Start();
+            QueueBO.Instance.StartUploaders();
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+        }
+
+        public void Dispose()
+        {
+            ServiceHelper.StopHost();
+        }
+
+        private static string Run(string program, string arguments)
+        {
+            using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
+
+        /// <summary>The PDF of the next job that CUPS completes, waited for; its page count and first page.</summary>
+        private static Tuple<int, Bitmap> NextPdf(string[] before)
+        {
+            for (int i = 0; i < 240; i++)
+            {
+                var pdf = (Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf") : new string[0]).Except(before).FirstOrDefault();
+                if (pdf != null && Run("lpstat", "-o").Trim().Length == 0)
+                {
+                    int pages = int.Parse(Run("pdfinfo", $"\"{pdf}\"").Split('\n').Single(l => l.StartsWith("Pages:")).Substring(6).Trim());
+                    string png = Path.Combine(TestFiles.NewFolder(), "page");
+                    Run("pdftoppm", $"-png -r 30 -f 1 -l 1 -singlefile \"{pdf}\" \"{png}\"");
+                    return Tuple.Create(pages, new Bitmap(png + ".png"));
+                }
+                Thread.Sleep(250);
+            }
+            throw new TimeoutException("No PDF printed");
+        }
+
+        private static string[] Pdfs()
+        {
+            return Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf") : new string[0];
+        }
+
+        [Fact]
+        public void Photo_PrintedFromATabletWithCopies_OnTheChosenPrinters()
+        {
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "print.jpg"), Color.Lime, 1200, 800, ImageFormat.Jpeg);
+            var before = Pdfs();
+            WebServiceTests.Call($"PrintImages2?eventId={SummerParty}&userEmail=&sessionId=&name=print.jpg&copies=2&forcePrint=false&printerOverride=PDF2&appType=0");
+            var printed = NextPdf(before);
+            Assert.Equal(2, printed.Item1);
+            // A landscape page with the photo (green) and the event's landscape overlay (red, top left).
+            Assert.True(printed.Item2.Width > printed.Item2.Height);
+            Color photo = printed.Item2.GetPixel(printed.Item2.Width * 3 / 4, printed.Item2.Height * 3 / 4);
+            Color overlay = printed.Item2.GetPixel(printed.Item2.Width / 4, printed.Item2.Height / 4);
+            Assert.True(photo.G > 200 && photo.R < 60 && photo.B < 60, photo.ToString());
+            Assert.True(overlay.R > 200 && overlay.G < 60, overlay.ToString());
+
+            WebServiceTests.Call("SetPrinters?printers=PDF|PDF2");
+            Assert.Equal(new[] { "PDF", "PDF2" }, WebServiceTests.Get("GetSelectedPrinters").Elements().Select(e => e.Value));
+            Assert.Equal("PDF", WebServiceTests.Get("GetSelectedPrinter").Value);
+            Assert.Contains("PDF2", WebServiceTests.Get("GetPrinters").Elements().Select(e => e.Value));
+            foreach (int copy in new[] { 1, 2 })
+            {
+                before = Pdfs();
+                WebServiceTests.Call($"PrintImages?eventId={SummerParty}&name=print.jpg&copies=1");
+                NextPdf(before);
+            }
+            // The two prints took turns on the chosen printers.
+            var jobs = Run("lpstat", "-W completed -o").Split('\n').Where(l => l.Length > 0).Select(l => l.Split(' ')[0]).ToList();
+            Assert.Equal(new[] { "PDF", "PDF2" }, jobs.Skip(jobs.Count - 2).Select(j => j.Substring(0, j.LastIndexOf('-'))).OrderBy(p => p));
+            WebServiceTests.Call("SetPrinters?printers=");
+        }
+
+        [Fact]
+        public void PhotoDroppedIntoTheWatchedFolder_IsPrintedOnlyWithAutoPrintOn()
+        {
+            // Auto-print takes its copies from the window (without a window loop here: taken away after).
+            UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm();
+            try
+            {
+                DropAndPrint();
+            }
+            finally
+            {
+                UI.ServiceInfoForm.InfoForm = null;
+            }
+        }
+
+        private static void DropAndPrint()
+        {
+            EventHelper.EnableAutoPrint = true;
+            WatchFolderHelper.StartWatchingFolder();
+            var before = Pdfs();
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "dropped.jpg"), Color.Blue, 600, 900, ImageFormat.Jpeg);
+            var printed = NextPdf(before);
+            Assert.Equal(1, printed.Item1);
+            Assert.True(printed.Item2.Height > printed.Item2.Width);
+
+            EventHelper.EnableAutoPrint = false;
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "not-printed.jpg"), Color.Blue, 600, 900, ImageFormat.Jpeg);
+            Thread.Sleep(3000);
+            using (var db = new EntitiesContext())
+            {
+                Assert.True(db.PrintUploads.Any(p => p.Images == "dropped.jpg"));
+                Assert.False(db.PrintUploads.Any(p => p.Images == "not-printed.jpg"));
+            }
+        }
+    }
+}
