@@ -59,6 +59,10 @@ namespace RemoteServices
         [DataMember] public string YoutubeChannelVideoDescription { get; set; }
         [DataMember] public string YoutubeChannelVideoTags { get; set; }
         [DataMember] public string YoutubeChannelVideoPrivacy { get; set; }
+        [DataMember] public bool IsFlipBookEnabled { get; set; }
+        [DataMember] public int FlipbookPageType { get; set; }
+        [DataMember] public int? NoOfFramesPerSecond { get; set; }
+        [DataMember] public int? TotalNoOfFrames { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>

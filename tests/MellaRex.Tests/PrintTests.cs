@@ -101,6 +101,44 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void Flipbook_OfAVideoAndOfAGif_IsPrintedAndItsFramesSaved()
+        {
+            ApplicationSettings.SaveFlipbookFramesVideo = true;
+            string video = Path.GetFileName(TestFiles.MakeVideo(Path.Combine(ApplicationSettings.DataFolder, "flip.mp4"), 320, 240, 2));
+            var before = Pdfs();
+            WebServiceTests.Call($"PrintFlipbookVideo?eventId={SummerParty}&userEmail=&sessionId=&name={video}&copies=1&printerOverride=PDF&appType=0");
+            var printed = NextPdf(before);
+            // 4 frames a second of 2 seconds: 8 frames on one landscape sheet of 12.
+            Assert.Equal(1, printed.Item1);
+            Assert.True(printed.Item2.Width > printed.Item2.Height);
+            string saved = Path.Combine(ApplicationSettings.DataFolder, video + "_flipbook.mp4");
+            for (int i = 0; i < 40 && !File.Exists(saved); i++)
+                Thread.Sleep(250);
+            Assert.Equal(320, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(saved).Width);
+
+            ApplicationSettings.SaveFlipbookFramesVideoAsGif = true;
+            try
+            {
+                string gif = Path.Combine(ApplicationSettings.DataFolder, "flip.gif");
+                var frames = new[] { Color.Red, Color.Green, Color.Blue }.Select((c, i) => TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), i + ".png"), c, 200, 150)).ToList();
+                ImageProcessing.GifUtils.CreateGif(frames, 2, gif);
+                before = Pdfs();
+                WebServiceTests.Call($"PrintFlipbookVideo?eventId={SummerParty}&userEmail=&sessionId=&name=flip.gif&copies=2&printerOverride=PDF&appType=0");
+                Assert.Equal(2, NextPdf(before).Item1);
+                string savedGif = Path.Combine(ApplicationSettings.DataFolder, "flip.gif_flipbook.gif");
+                for (int i = 0; i < 40 && !File.Exists(savedGif); i++)
+                    Thread.Sleep(250);
+                using (var saved2 = Image.FromFile(savedGif))
+                    Assert.Equal(3, saved2.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time));
+            }
+            finally
+            {
+                ApplicationSettings.SaveFlipbookFramesVideoAsGif = false;
+                ApplicationSettings.SaveFlipbookFramesVideo = false;
+            }
+        }
+
+        [Fact]
         public void PhotoDroppedIntoTheWatchedFolder_IsPrintedOnlyWithAutoPrintOn()
         {
             // Auto-print takes its copies from the window (without a window loop here: taken away after).

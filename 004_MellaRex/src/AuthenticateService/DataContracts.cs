@@ -115,6 +115,10 @@ namespace MellaRex.AuthenticateService
         [DataMember] public string YoutubeChannelVideoDescription { get; set; }
         [DataMember] public string YoutubeChannelVideoTags { get; set; }
         [DataMember] public string YoutubeChannelVideoPrivacy { get; set; }
+        [DataMember] public bool IsFlipBookEnabled { get; set; }
+        [DataMember] public int FlipbookPageType { get; set; }
+        [DataMember] public int? NoOfFramesPerSecond { get; set; }
+        [DataMember] public int? TotalNoOfFrames { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]

@@ -188,10 +188,11 @@ namespace MellaRex.Uploaders
                 for (int frame = startFrame - 1; frame < endFrame; frame++)
                 {
                     double priorTimeSeconds = totalTimeSeconds;
-                    int index = BitConverter.ToInt32(times, 4 * frame);
+                    gfInfo.SelectActiveFrame(FrameDimension.Time, frame);
+                    // libgdiplus (Mono) holds the active frame's delay alone in the property.
+                    int index = times.Length > 4 * frame ? BitConverter.ToInt32(times, 4 * frame) : BitConverter.ToInt32(gfInfo.GetPropertyItem(0x5100).Value, 0);
                     totalTimeSeconds += (double)index / 100.00;
 
-                    gfInfo.SelectActiveFrame(FrameDimension.Time, frame);
                     Image img = gfInfo;
 
                     if (EventHelper.CurrentEvent != null && EventHelper.CurrentEvent.IsTest)
@@ -793,21 +794,22 @@ namespace MellaRex.Uploaders
                 pageHeight = flipBookSettings.PageWidthInches;
             }
 
-            float visibleClipWidth = e.Graphics.VisibleClipBounds.Width;
-            float visibleClipHeight = e.Graphics.VisibleClipBounds.Height;
-            float visibleClipX = e.Graphics.VisibleClipBounds.X;
-            float visibleClipY = e.Graphics.VisibleClipBounds.Y;
+            RectangleF visibleBounds = VisibleBounds(e);
+            float visibleClipWidth = visibleBounds.Width;
+            float visibleClipHeight = visibleBounds.Height;
+            float visibleClipX = visibleBounds.X;
+            float visibleClipY = visibleBounds.Y;
 
             // Swaps width, height, X and Y only when the printer reports bounds in the other
             // orientation than the layout, so that all later cell maths works in layout space.
             if ((flipBookSettings.IsLandscape && visibleClipWidth < visibleClipHeight) || (!flipBookSettings.IsLandscape && visibleClipWidth > visibleClipHeight))
             {
-                visibleClipWidth = e.Graphics.VisibleClipBounds.Height;
-                visibleClipHeight = e.Graphics.VisibleClipBounds.Width;
-                visibleClipX = e.Graphics.VisibleClipBounds.Y;
-                visibleClipY = e.Graphics.VisibleClipBounds.X;
+                visibleClipWidth = visibleBounds.Height;
+                visibleClipHeight = visibleBounds.Width;
+                visibleClipX = visibleBounds.Y;
+                visibleClipY = visibleBounds.X;
 
-                float clipBottom = e.Graphics.VisibleClipBounds.Bottom;
+                float clipBottom = visibleBounds.Bottom;
                 // Maps the landscape layout onto portrait device bounds. The -90 rotation is
                 // prepended and the translation appended, so a point (x, y) lands at (y,
                 // clipBottom - x). Example: bounds of 1200x1800 give a 1800x1200 drawing space,
@@ -959,6 +961,18 @@ namespace MellaRex.Uploaders
         /// Same fit as GetSizeToFit, plus horizontal alignment. Right alignment places the image
         /// flush with the right edge, while vertical placement always stays centred.
         /// </summary>
+        /// <summary>
+        /// The page's visible bounds in the graphics' pixels. Mono's printer graphics report them
+        /// empty: there they are the page's, in its orientation.
+        /// </summary>
+        private static RectangleF VisibleBounds(PrintPageEventArgs e)
+        {
+            if (!e.Graphics.VisibleClipBounds.IsEmpty)
+                return e.Graphics.VisibleClipBounds;
+            bool swap = e.PageSettings.Landscape == e.PageBounds.Width < e.PageBounds.Height;
+            return new RectangleF(0, 0, (swap ? e.PageBounds.Height : e.PageBounds.Width) * e.Graphics.DpiX / 100, (swap ? e.PageBounds.Width : e.PageBounds.Height) * e.Graphics.DpiY / 100);
+        }
+
         private static RectangleF GetResizeRect(double boundingWidth, double boundingHeight, double imageWidth, double imageHeight, ImageAlignment imageAlign = ImageAlignment.Center)
         {
             float boundRatio = (float)boundingWidth / (float)boundingHeight;
