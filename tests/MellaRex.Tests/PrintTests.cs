@@ -100,6 +100,44 @@ namespace MellaRex.Tests
             WebServiceTests.Call("SetPrinters?printers=");
         }
 
+        private static void Post(string operation, string details)
+        {
+            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+            request.Method = "POST";
+            request.KeepAlive = false;
+            request.ContentType = "text/xml";
+            byte[] body = System.Text.Encoding.UTF8.GetBytes("<RequestData><Details>" + details + "</Details></RequestData>");
+            using (var stream = request.GetRequestStream())
+                stream.Write(body, 0, body.Length);
+            request.GetResponse().Dispose();
+        }
+
+        [Fact]
+        public void Landmark_PrintsTheNamedPhotoAndAllPhotosWithCopies()
+        {
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "landmark.jpg"), Color.Lime, 800, 600, ImageFormat.Jpeg);
+            var before = Pdfs();
+            Post("LandmarkPrintImage2", "landmark.jpg");
+            Assert.Equal(1, NextPdf(before).Item1);
+
+            Post("LandmarkPrintAllFiles", "3");
+            using (var db = new EntitiesContext())
+            {
+                var queued = db.PrintUploads.Where(p => p.NumberOfCopies == 3).Select(p => p.Images).ToList();
+                Assert.Contains("landmark.jpg", queued);
+                Assert.Equal(FileUtils.GetAllFiles(SummerParty, true).Count(f => !ImageProcessing.ImageUtils.IsVideoFile(f)), queued.Count);
+            }
+            // The other tests take the next PDF as theirs: these are all printed first.
+            for (int i = 0; i < 480; i++)
+            {
+                using (var db = new EntitiesContext())
+                    if (db.PrintUploads.Where(p => p.NumberOfCopies == 3).ToList().All(p => p.State != DbEntities.QueueableItemState.Created && p.State != DbEntities.QueueableItemState.ThumbnailsGenerating)
+                        && Run("lpstat", "-o").Trim().Length == 0)
+                        return;
+                Thread.Sleep(250);
+            }
+        }
+
         [Fact]
         public void Flipbook_OfAVideoAndOfAGif_IsPrintedAndItsFramesSaved()
         {

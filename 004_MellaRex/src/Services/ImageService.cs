@@ -198,19 +198,36 @@ namespace MellaRex.Services
                 (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames), bccEmail);
         }
 
+        /// <summary>The request's RequestData (XML, its Details the value of the call).</summary>
+        private static string Details(Stream request)
+        {
+            return ((RequestData)new System.Runtime.Serialization.DataContractSerializer(typeof(RequestData)).ReadObject(request)).Details;
+        }
+
+        /// <summary>Prints the current event's files that the request's Details names (joined by '|').</summary>
         public void LandmarkPrintImages(Stream request)
         {
-            throw new NotImplementedException();
+            var e = EventHelper.CurrentEvent;
+            QueueBO.Instance.AddImagesForPrint(e.EventId, Split(Details(request)), 1, null, null, true, AuthenticateService.AppType.WinHelper, true, null);
         }
 
+        /// <summary>Prints every photo of the current event, once.</summary>
         public void LandmarkPrintallFiles()
         {
-            throw new NotImplementedException();
+            PrintAllFiles(1);
         }
 
+        /// <summary>Prints every photo of the current event, with the copies of the request's Details.</summary>
         public void LandmarkPrintallFiles(Stream request)
         {
-            throw new NotImplementedException();
+            PrintAllFiles(int.Parse(Details(request)));
+        }
+
+        private static void PrintAllFiles(int copies)
+        {
+            var e = EventHelper.CurrentEvent;
+            foreach (var name in FileUtils.GetAllFiles(e.EventId.ToString(), true).Where(f => !ImageUtils.IsVideoFile(f)))
+                QueueBO.Instance.AddImagesForPrint(e.EventId, new[] { name }, copies, null, null, true, AuthenticateService.AppType.WinHelper, true, null);
         }
 
         /// <summary>Queues the files (names joined by '|') for printing, on the printer named or the chosen ones.</summary>
