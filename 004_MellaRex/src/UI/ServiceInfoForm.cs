@@ -42,10 +42,14 @@ namespace MellaRex.UI
             cbxAutoPrint.Checked = EventHelper.EnableAutoPrint;
             cbxAutoPrint.CheckedChanged += (s, e) =>
             {
-                // The watcher stops itself at its first file once auto-print is off.
+                // The watchers stop themselves at their first file once auto-print is off; they are
+                // started anew (not twice) when it is on.
                 EventHelper.EnableAutoPrint = cbxAutoPrint.Checked;
                 if (cbxAutoPrint.Checked)
+                {
+                    WatchFolderHelper.StopWatchingFolder();
                     WatchFolderHelper.StartWatchingFolder();
+                }
             };
             btSignOut.Click += (s, e) =>
             {
