@@ -141,6 +141,8 @@ namespace MellaRex.Tests
             Assert.Contains(dataName, Strings("GetSubFolders"));
             Assert.Equal(2, Get("ListImagesBySubFolder?subFolderName=" + dataName).Elements().Count());
             Assert.Equal(data, Get("GetWatchFolder").Value);
+            // A tagged name whose folder is gone is the file of that name in the data folder.
+            Assert.Equal(FileUtils.GetFullPath(SummerParty, "c.jpg"), FileUtils.GetFullPath(SummerParty, "[[[gone]]]c.jpg"));
         }
 
         [Fact]

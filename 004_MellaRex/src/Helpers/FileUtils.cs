@@ -188,9 +188,9 @@ namespace MellaRex.Helpers
                         }
                     }
                 }
-                // With no matching folder, only the text before the separator is kept and resolved
-                // under the data folder.
-                fileName = filenameParts[0];
+                // With no matching folder, only the file part after the separator is kept and
+                // resolved under the data folder.
+                fileName = filenameParts[1];
             }
             string filePath = Path.Combine(ApplicationSettings.DataFolder, GetValidFolderName(name));
             filePath = Path.Combine(filePath, fileName);
