@@ -114,6 +114,51 @@ namespace MellaRex.Tests
             Assert.Equal(HttpStatusCode.NotFound, WebServiceTests.Status($"GetDigitalPropImage?eventId={SummerParty}&propId=999"));
         }
 
+        private static void PostJson(string operation, string json)
+        {
+            var request = (HttpWebRequest)WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+            request.Method = "POST";
+            request.KeepAlive = false;
+            request.ContentType = "application/json";
+            byte[] body = System.Text.Encoding.UTF8.GetBytes(json);
+            using (var stream = request.GetRequestStream())
+                stream.Write(body, 0, body.Length);
+            request.GetResponse().Dispose();
+        }
+
+        private static string Base64Jpeg(Color color)
+        {
+            string path = TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), "edit.jpg"), color, 300, 200, System.Drawing.Imaging.ImageFormat.Jpeg);
+            return Convert.ToBase64String(File.ReadAllBytes(path));
+        }
+
+        /// <summary>PostEditedImage2: the edit's arguments as one JSON object, sent as the imageData string.</summary>
+        private static void PostEdit(string editedImageName, Color color, string replaceOriginalImageName)
+        {
+            string inner = Newtonsoft.Json.JsonConvert.SerializeObject(new { eventId = SummerParty, editedImageName, imageData = Base64Jpeg(color), replaceOriginalImageName });
+            PostJson("PostEditedImage2", Newtonsoft.Json.JsonConvert.SerializeObject(new { imageData = inner }));
+        }
+
+        [Fact]
+        public void EditedImage_PostedAsJson_JoinsTheOriginalOrReplacesIt_WithThumbnails()
+        {
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            string hash = EventHelper.CurrentEvent.GetEventOverlaysHash();
+            PostEdit("pic_effected.jpg", Color.Yellow, "");
+            string edited = FileUtils.GetEffectedFilePath("pic_effected.jpg");
+            for (int i = 0; i < 80 && !ImageUtils.DoAllThumbnailsForImageExist(hash, edited); i++)
+                Thread.Sleep(250);
+            Assert.True(ImageUtils.DoAllThumbnailsForImageExist(hash, edited));
+
+            // Magician mode: the original is replaced, and so are its thumbnails.
+            TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, "magic.jpg"), Color.Red, 300, 200, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (var before = Download("magic.jpg", ImageResolution.SmallThumb))
+                Assert.True(before.GetPixel(200, 140).R > 200 && before.GetPixel(200, 140).G < 60);
+            PostEdit("magic_effected.jpg", Color.Cyan, "magic.jpg");
+            using (var after = Download("magic.jpg", ImageResolution.SmallThumb))
+                Assert.True(after.GetPixel(200, 140).B > 200 && after.GetPixel(200, 140).R < 60);
+        }
+
         [Fact]
         public void MissingPhoto_AnswersAnErrorAndTheServiceGoesOn()
         {

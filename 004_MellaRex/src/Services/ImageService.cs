@@ -544,14 +544,28 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>
+        /// An edited image from a tablet (imageData in base64): kept in the effected folder under its
+        /// name, or written over the original it names (magician mode); its thumbnails are made anew.
+        /// </summary>
         public void PostEditedImage(string eventId, string editedImageName, string imageData, string replaceOriginalImageName)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            string hash = e.GetEventOverlaysHash();
+            string path = string.IsNullOrEmpty(replaceOriginalImageName) ? FileUtils.GetEffectedFilePath(editedImageName) : FileUtils.GetFullPath(e.EventId, replaceOriginalImageName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllBytes(path, Convert.FromBase64String(imageData));
+            foreach (var thumb in ImageUtils.ThumbnailResolutions.Select(r => (ImageResolution?)r).Concat(new ImageResolution?[] { null }).Select(r => ImageUtils.GetThumbPath(path, hash, r)).Where(File.Exists))
+                File.Delete(thumb);
+            QueueBO.Instance.AddImageFileForConverion(hash, path, e.PortraitOverlay, e.LandscapeOverlay, e.GetCustomGifOverlay(), e.EnableFaceRecognition, e.EventId);
         }
 
+        /// <summary>PostEditedImage with its arguments in one JSON object (imageData).</summary>
         public void PostEditedImage2(string imageData)
         {
-            throw new NotImplementedException();
+            var request = Newtonsoft.Json.Linq.JObject.Parse(imageData);
+            PostEditedImage((string)request["eventId"], (string)request["editedImageName"], (string)request["imageData"], (string)request["replaceOriginalImageName"]);
         }
 
         public InstagramLoginModel InstagramLogin(string username, string password)
