@@ -146,6 +146,31 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void WatchedFolder_IsSetAndItsFilesMovedAndDeleted()
+        {
+            string old = ApplicationSettings.DataFolder, folder = TestFiles.NewFolder();
+            try
+            {
+                Call("SetWatchedFolder?folderAbsPath=" + Uri.EscapeDataString(folder));
+                Assert.Equal(folder, Get("GetWatchFolder").Value);
+                Assert.Equal(HttpStatusCode.NotFound, Status("SetWatchedFolder?folderAbsPath=" + Uri.EscapeDataString(folder + "-none")));
+                foreach (var name in new[] { "IMG_1.jpg", "IMG_2.jpg", "keep.jpg" })
+                    TestFiles.DrawImage(Path.Combine(folder, name), System.Drawing.Color.Red);
+
+                Assert.Equal("2", Get("MoveFiles?filenamePattern=IMG_*.jpg&folderName=Moved").Value);
+                Assert.Equal(new[] { "IMG_1.jpg", "IMG_2.jpg" }, Directory.GetFiles(Path.Combine(folder, "Moved")).Select(Path.GetFileName).OrderBy(n => n));
+
+                Call("GetImage?eventId=" + SummerParty + "&name=keep.jpg&resolution=SmallThumb");
+                Call("DeleteWatchedFolderImages?eventId=" + SummerParty + "&sessionId=&name=keep.jpg");
+                Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => f.Contains("keep.jpg")));
+            }
+            finally
+            {
+                ApplicationSettings.SetDataFolder(old);
+            }
+        }
+
+        [Fact]
         public void LogMessage_WritesTheTabletsMessageToTheLogFolder()
         {
             Call("LogMessage?subject=tablet7&msg=battery%20low");

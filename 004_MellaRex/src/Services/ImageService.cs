@@ -449,9 +449,16 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>Makes the folder (an existing one) the data folder the program watches and serves.</summary>
         public void SetWatchedFolder(string folderAbsPath)
         {
-            throw new NotImplementedException();
+            if (!Directory.Exists(folderAbsPath))
+            {
+                WebOperationContext.Current.OutgoingResponse.StatusCode = HttpStatusCode.NotFound;
+                return;
+            }
+            ApplicationSettings.SetDataFolder(folderAbsPath);
+            WatchFolderHelper.AutoPrint.UpdateFolders();
         }
 
         /// <summary>
@@ -556,8 +563,7 @@ namespace MellaRex.Services
             string path = string.IsNullOrEmpty(replaceOriginalImageName) ? FileUtils.GetEffectedFilePath(editedImageName) : FileUtils.GetFullPath(e.EventId, replaceOriginalImageName);
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             File.WriteAllBytes(path, Convert.FromBase64String(imageData));
-            foreach (var thumb in ImageUtils.ThumbnailResolutions.Select(r => (ImageResolution?)r).Concat(new ImageResolution?[] { null }).Select(r => ImageUtils.GetThumbPath(path, hash, r)).Where(File.Exists))
-                File.Delete(thumb);
+            DeleteThumbnails(path, hash);
             QueueBO.Instance.AddImageFileForConverion(hash, path, e.PortraitOverlay, e.LandscapeOverlay, e.GetCustomGifOverlay(), e.EnableFaceRecognition, e.EventId);
         }
 
@@ -579,9 +585,15 @@ namespace MellaRex.Services
             new Logger(ApplicationSettings.LogsFolder).WriteLog(subject, msg, "tablets", false);
         }
 
+        /// <summary>Moves the data folder's files that the pattern (e.g. "IMG_*.jpg") matches into its sub-folder of the name; how many.</summary>
         public string MoveFiles(string filenamePattern, string folderName)
         {
-            throw new NotImplementedException();
+            string folder = Path.Combine(ApplicationSettings.DataFolder, Path.GetFileName(folderName));
+            Directory.CreateDirectory(folder);
+            var files = Directory.GetFiles(ApplicationSettings.DataFolder, filenamePattern);
+            foreach (var file in files)
+                File.Move(file, Path.Combine(folder, Path.GetFileName(file)));
+            return files.Length.ToString();
         }
 
         public string[] ListByRfidUser(string eventId, string rfidCode)
@@ -660,9 +672,23 @@ namespace MellaRex.Services
             ProcessingSessionHelper.ConfirmSessionProcessed(sessionId, Split(filenames).ToList());
         }
 
+        private static void DeleteThumbnails(string path, string hash)
+        {
+            foreach (var thumb in ImageUtils.ThumbnailResolutions.Select(r => (ImageResolution?)r).Concat(new ImageResolution?[] { null })
+                .Select(r => ImageUtils.GetThumbPath(path, hash, r)).Where(File.Exists))
+                File.Delete(thumb);
+        }
+
+        /// <summary>Deletes the watched folder's files (names joined by '|') and their thumbnails.</summary>
         public void DeleteImages(string eventId, string sessionId, string name)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            foreach (var path in Split(name).Select(n => FileUtils.GetFullPath(e.EventId, n)).Where(File.Exists))
+            {
+                DeleteThumbnails(path, e.GetEventOverlaysHash());
+                File.Delete(path);
+            }
         }
 
         public string[] MatchFaceImages(string imageData, int threshold)
