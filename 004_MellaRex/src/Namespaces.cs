@@ -10,3 +10,7 @@ namespace ImageProcessing.Objects
 namespace MellaRex.DatabaseSimpleQueueService
 {
 }
+
+namespace CsXmpToolkit
+{
+}

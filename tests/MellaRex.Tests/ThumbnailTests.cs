@@ -160,6 +160,43 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void BackgroundCut_PlacesTheSubjectOnTheTemplatesBackgroundUnderItsOverlay()
+        {
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            using (var photo = new Bitmap(300, 200))
+            {
+                using (var g = Graphics.FromImage(photo))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Lime, 120, 70, 60, 60);
+                }
+                photo.Save(Path.Combine(ApplicationSettings.DataFolder, "person.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            WebServiceTests.Fetch($"GetSourceData?eventId={SummerParty}&name=person.jpg&noOverlay=false");
+            // Magician mode: the composition replaces the photo.
+            string request = Newtonsoft.Json.JsonConvert.SerializeObject(new
+            {
+                eventId = SummerParty, backgroundId = "11", name = "person.jpg", backCutName = "person_cut.jpg", foregroundPoints = "140,90;160,110",
+                backgroundPoints = "280,180;250,190;290,150", foregroundCenterX = 0.5, foregroundCenterY = 0.5, foregroundScale = 0.5, foregroundRotation = 0.0,
+                replaceOriginalImageName = "person.jpg",
+            });
+            PostJson("PostBackgroundCutImage2", Newtonsoft.Json.JsonConvert.SerializeObject(new { imageData = request }));
+
+            string cut = Path.Combine(ApplicationSettings.DataFolder, "person_cut.jpg");
+            for (int i = 0; i < 80 && File.Exists(Path.Combine(ApplicationSettings.DataFolder, "person.jpg")); i++)
+                Thread.Sleep(250);
+            using (var composed = new Bitmap(cut))
+            {
+                Assert.Equal(new Size(32, 24), composed.Size);
+                Color subject = composed.GetPixel(16, 12), background = composed.GetPixel(16, 8), overlay = composed.GetPixel(16, 22);
+                Assert.True(subject.G > 150 && subject.G > subject.R + 50 && subject.G > subject.B + 30, "subject " + subject);
+                // The photo's white around the subject is cut away: the template's blue shows.
+                Assert.True(background.B > 150 && background.R < 200, "background " + background);
+                Assert.True(overlay.R > 180 && overlay.G < 90, "overlay " + overlay);
+            }
+        }
+
+        [Fact]
         public void MissingPhoto_AnswersAnErrorAndTheServiceGoesOn()
         {
             Assert.Equal(HttpStatusCode.InternalServerError, WebServiceTests.Status($"GetImage?eventId={SummerParty}&name=nothing.jpg&resolution=SmallThumb"));

@@ -15,6 +15,8 @@ using MellaRex.AuthenticateService;
 using PhotoPartyUpload.ImageProcessing.BackgroundCut;
 using CsXmpToolkit;
 using System.Net.Http;
+using Image = System.Drawing.Image;
+using Event = MellaRex.DbEntities.Event;
 
 namespace MellaRex.Helpers
 {
@@ -194,7 +196,7 @@ namespace MellaRex.Helpers
                 }
                 catch (Exception ex)
                 {
-                    new Logger(ApplicationSettings.LogsFolder).WriteLog("Background Cut: " + ex.ToString(), Logger.ErrorType.SDKPrint);
+                    new Logger(ApplicationSettings.LogsFolder).WriteLog("Background Cut: " + ex.ToString(), Logger.ErrorType.Image);
                 }
             });
             backCutThread.Start();

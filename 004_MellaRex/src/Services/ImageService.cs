@@ -541,14 +541,25 @@ namespace MellaRex.Services
             return image;
         }
 
+        /// <summary>
+        /// Cuts the photo's subject out along the tablet's strokes ("x,y;x,y" in the photo's pixels)
+        /// and places it on the template's background with its overlay, as backCutName; in the
+        /// background (BackgroundCutHelper).
+        /// </summary>
         public void PostBackgroundCutImage(string eventId, string backgroundId, string name, string backCutName, string foregroundPoints, string backgroundPoints, double foregroundCenterX, double foregroundCenterY, double foregroundScale, double foregroundRotation, string replaceOriginalImageName)
         {
-            throw new NotImplementedException();
+            if (FindEvent(eventId) == null) return;
+            BackgroundCutHelper.ProcessBackgroundCut(backgroundId, name, backCutName, foregroundPoints ?? "", backgroundPoints ?? "", foregroundCenterX, foregroundCenterY,
+                foregroundScale, foregroundRotation, replaceOriginalImageName);
         }
 
+        /// <summary>PostBackgroundCutImage with its arguments in one JSON object (imageData).</summary>
         public void PostBackgroundCutImage2(string imageData)
         {
-            throw new NotImplementedException();
+            var r = Newtonsoft.Json.Linq.JObject.Parse(imageData);
+            PostBackgroundCutImage((string)r["eventId"], (string)r["backgroundId"], (string)r["name"], (string)r["backCutName"], (string)r["foregroundPoints"],
+                (string)r["backgroundPoints"], (double)r["foregroundCenterX"], (double)r["foregroundCenterY"], (double)r["foregroundScale"],
+                (double)r["foregroundRotation"], (string)r["replaceOriginalImageName"]);
         }
 
         /// <summary>
