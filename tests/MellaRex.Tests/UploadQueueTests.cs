@@ -230,6 +230,17 @@ namespace MellaRex.Tests
         }
 
         [Fact]
+        public void FishUpload_ReachesTheApiTheTabletNames()
+        {
+            string photo = Photo("fish.jpg", Color.Coral);
+            WebServiceTests.Call($"UploadToFishApi?eventId={SummerParty}&userEmail=&sessionId=&name={photo}&appType=0&apiUrl=" +
+                Uri.EscapeDataString("http://localhost:5083/fish/upload") + "&authId=auth-7&clientId=client-8&badgeId=badge-9");
+            string upload = WaitFor(Records, r => r.StartsWith("POST http://localhost:5083/fish/upload"));
+            foreach (var field in new[] { "auth-7", "client-8", "badge-9", "filename=fish.jpg", "JFIF" })
+                Assert.Contains(field, upload);
+        }
+
+        [Fact]
         public void FailingUpload_IsRetriedAndSuspendedAfterTheAttemptsLimit()
         {
             SetEvent(e => e.IsInline = true);

@@ -36,6 +36,7 @@ namespace MellaRex.BLL
             Start(new EmailAddressProcessor(logger));
             Start(new PrintProcessor(logger));
             Start(new FlipBookPrintProcessor(logger));
+            Start(new FishProcessor(logger));
         }
 
         private void Start<T>(BaseQueueProcessor<T> processor) where T : class, IQueueableItem
@@ -188,6 +189,17 @@ namespace MellaRex.BLL
             {
                 EventId = eventId, Images = string.Join("|", imagesNames), NumberOfPrints = (short)copies, UserSessionEmail = userSessionEmail,
                 SessionId = sessionId, Confirmed = confirmed, AppType = appType, PrinterOverride = printerOverride,
+            });
+            ResumeUploaders();
+        }
+
+        public void AddFishUpload(Guid eventId, IEnumerable<string> imagesNames, string userSessionEmail, string sessionId, bool confirmed, AppType appType,
+            string apiUrl, string authId, string clientId, string badgeId)
+        {
+            Add(new FishUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed,
+                AppType = appType, ApiUrl = apiUrl, AuthId = authId, ClientId = clientId, BadgeId = badgeId,
             });
             ResumeUploaders();
         }

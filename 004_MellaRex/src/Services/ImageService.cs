@@ -475,9 +475,13 @@ namespace MellaRex.Services
             throw new NotImplementedException();
         }
 
+        /// <summary>Queues the files (names joined by '|') for the fish API that the tablet names.</summary>
         public void UploadToFishApi(string eventId, string userEmail, string sessionId, string name, int appType, string apiUrl, string authId, string clientId, string badgeId)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddFishUpload(e.EventId, Split(name), userEmail, sessionId, Confirmed(e, userEmail, sessionId), (AuthenticateService.AppType)appType,
+                apiUrl, authId, clientId, badgeId);
         }
 
         public void RegisterRfidTag(string rfidCode)
