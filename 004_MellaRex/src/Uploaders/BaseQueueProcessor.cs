@@ -16,7 +16,7 @@ namespace MellaRex.Uploaders
     public abstract class BaseQueueProcessor<T> where T : class, IQueueableItem
     {
         /// <summary>How long the run waits between passes when nothing wakes it.</summary>
-        public static TimeSpan Interval { get; set; } = TimeSpan.FromSeconds(10);
+        private static readonly TimeSpan Interval = TimeSpan.FromSeconds(10);
 
         protected readonly Logger logger;
         protected readonly Logger je;
