@@ -52,7 +52,8 @@ namespace MellaRex.BLL
                 resume();
         }
 
-        private static void Add<T>(T item) where T : BaseQueueItem
+        /// <summary>Keeps the new row and wakes the processors to take it.</summary>
+        private void Add<T>(T item) where T : BaseQueueItem
         {
             item.DateCreated = DateTime.Now;
             item.State = QueueableItemState.Created;
@@ -61,6 +62,7 @@ namespace MellaRex.BLL
                 db.Set<T>().Add(item);
                 db.SaveChanges();
             }
+            ResumeUploaders();
         }
 
         /// <summary>Queues a photo's (or GIF's) thumbnails for the conversion worker.</summary>
@@ -94,7 +96,6 @@ namespace MellaRex.BLL
                 UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
                 TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites), IsBccEmail = isBccEmail, UniqueUrl = uniqueUrl,
             });
-            ResumeUploaders();
         }
 
         public void AddImagesForMultipleEmails(Guid eventId, IEnumerable<string> recipientEmails, IEnumerable<string> imagesNames, string message,
@@ -106,7 +107,6 @@ namespace MellaRex.BLL
                 UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
                 TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites), BccEmail = bccEmail,
             });
-            ResumeUploaders();
         }
 
         public void AddImagesForSms(Guid eventId, IEnumerable<string> imagesNames, string phoneNumber, string message, string userSessionEmail,
@@ -118,7 +118,6 @@ namespace MellaRex.BLL
                 UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, UniqueUrl = uniqueUrl,
                 MmsImageUrls = mmsImageUrls, TagEmail = tagEmail, TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
             });
-            ResumeUploaders();
         }
 
         public void AddImagesForMultipleSms(Guid eventId, IEnumerable<string> phoneNumbers, IEnumerable<string> imagesNames, string message,
@@ -130,7 +129,6 @@ namespace MellaRex.BLL
                 UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
                 TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
             });
-            ResumeUploaders();
         }
 
         /// <summary>Reports a share to the event's guest data (who, how, which files, the link) when the event collects it.</summary>
@@ -143,7 +141,6 @@ namespace MellaRex.BLL
                 UserSessionEmail = item.UserSessionEmail, SessionId = item.SessionId, AppType = item.AppType, Confirmed = true,
                 EmailType = EmailType.emailRecipient,
             });
-            ResumeUploaders();
         }
 
         /// <summary>Counts shared files for the event's statistics, the counts of all the groups together.</summary>
@@ -156,14 +153,12 @@ namespace MellaRex.BLL
                 EventId = eventId, Type = type, AppType = appType, Confirmed = true, NormalCount = counts.Sum(c => c.NormalCount),
                 PbuCount = counts.Sum(c => c.PbuCount), PpsCount = counts.Sum(c => c.PpsCount),
             });
-            ResumeUploaders();
         }
 
         /// <summary>A guest's e-mail address collected by a tablet.</summary>
         public void AddEmailAddress(Guid eventId, string email, EmailType type, string sessionId, AppType appType)
         {
             Add(new EmailAddressUpload { EventId = eventId, EmailAddress = email, EmailType = type, SessionId = sessionId, AppType = appType, Confirmed = true });
-            ResumeUploaders();
         }
 
         public void AddSurveyResponse(Guid eventId, Guid batchId, string question, string answer, string email, EmailType type, AppType appType, string sessionId)
@@ -173,13 +168,11 @@ namespace MellaRex.BLL
                 EventId = eventId, BatchId = batchId, Question = question, Answer = answer, Email = email, UserSessionEmail = email, Type = type,
                 AppType = appType, SessionId = sessionId, Confirmed = true,
             });
-            ResumeUploaders();
         }
 
         public void AddDisclaimerResponse(Guid eventId, Guid questionId, Guid sessionId, string answer)
         {
             Add(new DisclaimerUpload { EventId = eventId, QuestionId = questionId, BatchId = sessionId, SessionId = sessionId.ToString(), Answer = answer, Confirmed = true });
-            ResumeUploaders();
         }
 
         public void AddFlipbookForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,
@@ -190,7 +183,6 @@ namespace MellaRex.BLL
                 EventId = eventId, Images = string.Join("|", imagesNames), NumberOfPrints = (short)copies, UserSessionEmail = userSessionEmail,
                 SessionId = sessionId, Confirmed = confirmed, AppType = appType, PrinterOverride = printerOverride,
             });
-            ResumeUploaders();
         }
 
         public void AddFishUpload(Guid eventId, IEnumerable<string> imagesNames, string userSessionEmail, string sessionId, bool confirmed, AppType appType,
@@ -201,7 +193,6 @@ namespace MellaRex.BLL
                 EventId = eventId, Images = string.Join("|", imagesNames), UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed,
                 AppType = appType, ApiUrl = apiUrl, AuthId = authId, ClientId = clientId, BadgeId = badgeId,
             });
-            ResumeUploaders();
         }
 
         public void AddImagesForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,
@@ -219,7 +210,6 @@ namespace MellaRex.BLL
                 ForcePrint = forcePrint,
                 PrinterOverride = printerOverride,
             });
-            ResumeUploaders();
         }
     }
 }
