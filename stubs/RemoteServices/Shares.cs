@@ -14,6 +14,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Web;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml;
 
 namespace RemoteServices
@@ -186,6 +187,22 @@ namespace RemoteServices
             string type = Path.GetExtension(image.ImageName).ToLowerInvariant() == ".mp4" ? "video/mp4" : Path.GetExtension(image.ImageName).ToLowerInvariant() == ".gif" ? "image/gif" : "image/jpeg";
             return "Content-Type: " + type + "; name=\"" + image.ImageName + "\"\r\nContent-Transfer-Encoding: base64\r\nContent-Disposition: " + disposition
                 + "; filename=\"" + image.ImageName + "\"\r\n" + headers + "\r\n" + Convert.ToBase64String(image.ImageBytes, Base64FormattingOptions.InsertLineBreaks) + "\r\n";
+        }
+
+        /// <summary>Answers each request to the address on a plain HttpListener, each on its own task.</summary>
+        public static void Listen(string address, Action<HttpListenerContext> answer)
+        {
+            var listener = new HttpListener();
+            listener.Prefixes.Add(address);
+            listener.Start();
+            Task.Run(async () =>
+            {
+                while (true)
+                {
+                    var context = await listener.GetContextAsync();
+                    var _ = Task.Run(() => answer(context));
+                }
+            });
         }
 
         /// <summary>Keeps a call that has no work of its own here: its request, as sent, in the records folder.</summary>

@@ -9,7 +9,6 @@ using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 
 namespace RemoteServices
 {
@@ -19,17 +18,7 @@ namespace RemoteServices
 
         public static void Start(string address)
         {
-            var listener = new HttpListener();
-            listener.Prefixes.Add(address);
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (true)
-                {
-                    var context = await listener.GetContextAsync();
-                    var _ = Task.Run(() => Answer(context));
-                }
-            });
+            Shares.Listen(address, Answer);
         }
 
         private static void Answer(HttpListenerContext context)
