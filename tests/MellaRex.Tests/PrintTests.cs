@@ -102,14 +102,7 @@ namespace MellaRex.Tests
 
         private static void Post(string operation, string details)
         {
-            var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
-            request.Method = "POST";
-            request.KeepAlive = false;
-            request.ContentType = "text/xml";
-            byte[] body = System.Text.Encoding.UTF8.GetBytes("<RequestData><Details>" + details + "</Details></RequestData>");
-            using (var stream = request.GetRequestStream())
-                stream.Write(body, 0, body.Length);
-            request.GetResponse().Dispose();
+            WebServiceTests.Post(operation, "text/xml", "<RequestData><Details>" + details + "</Details></RequestData>");
         }
 
         [Fact]

@@ -116,14 +116,7 @@ namespace MellaRex.Tests
 
         private static void PostJson(string operation, string json)
         {
-            var request = (HttpWebRequest)WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
-            request.Method = "POST";
-            request.KeepAlive = false;
-            request.ContentType = "application/json";
-            byte[] body = System.Text.Encoding.UTF8.GetBytes(json);
-            using (var stream = request.GetRequestStream())
-                stream.Write(body, 0, body.Length);
-            request.GetResponse().Dispose();
+            WebServiceTests.Post(operation, "application/json", json);
         }
 
         private static string Base64Jpeg(Color color)

@@ -49,6 +49,19 @@ namespace MellaRex.Tests
             }
         }
 
+        /// <summary>A POST of the body, on a connection of its own as Fetch.</summary>
+        internal static void Post(string operation, string contentType, string body)
+        {
+            var request = (HttpWebRequest)WebRequest.Create("http://localhost:" + ApplicationSettings.WebServerPort + "/" + operation);
+            request.Method = "POST";
+            request.KeepAlive = false;
+            request.ContentType = contentType;
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(body);
+            using (var stream = request.GetRequestStream())
+                stream.Write(bytes, 0, bytes.Length);
+            request.GetResponse().Dispose();
+        }
+
         internal static string Call(string operation)
         {
             return System.Text.Encoding.UTF8.GetString(Fetch(operation));
