@@ -63,6 +63,7 @@ namespace RemoteServices
         [DataMember] public int FlipbookPageType { get; set; }
         [DataMember] public int? NoOfFramesPerSecond { get; set; }
         [DataMember] public int? TotalNoOfFrames { get; set; }
+        [DataMember] public bool EnableFaceRecognition { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>

@@ -77,7 +77,7 @@ namespace RemoteServices
                 YoutubeChannelClientId = e.YoutubeChannelClientId, YoutubeChannelClientSecret = e.YoutubeChannelClientSecret,
                 YoutubeChannelVideoTitle = e.YoutubeChannelVideoTitle, YoutubeChannelVideoDescription = e.YoutubeChannelVideoDescription,
                 YoutubeChannelVideoTags = e.YoutubeChannelVideoTags, YoutubeChannelVideoPrivacy = e.YoutubeChannelVideoPrivacy,
-                IsFlipBookEnabled = e.IsFlipBookEnabled, FlipbookPageType = e.FlipbookPageType, NoOfFramesPerSecond = e.NoOfFramesPerSecond, TotalNoOfFrames = e.TotalNoOfFrames,
+                IsFlipBookEnabled = e.IsFlipBookEnabled, FlipbookPageType = e.FlipbookPageType, NoOfFramesPerSecond = e.NoOfFramesPerSecond, TotalNoOfFrames = e.TotalNoOfFrames, EnableFaceRecognition = e.EnableFaceRecognition,
                 BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
                 {
                     BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,

@@ -189,6 +189,48 @@ namespace MellaRex.Tests
             }
         }
 
+        private static string DrawFace(string path, int width, int height, bool ann)
+        {
+            using (var photo = new Bitmap(width, height))
+            {
+                using (var g = Graphics.FromImage(photo))
+                {
+                    g.Clear(ann ? Color.White : Color.Black);
+                    if (ann)
+                        g.FillEllipse(Brushes.Black, width / 8, height / 4, width / 2, height / 2);
+                    else
+                        for (int y = 0; y < height; y += height / 8)
+                            g.FillRectangle(Brushes.White, 0, y, width, height / 16);
+                }
+                photo.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// Face files are made as the photos are converted; a guest's photo then matches the photo with that face.
+        /// Called on the service's class: Mono's web host cannot read these JSON bodies wrapped with several parameters (README).
+        /// </summary>
+        [Fact]
+        public void FacePhoto_MatchesTheEventsPhotosWithThatFace()
+        {
+            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            var e = EventHelper.CurrentEvent;
+            Assert.True(e.EnableFaceRecognition);
+            var photos = new[] { DrawFace(FileUtils.GetFullPath(e.EventId, "ann.jpg"), 600, 400, true), DrawFace(FileUtils.GetFullPath(e.EventId, "bob.jpg"), 600, 400, false) };
+            foreach (var photo in photos)
+                QueueBO.Instance.AddImageFileForConverion(e.GetEventOverlaysHash(), photo, e.PortraitOverlay, e.LandscapeOverlay, e.GetCustomGifOverlay(), e.EnableFaceRecognition, e.EventId);
+            for (int i = 0; i < 100 && !photos.All(p => FaceRecognitionHelper.FaceFileExists(p, e.EventId)); i++)
+                Thread.Sleep(100);
+
+            string guest = Convert.ToBase64String(File.ReadAllBytes(DrawFace(Path.Combine(TestFiles.NewFolder(), "guest.jpg"), 300, 200, true)));
+            var service = new ImageService();
+            var match = service.MatchAllFaceImages2(guest, 0.3, 0.5).Single();
+            Assert.Equal("ann.jpg", match.FileName);
+            Assert.True(match.Confidence > 0.9);
+            Assert.Equal(new[] { "ann.jpg" }, service.MatchFaceImages(guest, 90));
+        }
+
         [Fact]
         public void MissingPhoto_AnswersAnErrorAndTheServiceGoesOn()
         {

@@ -119,6 +119,7 @@ namespace MellaRex.AuthenticateService
         [DataMember] public int FlipbookPageType { get; set; }
         [DataMember] public int? NoOfFramesPerSecond { get; set; }
         [DataMember] public int? TotalNoOfFrames { get; set; }
+        [DataMember] public bool EnableFaceRecognition { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]

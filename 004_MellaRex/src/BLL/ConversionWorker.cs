@@ -16,7 +16,7 @@ namespace MellaRex.BLL
     /// Makes the thumbnails of the photos, GIFs and videos queued for conversion (QueueBO), in the
     /// background from Start: the full-size rendering with the event's overlay (portrait or landscape
     /// by the photo's shape, the GIF overlay on every frame of a GIF, the video overlay on a video's
-    /// still), then each thumbnail size of it; and the videos' renderings with the video overlay.
+    /// still), then each thumbnail size of it, and the face file of a photo of an event that recognizes faces; and the videos' renderings with the video overlay.
     /// </summary>
     public static class ConversionWorker
     {
@@ -47,6 +47,9 @@ namespace MellaRex.BLL
             try
             {
                 MakeThumbnails(item.FullFilePath, item.EventHash, item.PortraitOverlay, item.LandscapeOverlay, item.GifOverlay);
+                if (item.EnableFaceRecognition && !FaceRecognitionHelper.FaceFileExists(item.FullFilePath, item.EventId))
+                    QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.FaceRecognitionCount, default(AuthenticateService.AppType),
+                        new FileCount { NormalCount = FaceRecognitionHelper.CreateFaceFile(item.FullFilePath, item.EventId) });
                 item.State = QueueableItemState.Successed;
             }
             catch (Exception ex)

@@ -38,6 +38,11 @@ namespace MellaRex.Models
         [DataMember] public string ImageHash { get; set; }
     }
 
+    /// <summary>A file with a matched face, and how alike the faces are (0 to 1).</summary>
     [DataContract]
-    public class FaceMatchResult { }
+    public class FaceMatchResult
+    {
+        [DataMember] public string FileName { get; set; }
+        [DataMember] public double Confidence { get; set; }
+    }
 }

@@ -706,19 +706,25 @@ namespace MellaRex.Services
             }
         }
 
+        /// <summary>The current event's files with the photo's (first) face, at least threshold percent alike, the likest first.</summary>
         public string[] MatchFaceImages(string imageData, int threshold)
         {
-            throw new NotImplementedException();
+            return MatchAllFaceImages(imageData, double.NaN, double.NaN).Where(m => m.Value * 100 >= threshold)
+                .OrderByDescending(m => m.Value).Select(m => m.Key).ToArray();
         }
 
+        /// <summary>The current event's files with the face at the location in the photo, each with its confidence.</summary>
         public Dictionary<string, double> MatchAllFaceImages(string imageData, double faceLocationX, double faceLocationY)
         {
-            throw new NotImplementedException();
+            var e = EventHelper.CurrentEvent;
+            var files = FileUtils.GetAllFiles(e.EventId.ToString(), true).ToDictionary(n => n, n => FileUtils.GetFullPath(e.EventId, n));
+            return FaceRecognitionHelper.MatchFaces(Convert.FromBase64String(imageData), faceLocationX, faceLocationY, e.EventId, files);
         }
 
         public FaceMatchResult[] MatchAllFaceImages2(string imageData, double faceLocationX, double faceLocationY)
         {
-            throw new NotImplementedException();
+            return MatchAllFaceImages(imageData, faceLocationX, faceLocationY).OrderByDescending(m => m.Value)
+                .Select(m => new FaceMatchResult { FileName = m.Key, Confidence = m.Value }).ToArray();
         }
 
         public byte[] GetPortraitOverlayImage(string eventId)
