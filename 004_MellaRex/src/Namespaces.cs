@@ -14,3 +14,16 @@ namespace MellaRex.DatabaseSimpleQueueService
 namespace CsXmpToolkit
 {
 }
+
+// Outside libraries' namespaces (not served) that FacebookApiHelper imports and uses nothing from.
+namespace Tweetinvi
+{
+}
+
+namespace Tweetinvi.Models
+{
+}
+
+namespace Google.Apis.Urlshortener.v1
+{
+}

@@ -64,6 +64,19 @@ namespace RemoteServices
         [DataMember] public int? NoOfFramesPerSecond { get; set; }
         [DataMember] public int? TotalNoOfFrames { get; set; }
         [DataMember] public bool EnableFaceRecognition { get; set; }
+        [DataMember] public string DefaultFacebookMessage { get; set; }
+        [DataMember] public string FaceBookAlbumName { get; set; }
+        [DataMember] public int FaceBookUploadType { get; set; }
+        [DataMember] public bool FacebookLikeEnable { get; set; }
+        [DataMember] public string FacebookLikeUrl { get; set; }
+        [DataMember] public bool IsFacebookCheckinEnabled { get; set; }
+        [DataMember] public string FacebookCheckinMessage { get; set; }
+        [DataMember] public string FacebookCheckinPageUrl { get; set; }
+        [DataMember] public string DefaultTwitterMessage { get; set; }
+        [DataMember] public string TwitterAppKey { get; set; }
+        [DataMember] public string TwitterAppSecret { get; set; }
+        [DataMember] public string DefaultInstagramMessage { get; set; }
+        [DataMember] public bool EnableInstagramHashtagPrinting { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>

@@ -78,6 +78,11 @@ namespace RemoteServices
                 YoutubeChannelVideoTitle = e.YoutubeChannelVideoTitle, YoutubeChannelVideoDescription = e.YoutubeChannelVideoDescription,
                 YoutubeChannelVideoTags = e.YoutubeChannelVideoTags, YoutubeChannelVideoPrivacy = e.YoutubeChannelVideoPrivacy,
                 IsFlipBookEnabled = e.IsFlipBookEnabled, FlipbookPageType = e.FlipbookPageType, NoOfFramesPerSecond = e.NoOfFramesPerSecond, TotalNoOfFrames = e.TotalNoOfFrames, EnableFaceRecognition = e.EnableFaceRecognition,
+                DefaultFacebookMessage = e.DefaultFacebookMessage, FaceBookAlbumName = e.FaceBookAlbumName, FacebookLikeEnable = e.FacebookLikeEnable,
+                FacebookLikeUrl = e.FacebookLikeUrl, IsFacebookCheckinEnabled = e.IsFacebookCheckinEnabled, FacebookCheckinMessage = e.FacebookCheckinMessage,
+                FacebookCheckinPageUrl = e.FacebookCheckinPageUrl, DefaultTwitterMessage = e.DefaultTwitterMessage, DefaultInstagramMessage = e.DefaultInstagramMessage,
+                EnableInstagramHashtagPrinting = e.EnableInstagramHashtagPrinting,
+                FaceBookUploadType = e.FaceBookUploadType, TwitterAppKey = e.TwitterAppKey, TwitterAppSecret = e.TwitterAppSecret,
                 BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
                 {
                     BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,

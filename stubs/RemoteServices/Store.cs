@@ -55,6 +55,7 @@ namespace RemoteServices
 
         public List<Account> Accounts { get; set; } = new List<Account>();
         public List<EventData> Events { get; set; } = new List<EventData>();
+        public SocialData Social { get; set; } = new SocialData();
 
         /// <summary>The signed-in tokens: the account's e-mail, or the event's id for an event login.</summary>
         [JsonIgnore]

@@ -54,13 +54,13 @@ namespace MellaRex.Tests
             WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
         }
 
-        private static string Photo(string name, Color color)
+        internal static string Photo(string name, Color color)
         {
             return Path.GetFileName(TestFiles.DrawImage(Path.Combine(ApplicationSettings.DataFolder, name), color, 800, 600, ImageFormat.Jpeg));
         }
 
         /// <summary>The stand-in's new file of the folder that the test's condition picks, waited for.</summary>
-        private static string WaitFor(string folder, Func<string, bool> match, int seconds = 60)
+        internal static string WaitFor(string folder, Func<string, bool> match, int seconds = 60)
         {
             for (int i = 0; i < seconds * 4; i++)
             {

@@ -120,6 +120,19 @@ namespace MellaRex.AuthenticateService
         [DataMember] public int? NoOfFramesPerSecond { get; set; }
         [DataMember] public int? TotalNoOfFrames { get; set; }
         [DataMember] public bool EnableFaceRecognition { get; set; }
+        [DataMember] public string DefaultFacebookMessage { get; set; }
+        [DataMember] public string FaceBookAlbumName { get; set; }
+        [DataMember] public int FaceBookUploadType { get; set; }
+        [DataMember] public bool FacebookLikeEnable { get; set; }
+        [DataMember] public string FacebookLikeUrl { get; set; }
+        [DataMember] public bool IsFacebookCheckinEnabled { get; set; }
+        [DataMember] public string FacebookCheckinMessage { get; set; }
+        [DataMember] public string FacebookCheckinPageUrl { get; set; }
+        [DataMember] public string DefaultTwitterMessage { get; set; }
+        [DataMember] public string TwitterAppKey { get; set; }
+        [DataMember] public string TwitterAppSecret { get; set; }
+        [DataMember] public string DefaultInstagramMessage { get; set; }
+        [DataMember] public bool EnableInstagramHashtagPrinting { get; set; }
     }
 
     [DataContract(Name = "CameraModeImageContainer", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]

@@ -101,6 +101,12 @@ namespace MellaRex.BLL
                 YoutubeChannelVideoTitle = e.YoutubeChannelVideoTitle, YoutubeChannelVideoDescription = e.YoutubeChannelVideoDescription,
                 YoutubeChannelVideoTags = e.YoutubeChannelVideoTags, YoutubeChannelVideoPrivacy = e.YoutubeChannelVideoPrivacy,
                 IsFlipBookEnabled = e.IsFlipBookEnabled, FlipbookPageType = e.FlipbookPageType, NoOfFramesPerSecond = e.NoOfFramesPerSecond, TotalNoOfFrames = e.TotalNoOfFrames, EnableFaceRecognition = e.EnableFaceRecognition,
+                DefaultFacebookMessage = e.DefaultFacebookMessage, FaceBookAlbumName = e.FaceBookAlbumName, FacebookLikeEnable = e.FacebookLikeEnable,
+                FacebookLikeUrl = e.FacebookLikeUrl, IsFacebookCheckinEnabled = e.IsFacebookCheckinEnabled, FacebookCheckinMessage = e.FacebookCheckinMessage,
+                FacebookCheckinPageUrl = e.FacebookCheckinPageUrl, DefaultTwitterMessage = e.DefaultTwitterMessage, DefaultInstagramMessage = e.DefaultInstagramMessage,
+                EnableInstagramHashtagPrinting = e.EnableInstagramHashtagPrinting,
+                FaceBookUploadTypeValue = e.FaceBookUploadType,
+                TwitterApp = e.TwitterAppKey == null ? null : new Application { AppName = "Twitter", AppKey = e.TwitterAppKey, AppSecret = e.TwitterAppSecret },
                 BackgroundCutTemplates = (e.BackgroundRemovalData ?? new AuthenticateService.BackgroundRemovalData[0]).Select(b => new BackgroundCutTemplate
                 {
                     BackgroundId = b.BackgroundID.ToString(), Name = b.BackgroundID.ToString(), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,

@@ -37,6 +37,11 @@ namespace MellaRex.BLL
             Start(new PrintProcessor(logger));
             Start(new FlipBookPrintProcessor(logger));
             Start(new FishProcessor(logger));
+            Start(new FacebookProcessor(logger));
+            Start(new FacebookWallProcessor(logger));
+            Start(new FacebookCheckinProcessor(logger));
+            Start(new TwitterProcessor(logger));
+            Start(new InstagramProcessor(logger));
         }
 
         private void Start<T>(BaseQueueProcessor<T> processor) where T : class, IQueueableItem
@@ -192,6 +197,55 @@ namespace MellaRex.BLL
             {
                 EventId = eventId, Images = string.Join("|", imagesNames), UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed,
                 AppType = appType, ApiUrl = apiUrl, AuthId = authId, ClientId = clientId, BadgeId = badgeId,
+            });
+        }
+
+        public void AddImagesForFacebookAlbum(Guid eventId, IEnumerable<string> imagesNames, string accessToken, string caption, string imagesTags,
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+        {
+            Add(new FacebookUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), AccessToken = accessToken, PhotoCaption = caption, ImagesTags = imagesTags,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
+            });
+        }
+
+        /// <summary>Files that the tablet shared on the guest's wall itself, with their link: counted and reported.</summary>
+        public void AddImagesForFacebookWall(Guid eventId, IEnumerable<string> imagesNames, string accessToken, string uniqueUrl, string userSessionEmail,
+            string sessionId, bool confirmed, AppType appType)
+        {
+            Add(new FacebookWallUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), AccessToken = accessToken, UniqueUrl = uniqueUrl,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType,
+            });
+        }
+
+        public void AddFacebookCheckin(Guid eventId, string accessToken, string userSessionEmail, AppType appType)
+        {
+            Add(new FacebookCheckinUpload { EventId = eventId, AccessToken = accessToken, UserSessionEmail = userSessionEmail, Confirmed = true, AppType = appType });
+        }
+
+        public void AddImagesForTwitter(Guid eventId, IEnumerable<string> imagesNames, string accessToken, string accessSecret, string message,
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+        {
+            Add(new TwitterUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), AccessToken = accessToken, AccessSecret = accessSecret, Message = message,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
+            });
+        }
+
+        public void AddImagesForInstagram(Guid eventId, IEnumerable<string> imagesNames, byte[] loginCookies, string message, string cropRegions,
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+        {
+            Add(new InstagramUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), LoginCookies = loginCookies, Message = message, CropRegions = cropRegions,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
+                TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
             });
         }
 

@@ -27,7 +27,13 @@ namespace MellaRex.Models
     }
 
     [DataContract]
-    public class InstagramLoginModel { }
+    public class InstagramLoginModel
+    {
+        [DataMember] public string UserName { get; set; }
+        /// <summary>The login data (base64) that UploadToInstagram takes as its access token; empty when the login failed.</summary>
+        [DataMember] public string LoginData { get; set; }
+        [DataMember] public string Message { get; set; }
+    }
 
     /// <summary>A digital prop of the event, without its image (GetDigitalPropImage serves it).</summary>
     [DataContract]

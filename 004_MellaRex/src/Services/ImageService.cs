@@ -370,27 +370,39 @@ namespace MellaRex.Services
 
         public void UploadToFB(string eventId, string name, string accesstoken, string msg, string imagesTags)
         {
-            throw new NotImplementedException();
+            UploadToFB(eventId, null, null, name, accesstoken, msg, imagesTags, 0, null, null, null);
         }
 
+        /// <summary>Queues the files for the guest's album of the event.</summary>
         public void UploadToFB(string eventId, string userEmail, string sessionId, string name, string accesstoken, string msg, string imagesTags, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForFacebookAlbum(e.EventId, Split(name), accesstoken, msg, imagesTags, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
         public void UploadToTwitter(string eventId, string name, string accessToken, string accessSecret, string msg)
         {
-            throw new NotImplementedException();
+            UploadToTwitter(eventId, null, null, name, accessToken, accessSecret, msg, 0, null, null, null);
         }
 
+        /// <summary>Queues a tweet of each file as the guest of the access keys.</summary>
         public void UploadToTwitter(string eventId, string userEmail, string sessionId, string name, string accessToken, string accessSecret, string msg, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForTwitter(e.EventId, Split(name), accessToken, accessSecret, msg, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
+        /// <summary>Queues the photos for Instagram; the access token is the login data of InstagramLogin (base64).</summary>
         public void UploadToInstagram(string eventId, string userEmail, string sessionId, string name, string accessToken, string msg, string cropRegions, int appType, string tagEmail, string tagSurvey, string favoritesFilenames)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddImagesForInstagram(e.EventId, Split(name), Convert.FromBase64String(accessToken), msg, cropRegions, userEmail, sessionId,
+                Confirmed(e, userEmail, sessionId), (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
         /// <summary>Queues a text message with the files' link (or MMS) to each number.</summary>
@@ -412,9 +424,12 @@ namespace MellaRex.Services
             });
         }
 
+        /// <summary>Files of the current event that the tablet shared on the guest's wall with the link: counted and reported.</summary>
         public void SubmitUploadToFacebook(string url, string filenames, string accessToken, string userEmail, string sessionId, int appType)
         {
-            throw new NotImplementedException();
+            var e = EventHelper.CurrentEvent;
+            QueueBO.Instance.AddImagesForFacebookWall(e.EventId, Split(filenames), accessToken, url, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
+                (AuthenticateService.AppType)appType);
         }
 
         public void AddSurveyResponse(System.Guid batchId, string question, string answer, string email, int type, int appType, string sessionId)
@@ -439,14 +454,22 @@ namespace MellaRex.Services
             return true;
         }
 
+        /// <summary>The guest likes the event's page (its like URL) now; the like is counted.</summary>
         public void FacebookLike(string eventId, string userEmail, string accesstoken, int appType)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null || !e.FacebookLikeEnable) return;
+            var result = new Facebook.FacebookClient(accesstoken).Post("/me/og.likes", new Dictionary<string, object> { { "object", e.FacebookLikeUrl } });
+            FacebookApiHelper.CheckResponse(result);
+            QueueBO.Instance.AddCounter(e.EventId, CounterUpload.CounterType.FacebookLikes, (AuthenticateService.AppType)appType, new FileCount { NormalCount = 1 });
         }
 
+        /// <summary>Queues the guest's check-in at the event's page.</summary>
         public void FacebookCheckin(string eventId, string userEmail, string accessToken, int appType)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddFacebookCheckin(e.EventId, accessToken, userEmail, (AuthenticateService.AppType)appType);
         }
 
         /// <summary>Makes the folder (an existing one) the data folder the program watches and serves.</summary>
@@ -589,9 +612,17 @@ namespace MellaRex.Services
             PostEditedImage((string)request["eventId"], (string)request["editedImageName"], (string)request["imageData"], (string)request["replaceOriginalImageName"]);
         }
 
+        /// <summary>Signs the guest in to Instagram; the answer's login data goes with the guest's uploads.</summary>
         public InstagramLoginModel InstagramLogin(string username, string password)
         {
-            throw new NotImplementedException();
+            try
+            {
+                return new InstagramLoginModel { UserName = username, LoginData = Convert.ToBase64String(new InstagramApi().InstagramLogin2(username, password)) };
+            }
+            catch (Exception ex)
+            {
+                return new InstagramLoginModel { UserName = username, Message = (ex.InnerException ?? ex).Message };
+            }
         }
 
         /// <summary>A tablet's message, logged under its subject.</summary>

@@ -21,6 +21,7 @@ namespace MellaRex.UI
         private readonly NumericUpDown nudCopies = new NumericUpDown { Location = new Point(80, 70), Minimum = 1, Maximum = 99, Value = 1, Width = 50 };
         private readonly Button btSignOut = new Button { Text = "Sign out", Location = new Point(12, 125), Width = 90 };
         private readonly Button btCheckUpdates = new Button { Text = "Check for updates", Location = new Point(110, 125), Width = 130 };
+        private readonly Button btInstagramLogin = new Button { Text = "Instagram login", Location = new Point(250, 125), Width = 120 };
         private readonly CheckBox cbxAutoPrint = new CheckBox { Text = "Auto print", Location = new Point(12, 95), AutoSize = true };
         private readonly CheckBox cbxCheckAtStartup = new CheckBox { Text = "Check for updates at startup", Location = new Point(160, 70), AutoSize = true };
 
@@ -57,9 +58,28 @@ namespace MellaRex.UI
                 Close();
             };
             btCheckUpdates.Click += (s, e) => UpdateManager.Instance.CheckNewVersion(true);
+            // The current event's Instagram login (for its hashtag printing), kept with the event.
+            btInstagramLogin.Click += (s, e) =>
+            {
+                var current = EventHelper.CurrentEvent;
+                if (current == null) return;
+                using (var login = new InstagramLoginForm())
+                {
+                    if (login.ShowDialog(this) != DialogResult.OK) return;
+                    current.InstagramHashtagLoginUsername = login.Username;
+                    current.InstagramHashtagLoginData = login.LoginData;
+                    using (var db = new DataAccess.EntitiesContext())
+                    {
+                        var kept = db.Events.Find(current.EventId);
+                        kept.InstagramHashtagLoginUsername = login.Username;
+                        kept.InstagramHashtagLoginData = login.LoginData;
+                        db.SaveChanges();
+                    }
+                }
+            };
             cbxCheckAtStartup.Checked = ApplicationSettings.CheckForUpdatesAtStartup;
             cbxCheckAtStartup.CheckedChanged += (s, e) => ApplicationSettings.CheckForUpdatesAtStartup = cbxCheckAtStartup.Checked;
-            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, cbxAutoPrint, btSignOut, btCheckUpdates, cbxCheckAtStartup });
+            Controls.AddRange(new Control[] { lbUser, lbDataFolder, lbCopies, nudCopies, cbxAutoPrint, btSignOut, btCheckUpdates, btInstagramLogin, cbxCheckAtStartup });
             // Ends the program's loop once this window is gone and any dialog over it is over: Mono
             // leaves a loop waiting when Application.Exit closes its form from a nested dialog, as
             // an update does.

@@ -26,7 +26,7 @@ namespace MellaRex.Uploaders
     internal sealed class FacebookWallProcessor: DatabaseQueueImageProcessor<FacebookWallUpload>
     {
         public FacebookWallProcessor(Logger logger)
-            : base(logger, Logger.ErrorType.Fb)
+            : base(logger, Logger.ErrorType.Facebook)
         {
         }
        
