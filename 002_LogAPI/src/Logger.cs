@@ -227,6 +227,11 @@ namespace LogAPI
             /// Disclaimer errors
             /// </summary>
             Disclaimer,
+
+            /// <summary>
+            /// An exception of the BlinkyTape LED strip
+            /// </summary>
+            BlinkyTape,
         }
 
         /// <summary>

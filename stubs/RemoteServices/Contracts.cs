@@ -77,6 +77,35 @@ namespace RemoteServices
         [DataMember] public string TwitterAppSecret { get; set; }
         [DataMember] public string DefaultInstagramMessage { get; set; }
         [DataMember] public bool EnableInstagramHashtagPrinting { get; set; }
+        [DataMember] public Guid? RfidRegistrationId { get; set; }
+        [DataMember] public RfidStationData[] RfidStations { get; set; }
+    }
+
+    [DataContract(Name = "RfidStation", Namespace = "http://schemas.datacontract.org/2004/07/Eldavia.WebAdmin.Mvc.WCFSevices")]
+    public partial class RfidStationData
+    {
+        [DataMember] public Guid StationId { get; set; }
+        [DataMember] public string Name { get; set; }
+        [DataMember] public bool IsEmailEnabled { get; set; }
+        [DataMember] public bool IsFacebookEnabled { get; set; }
+        [DataMember] public bool IsTwitterEnabled { get; set; }
+        [DataMember] public bool IsSmsEnabled { get; set; }
+        [DataMember] public bool IsInstagramEnabled { get; set; }
+        [DataMember] public bool IsFacebookLikeEnabled { get; set; }
+        [DataMember] public bool IsFacebookCheckinEnabled { get; set; }
+        [DataMember] public string EmailFrom { get; set; }
+        [DataMember] public string EmailSubject { get; set; }
+        [DataMember] public string EmailBody { get; set; }
+        [DataMember] public string FaceBookWallCaption { get; set; }
+        [DataMember] public byte[] FaceBookWallImageData { get; set; }
+        [DataMember] public string TwitterMessage { get; set; }
+        [DataMember] public byte[] TwitterImageData { get; set; }
+        [DataMember] public string InstagramMessage { get; set; }
+        [DataMember] public byte[] InstagramImageData { get; set; }
+        [DataMember] public string SmsMessage { get; set; }
+        [DataMember] public string FacebookLikePageUrl { get; set; }
+        [DataMember] public string FacebookCheckinPageUrl { get; set; }
+        [DataMember] public string FacebookCheckinMessage { get; set; }
     }
 
     /// <summary>Which button images the event has (GetCustomizableButtonImage sends them), and their hashes.</summary>
@@ -187,6 +216,9 @@ namespace RemoteServices
 
         [OperationContract]
         string GenerateUniqueUrl3(Guid AuthenticationToken, Guid eventId, Image[] images, Video[] videos, Vr360Image[] vr360images, Vr360Image[] vr360videos, string confirmedEmail);
+
+        [OperationContract]
+        void SendRfidStationEmail(Guid AuthenticationToken, Guid stationId, string RecipientEMail);
 
         [OperationContract]
         string SubmitEMail6(Guid AuthenticationToken, Guid eventId, string RecipientEMail, Image[] images, string message, string uniqueUrl, string[] imageUrls, string customSubject, Image[] imagesAttachment);

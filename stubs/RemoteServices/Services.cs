@@ -82,7 +82,7 @@ namespace RemoteServices
                 FacebookLikeUrl = e.FacebookLikeUrl, IsFacebookCheckinEnabled = e.IsFacebookCheckinEnabled, FacebookCheckinMessage = e.FacebookCheckinMessage,
                 FacebookCheckinPageUrl = e.FacebookCheckinPageUrl, DefaultTwitterMessage = e.DefaultTwitterMessage, DefaultInstagramMessage = e.DefaultInstagramMessage,
                 EnableInstagramHashtagPrinting = e.EnableInstagramHashtagPrinting,
-                FaceBookUploadType = e.FaceBookUploadType, TwitterAppKey = e.TwitterAppKey, TwitterAppSecret = e.TwitterAppSecret,
+                FaceBookUploadType = e.FaceBookUploadType, TwitterAppKey = e.TwitterAppKey, TwitterAppSecret = e.TwitterAppSecret, RfidRegistrationId = e.RfidRegistrationId, RfidStations = e.RfidStations,
                 BackgroundRemovalData = (e as EventData)?.Backgrounds.Select(b => new BackgroundRemovalData
                 {
                     BackgroundID = b.BackgroundID, BackgroundHash = Hash(b.Image), OverlayId = b.Overlay == null ? 0 : b.BackgroundID,
@@ -154,6 +154,13 @@ namespace RemoteServices
             var e = Store.EventsOf(AuthenticationToken).Single(ev => ev.EventId == eventId);
             string text = string.Join("\n", new[] { message, uniqueUrl }.Concat(imageUrls ?? new string[0]).Where(t => !string.IsNullOrEmpty(t)));
             return Shares.WriteEmail("photos@example.com", RecipientEMail, customSubject ?? "Your photos from " + e.Name, text, images, imagesAttachment);
+        }
+
+        /// <summary>Sends (writes to the outbox) the RFID station's e-mail to the guest.</summary>
+        public void SendRfidStationEmail(Guid AuthenticationToken, Guid stationId, string RecipientEMail)
+        {
+            var station = Store.EventsOf(AuthenticationToken).SelectMany(ev => ev.RfidStations ?? new RfidStationData[0]).Single(st => st.StationId == stationId);
+            Shares.WriteEmail(station.EmailFrom, RecipientEMail, station.EmailSubject, station.EmailBody, null, null);
         }
 
         /// <summary>Keeps an image for a text message (MMS): its address.</summary>

@@ -1,6 +1,6 @@
 // Part of the stand-in for the remote web services (README): the social networks that the program
 // shares to, four ports on: the Facebook Graph API under /graph/, Twitter under /twitter/1.1/ and
-// Instagram under /instagram/. The accounts are those of the data file's Social part; each post,
+// Instagram under /instagram/; and the RFID guest registration page (.../GetRegistration.aspx). The accounts are those of the data file's Social part; each post,
 // photo, like, check-in and tweet is kept in the records folder (a .json file, and the file sent
 // beside it), and answered with its new id, as the networks answer.
 using System;
@@ -14,6 +14,7 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace RemoteServices
 {
@@ -71,6 +72,8 @@ namespace RemoteServices
             object answer;
             if (path.StartsWith("/graph/"))
                 answer = Graph(context, path.Substring("/graph".Length).Replace("/v2.4/", "/"), fields, files);
+            else if (path.EndsWith("/GetRegistration.aspx", StringComparison.OrdinalIgnoreCase))
+                answer = Registration(request.QueryString["rfidCode"], request.QueryString["regId"]);
             else if (path.StartsWith("/twitter/1.1/"))
                 answer = Twitter(context, path.Substring("/twitter/1.1/".Length), fields, files);
             else
@@ -166,6 +169,25 @@ namespace RemoteServices
             if (path == "account/verify_credentials.json")
                 return new { screen_name = user.ScreenName, followers_count = user.Followers };
             return new { id = long.Parse(Record("twitter", Path.GetFileNameWithoutExtension(path), user.ScreenName, fields, files)) };
+        }
+
+        /// <summary>
+        /// The RFID guest registration web application's page: the guest that the tag registers for the
+        /// event's registration, with the login data of the guest's Instagram account (instagramUser).
+        /// </summary>
+        private static object Registration(string rfidCode, string regId)
+        {
+            var guest = Store.Current.Registrations.FirstOrDefault(r => (string)r["rfidCode"] == rfidCode && (string)r["regId"] == regId);
+            if (guest == null)
+                return new { error = "The tag " + rfidCode + " is not registered" };
+            guest = (JObject)guest.DeepClone();
+            if (guest["instagramUser"] != null)
+            {
+                string session = Guid.NewGuid().ToString("N");
+                InstagramSessions[session] = (string)guest["instagramUser"];
+                guest["instagramToken"] = Convert.ToBase64String(Encoding.UTF8.GetBytes("sessionid=" + session));
+            }
+            return guest;
         }
 
         private static object Instagram(HttpListenerContext context, string path, Dictionary<string, string> fields, Dictionary<string, byte[]> files)

@@ -107,6 +107,17 @@ namespace MellaRex.BLL
                 EnableInstagramHashtagPrinting = e.EnableInstagramHashtagPrinting,
                 FaceBookUploadTypeValue = e.FaceBookUploadType,
                 TwitterApp = e.TwitterAppKey == null ? null : new Application { AppName = "Twitter", AppKey = e.TwitterAppKey, AppSecret = e.TwitterAppSecret },
+                RfidRegistrationId = e.RfidRegistrationId,
+                RfidStations = (e.RfidStations ?? new AuthenticateService.RfidStationData[0]).Select(r => new DbEntities.Rfid.RfidStation
+                {
+                    StationId = r.StationId, Name = r.Name, IsEmailEnabled = r.IsEmailEnabled, IsFacebookEnabled = r.IsFacebookEnabled,
+                    IsTwitterEnabled = r.IsTwitterEnabled, IsSmsEnabled = r.IsSmsEnabled, IsInstagramEnabled = r.IsInstagramEnabled,
+                    IsFacebookLikeEnabled = r.IsFacebookLikeEnabled, IsFacebookCheckinEnabled = r.IsFacebookCheckinEnabled, EmailFrom = r.EmailFrom,
+                    EmailSubject = r.EmailSubject, EmailBody = r.EmailBody, FaceBookWallCaption = r.FaceBookWallCaption,
+                    FaceBookWallImageData = r.FaceBookWallImageData, TwitterMessage = r.TwitterMessage, TwitterImageData = r.TwitterImageData,
+                    InstagramMessage = r.InstagramMessage, InstagramImageData = r.InstagramImageData, SmsMessage = r.SmsMessage,
+                    FacebookLikePageUrl = r.FacebookLikePageUrl, FacebookCheckinPageUrl = r.FacebookCheckinPageUrl, FacebookCheckinMessage = r.FacebookCheckinMessage,
+                }).ToList(),
                 BackgroundCutTemplates = (e.BackgroundRemovalData ?? new AuthenticateService.BackgroundRemovalData[0]).Select(b => new BackgroundCutTemplate
                 {
                     BackgroundId = b.BackgroundID.ToString(), Name = b.BackgroundID.ToString(), IsDefault = b.IsDefault, IsDefaultForLandscape = b.IsDefaultForLandscape,

@@ -5,6 +5,7 @@ using LogAPI;
 using MellaRex.AuthenticateService;
 using MellaRex.DataAccess;
 using MellaRex.DbEntities;
+using MellaRex.DbEntities.Rfid;
 using MellaRex.Uploaders;
 
 namespace MellaRex.BLL
@@ -42,6 +43,16 @@ namespace MellaRex.BLL
             Start(new FacebookCheckinProcessor(logger));
             Start(new TwitterProcessor(logger));
             Start(new InstagramProcessor(logger));
+            Start(new QueuedRfidScanProcessor(logger));
+            Start(new Uploaders.Rfid.RfidScanProcessor(logger));
+            Start(new Uploaders.Rfid.RfidEmailProcessor(logger));
+            Start(new Uploaders.Rfid.RfidSmsProcessor(logger));
+            Start(new Uploaders.Rfid.RfidFacebookProcessor(logger));
+            Start(new Uploaders.Rfid.RfidFacebookLikeProcessor(logger));
+            Start(new Uploaders.Rfid.RfidFacebookCheckinProcessor(logger));
+            Start(new Uploaders.Rfid.RfidTwitterProcessor(logger));
+            Start(new Uploaders.Rfid.RfidInstagramProcessor(logger));
+            Start(new Uploaders.Rfid.RfidCounterProcessor(logger));
         }
 
         private void Start<T>(BaseQueueProcessor<T> processor) where T : class, IQueueableItem
@@ -227,8 +238,9 @@ namespace MellaRex.BLL
             Add(new FacebookCheckinUpload { EventId = eventId, AccessToken = accessToken, UserSessionEmail = userSessionEmail, Confirmed = true, AppType = appType });
         }
 
+        /// <summary>withUniqueUrl: the event links its tweets to the share page (TwitterProcessor reads it from the event).</summary>
         public void AddImagesForTwitter(Guid eventId, IEnumerable<string> imagesNames, string accessToken, string accessSecret, string message,
-            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
+            string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool withUniqueUrl, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
         {
             Add(new TwitterUpload
             {
@@ -238,15 +250,97 @@ namespace MellaRex.BLL
             });
         }
 
-        public void AddImagesForInstagram(Guid eventId, IEnumerable<string> imagesNames, byte[] loginCookies, string message, string cropRegions,
+        /// <summary>The token is the guest's Instagram login data (base64, as InstagramLogin answers it).</summary>
+        public void AddImagesForInstagram(Guid eventId, IEnumerable<string> imagesNames, string token, string message, string cropRegions,
             string userSessionEmail, string sessionId, bool confirmed, AppType appType, bool tagEmail, bool tagSurvey, IEnumerable<string> favorites)
         {
             Add(new InstagramUpload
             {
-                EventId = eventId, Images = string.Join("|", imagesNames), LoginCookies = loginCookies, Message = message, CropRegions = cropRegions,
+                EventId = eventId, Images = string.Join("|", imagesNames), LoginCookies = Convert.FromBase64String(token), Message = message, CropRegions = cropRegions,
                 UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType, TagEmail = tagEmail,
                 TagSurvey = tagSurvey, FavoriteImages = string.Join("|", favorites),
             });
+        }
+
+        /// <summary>A session's files for the services (QueuedRfidServices) of the guest that the tag registers.</summary>
+        public void AddQueuedRfidScan(Guid eventId, IEnumerable<string> imagesNames, string rfidCode, QueuedRfidServices services, string userSessionEmail,
+            string sessionId, bool confirmed, AppType appType)
+        {
+            Add(new QueuedRfidScanUpload
+            {
+                EventId = eventId, Images = string.Join("|", imagesNames), RfidCode = rfidCode, RfidServicesType = services,
+                UserSessionEmail = userSessionEmail, SessionId = sessionId, Confirmed = confirmed, AppType = appType,
+            });
+        }
+
+        /// <summary>A tag read at the station (RfidReaderHelper): its guest is looked up and the station's actions run.</summary>
+        public void AddRfidScan(Guid eventId, int stationId, string rfidCode, Guid scanId)
+        {
+            Add(new RfidScan { EventId = eventId, RfidStationId = stationId, RfidCode = rfidCode, ScanId = scanId });
+        }
+
+        public void AddRfidEmail(BaseRfidUpload scan, string email)
+        {
+            Add(FromScan(scan, new RfidEmailUpload { RecepientEmail = email }));
+        }
+
+        public void AddRfidSms(BaseRfidUpload scan, string phoneNumber)
+        {
+            Add(FromScan(scan, new RfidSmsUpload { PhoneNumber = phoneNumber }));
+        }
+
+        public void AddRfidFacebook(BaseRfidUpload scan, string accessToken)
+        {
+            Add(FromScan(scan, new RfidFacebookUpload { AccessToken = accessToken }));
+        }
+
+        public void AddRfidFacebookLike(BaseRfidUpload scan, string accessToken)
+        {
+            Add(FromScan(scan, new RfidFacebookLikeUpload { AccessToken = accessToken }));
+        }
+
+        public void AddRfidFacebookCheckin(BaseRfidUpload scan, string accessToken)
+        {
+            Add(FromScan(scan, new RfidFacebookCheckinUpload { AccessToken = accessToken }));
+        }
+
+        public void AddRfidTwitter(BaseRfidUpload scan, string accessToken, string accessSecret)
+        {
+            Add(FromScan(scan, new RfidTwitterUpload { AccessToken = accessToken, AccessSecret = accessSecret }));
+        }
+
+        /// <summary>The token is the guest's Instagram login data (base64, as InstagramLogin answers it).</summary>
+        public void AddRfidInstagram(BaseRfidUpload scan, string token)
+        {
+            Add(FromScan(scan, new RfidInstagramUpload { LoginCookies = Convert.FromBase64String(token) }));
+        }
+
+        /// <summary>Reports a station's action (or a scan with none) for the guest, with the action's user data.</summary>
+        public void AddRfidCounter(BaseRfidUpload item, RfidStationService service, string userData)
+        {
+            Add(FromScan(item, new RfidCounter { Service = service, UserData = userData, ActionDtm = DateTime.Now }));
+        }
+
+        /// <summary>The item with the scan's event, station and guest.</summary>
+        private static T FromScan<T>(BaseRfidUpload scan, T item) where T : BaseRfidUpload
+        {
+            item.EventId = scan.EventId;
+            item.RfidStationId = scan.RfidStationId;
+            item.ScanId = scan.ScanId;
+            item.UserCode = scan.UserCode;
+            item.RfidCode = scan.RfidCode;
+            item.FirstName = scan.FirstName;
+            item.LastName = scan.LastName;
+            item.StateAddress = scan.StateAddress;
+            item.City = scan.City;
+            item.Age = scan.Age;
+            item.IsFemale = scan.IsFemale;
+            item.PhoneNumber = scan.PhoneNumber;
+            item.Email = scan.Email;
+            item.DeviceToken = scan.DeviceToken;
+            item.AppVersion = scan.AppVersion;
+            item.Role = scan.Role;
+            return item;
         }
 
         public void AddImagesForPrint(Guid eventId, IEnumerable<string> imagesNames, int copies, string userSessionEmail, string sessionId,

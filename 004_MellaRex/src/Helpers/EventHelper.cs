@@ -18,9 +18,17 @@ namespace MellaRex.Helpers
         /// <summary>Whether images dropped into the watched folders are printed.</summary>
         public static bool EnableAutoPrint { get; set; }
 
+        /// <summary>The event's RFID station that this booth is (its first), whose reader takes the guests' tags.</summary>
+        public static DbEntities.Rfid.RfidStation CurrentRfidStation { get; private set; }
+
         public static void SetCurrentEvent(Event e)
         {
             CurrentEvent = e;
+            using (var db = new EntitiesContext())
+                CurrentRfidStation = e == null ? null : db.Events.Include(x => x.RfidStations).Single(x => x.EventId == e.EventId).RfidStations.FirstOrDefault();
+            // The reader types into a global keyboard hook, which is Windows' own (user32).
+            if (CurrentRfidStation != null && Environment.OSVersion.Platform == PlatformID.Win32NT)
+                RfidReaderHelper.Instance.IsEnabled = true;
         }
 
         public static void SetCurrentLandmarkEvent(LandmarkEvent e)

@@ -2,10 +2,24 @@ using System.Runtime.Serialization;
 
 namespace MellaRex.Models
 {
-    // The models of the web service operations that later parts fill; their members come with them.
+    // The models of the web service operations.
 
     [DataContract]
-    public class RfidModel { }
+    public class RfidModel
+    {
+        [DataMember] public string RfidCode { get; set; }
+        [DataMember] public string Email { get; set; }
+        [DataMember] public string EmailMessage { get; set; }
+        [DataMember] public string FacebookAccessToken { get; set; }
+        [DataMember] public string FacebookMessage { get; set; }
+        [DataMember] public string TwitterAccessToken { get; set; }
+        [DataMember] public string TwitterAccessSecret { get; set; }
+        [DataMember] public string TwitterMessage { get; set; }
+        [DataMember] public string InstagramAccessToken { get; set; }
+        [DataMember] public string InstagramMessage { get; set; }
+        [DataMember] public string SmsNumber { get; set; }
+        [DataMember] public string SmsMessage { get; set; }
+    }
 
     /// <summary>A background-cut template of the event, without its images (GetBackgroundCutImage serves them).</summary>
     [DataContract]

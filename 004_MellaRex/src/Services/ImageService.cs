@@ -393,7 +393,7 @@ namespace MellaRex.Services
             var e = FindEvent(eventId);
             if (e == null) return;
             QueueBO.Instance.AddImagesForTwitter(e.EventId, Split(name), accessToken, accessSecret, msg, userEmail, sessionId, Confirmed(e, userEmail, sessionId),
-                (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
+                (AuthenticateService.AppType)appType, e.GenerateUniqueUrlFor.HasFlag(AuthenticateService.GenerateUniqueUrlFor.Twitter), Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
         /// <summary>Queues the photos for Instagram; the access token is the login data of InstagramLogin (base64).</summary>
@@ -401,7 +401,7 @@ namespace MellaRex.Services
         {
             var e = FindEvent(eventId);
             if (e == null) return;
-            QueueBO.Instance.AddImagesForInstagram(e.EventId, Split(name), Convert.FromBase64String(accessToken), msg, cropRegions, userEmail, sessionId,
+            QueueBO.Instance.AddImagesForInstagram(e.EventId, Split(name), accessToken, msg, cropRegions, userEmail, sessionId,
                 Confirmed(e, userEmail, sessionId), (AuthenticateService.AppType)appType, Flag(tagEmail), Flag(tagSurvey), Split(favoritesFilenames));
         }
 
@@ -493,9 +493,13 @@ namespace MellaRex.Services
             return FileUtils.SaveEffectedFileIncoming(fileName, int.Parse(size)).ToString();
         }
 
+        /// <summary>Queues the files (names joined by '|') for the services (QueuedRfidServices) of the tag's registered guest.</summary>
         public void SubmitQueuedRfidScan(string eventId, string userEmail, string sessionId, string name, string rfidCode, int rfidServices, int appType)
         {
-            throw new NotImplementedException();
+            var e = FindEvent(eventId);
+            if (e == null) return;
+            QueueBO.Instance.AddQueuedRfidScan(e.EventId, Split(name), rfidCode, (QueuedRfidServices)rfidServices, userEmail, sessionId,
+                Confirmed(e, userEmail, sessionId), (AuthenticateService.AppType)appType);
         }
 
         /// <summary>Queues the files (names joined by '|') for the fish API that the tablet names.</summary>
@@ -509,37 +513,37 @@ namespace MellaRex.Services
 
         public void RegisterRfidTag(string rfidCode)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidTag(rfidCode);
         }
 
         public RfidModel GetRfid(string rfidCode)
         {
-            throw new NotImplementedException();
+            return RfidConnector.GetRfidTag(rfidCode);
         }
 
         public void RegisterRfidFacebook(string rfidCode, string accesstoken, string msg)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidFacebook(rfidCode, accesstoken, msg);
         }
 
         public void RegisterRfidTwitter(string rfidCode, string accessToken, string accessSecret, string msg)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidTwitter(rfidCode, accessToken, accessSecret, msg);
         }
 
         public void RegisterRfidEmail(string rfidCode, string email, string msg)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidEmail(rfidCode, email, msg);
         }
 
         public void RegisterRfidInstagram(string rfidCode, string accessToken, string msg)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidInstagram(rfidCode, accessToken, msg);
         }
 
         public void RegisterRfidSms(string rfidCode, string phoneNumber, string msg)
         {
-            throw new NotImplementedException();
+            RfidConnector.RegisterRfidSms(rfidCode, phoneNumber, msg);
         }
 
         public BackgroundCutModel[] GetBackgroundCutTemplates(string eventId)
@@ -644,17 +648,19 @@ namespace MellaRex.Services
 
         public string[] ListByRfidUser(string eventId, string rfidCode)
         {
-            throw new NotImplementedException();
+            return RfidConnector.GetFilesByRfidUser(rfidCode).ToArray();
         }
 
+        /// <summary>Adds the files (names joined by '|') to the tag's guest.</summary>
         public void AddFileToRfidUser(string name, string rfidCode)
         {
-            throw new NotImplementedException();
+            foreach (var file in Split(name))
+                RfidConnector.AddFileToRfidUser(rfidCode, file);
         }
 
         public void ResetRfidUser(string rfidCode)
         {
-            throw new NotImplementedException();
+            RfidConnector.ResetRfidUser(rfidCode);
         }
 
         public ImageDetails[] ListImagesBySession(string eventId, string sessionName)

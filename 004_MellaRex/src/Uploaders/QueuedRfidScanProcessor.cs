@@ -14,12 +14,9 @@ namespace MellaRex.Uploaders
     /// </summary>
     internal sealed class QueuedRfidScanProcessor : DatabaseQueueImageProcessor<QueuedRfidScanUpload>
     {
-        public static string BaseUrl = "https://login.rfid-service.example/RFID/";
+        public static string BaseUrl = System.Configuration.ConfigurationManager.AppSettings["RfidRegistrationUrl"] ?? "https://login.rfid-service.example/RFID/";
 
-        public QueuedRfidScanProcessor(Logger logger) : base(logger, Logger.ErrorType.Database
-            | Logger.ErrorType.Email
-            | Logger.ErrorType.File
-            | Logger.ErrorType.Sms)
+        public QueuedRfidScanProcessor(Logger logger) : base(logger, Logger.ErrorType.QueuedRfidScan)
         {
 
         }

@@ -30,8 +30,11 @@ namespace MellaRex.Uploaders
             CheckIfAllThumbnailsExist(item.Event, names);
             string consumerKey, consumerSecret;
             TwitterUser user = ValidateAccessKeys(item.AccessToken, item.AccessSecret, out consumerKey, out consumerSecret);
+            string message = item.Message ?? item.Event.DefaultTwitterMessage;
+            if (item.Event.GenerateUniqueUrlFor.HasFlag(GenerateUniqueUrlFor.Twitter))
+                message += " " + GenerateOrLoadUniqueUrl(item, Logger.ServiceDataCollected.UploadToTwitter);
             foreach (var name in names)
-                UploadInternal(GetImageOrVideoThumbnail(item, name, ImageResolution.FullSizeThumb), item.Message ?? item.Event.DefaultTwitterMessage,
+                UploadInternal(GetImageOrVideoThumbnail(item, name, ImageResolution.FullSizeThumb), message,
                     item.AccessToken, item.AccessSecret, consumerKey, consumerSecret);
 
             FileCount countPhoto, countAnimGif, countVideo;

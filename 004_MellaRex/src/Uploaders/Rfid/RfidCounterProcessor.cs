@@ -6,7 +6,7 @@ using MellaRex.ServicePrep;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidCounterProcessor : RfidQueueProcessor<RfidCounter> {
-        public RfidCounterProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidCounterProcessor) {
+        public RfidCounterProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidCounter) {
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using MellaRex.ServicePrep;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidEmailProcessor : RfidQueueProcessor<RfidEmailUpload> {
-        public RfidEmailProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidEmailProcessor) {
+        public RfidEmailProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidEmail) {
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidFacebookCheckinProcessor : RfidQueueProcessor<RfidFacebookCheckinUpload> {
         public RfidFacebookCheckinProcessor(Logger logger)
-            : base(logger, Logger.ErrorType.RfidFacebookCheckinProcessor) {
+            : base(logger, Logger.ErrorType.RfidFacebookCheckin) {
         }
 
         /// <summary>
@@ -98,14 +98,14 @@ namespace MellaRex.Uploaders.Rfid {
                     // An IsError response is logged but still counts the check-in.
                     if (jObject["IsError"].ToString().ToLower() == "true") {
                         Logger.Instance.WriteLog(string.Format("Error: {0} - {1}", jObject["ErrorCode"],
-                            jObject["ErrorMessage"]), Logger.ErrorType.RfidFacebookCheckinProcessor);
+                            jObject["ErrorMessage"]), Logger.ErrorType.RfidFacebookCheckin);
                     } else {
                         Logger.Instance.WriteLog(string.Format("Response: {0}", jObject["Result"]),
-                            Logger.ErrorType.RfidFacebookCheckinProcessor);
+                            Logger.ErrorType.RfidFacebookCheckin);
                     }
                     QueueBO.Instance.AddRfidCounter(item, RfidStationService.FacebookCheckin, item.AccessToken);
                 } catch (Exception exception) {
-                    Logger.Instance.WriteLog(exception, Logger.ErrorType.RfidFacebookCheckinProcessor);
+                    Logger.Instance.WriteLog(exception, Logger.ErrorType.RfidFacebookCheckin);
                 }
             }
         }

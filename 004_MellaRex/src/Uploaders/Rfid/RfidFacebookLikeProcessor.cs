@@ -8,7 +8,7 @@ using MellaRex.DbEntities.Rfid;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidFacebookLikeProcessor : RfidQueueProcessor<RfidFacebookLikeUpload> {
-        public RfidFacebookLikeProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidFacebookLikeProcessor) {
+        public RfidFacebookLikeProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidFacebookLike) {
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using MellaRex.Services;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidInstagramProcessor : RfidQueueProcessor<RfidInstagramUpload> {
-        public RfidInstagramProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidInstagramProcessor) {
+        public RfidInstagramProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidInstagram) {
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidScanProcessor : RfidQueueProcessor<RfidScan> {
-        public RfidScanProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidScanProcessor) {
+        public RfidScanProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidScan) {
         }
 
         /// <summary>
@@ -83,7 +83,7 @@ namespace MellaRex.Uploaders.Rfid {
                     BlinkyTapeHelper.Instance.Status = LedStatus.Error;
 
                     Logger.Instance.WriteLog("User code not found: " + responseString,
-                        Logger.ErrorType.RfidScanProcessor);
+                        Logger.ErrorType.RfidScan);
                     return;
                 }
 
@@ -101,7 +101,7 @@ namespace MellaRex.Uploaders.Rfid {
                 item.FirstName = firstName;
                 item.IsFemale = isFemale;
                 item.LastName = lastName;
-                item.RfidCode = item.RfidCode;
+                ((BaseRfidUpload)item).RfidCode = item.RfidCode;
                 item.StateAddress = state;
                 item.UserCode = userCode;
                 item.Email = email;

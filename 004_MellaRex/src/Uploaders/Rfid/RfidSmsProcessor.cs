@@ -7,7 +7,7 @@ using MellaRex.ServicePrep;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidSmsProcessor : RfidQueueProcessor<RfidSmsUpload> {
-        public RfidSmsProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidSmsProcessor) {
+        public RfidSmsProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidSms) {
         }
 
         /// <summary>

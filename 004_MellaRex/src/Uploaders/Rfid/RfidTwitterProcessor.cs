@@ -5,7 +5,7 @@ using MellaRex.DbEntities.Rfid;
 
 namespace MellaRex.Uploaders.Rfid {
     internal sealed class RfidTwitterProcessor : RfidQueueProcessor<RfidTwitterUpload> {
-        public RfidTwitterProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidTwitterProcessor) {
+        public RfidTwitterProcessor(Logger logger) : base(logger, Logger.ErrorType.RfidTwitter) {
         }
 
         /// <summary>
