@@ -109,7 +109,7 @@ namespace MellaRex.Tests
             var profile = Get("GetEventProfile?eventId=" + SummerParty).Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
             Assert.Equal("Summer Party", profile["Name"]);
             Assert.Equal("true", profile["IsEmailEnable"]);
-            Assert.Equal("false", profile["IsFaceBookEnable"]);
+            Assert.Equal("true", profile["IsFaceBookEnable"]);
             Assert.Equal(32, profile["OverlaysHash"].Length);
 
             Assert.Equal(HttpStatusCode.NotFound, Status("SetEvent?eventId=" + Guid.NewGuid()));

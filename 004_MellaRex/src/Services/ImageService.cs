@@ -15,8 +15,7 @@ using MellaRex.Models;
 namespace MellaRex.Services
 {
     /// <summary>
-    /// The local web service that the booth tablets call (ServiceHelper hosts it). The operations
-    /// that later parts of the program fill throw NotImplementedException until then.
+    /// The local web service that the booth tablets call (ServiceHelper hosts it).
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class ImageService : IImageService
