@@ -42,8 +42,12 @@ namespace MellaRex
             new System.Threading.Thread(new Services.FileTransferServer().run) { IsBackground = true }.Start();
 
             Application.EnableVisualStyles();
-            while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
+            // The sign-in dialog's service calls wait on its thread, to which Mono's HTTP client now
+            // and then posts the rest of the answer: the dialog runs without the window's
+            // synchronization context, which the window (and its updates) then installs.
+            while (WithoutSynchronizationContext() && AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 ServiceHelper.StartHost();
                 BLL.QueueBO.Instance.StartUploaders();
                 var window = UI.ServiceInfoForm.InfoForm = new UI.ServiceInfoForm();
@@ -56,6 +60,13 @@ namespace MellaRex
                     break;
             }
             ServiceHelper.StopHost();
+        }
+
+        private static bool WithoutSynchronizationContext()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            return true;
         }
 
         /// <summary>
