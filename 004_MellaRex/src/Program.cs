@@ -45,7 +45,8 @@ namespace MellaRex
             // The sign-in dialog's service calls wait on its thread, to which Mono's HTTP client now
             // and then posts the rest of the answer: the dialog runs without the window's
             // synchronization context, which the window (and its updates) then installs.
-            while (WithoutSynchronizationContext() && AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
+            WithoutSynchronizationContext();
+            while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 ServiceHelper.StartHost();
@@ -58,15 +59,15 @@ namespace MellaRex
                 Application.Run();
                 if (AuthToken.HasValue)
                     break;
+                WithoutSynchronizationContext();
             }
             ServiceHelper.StopHost();
         }
 
-        private static bool WithoutSynchronizationContext()
+        private static void WithoutSynchronizationContext()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            return true;
         }
 
         /// <summary>

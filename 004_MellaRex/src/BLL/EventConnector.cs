@@ -167,7 +167,7 @@ namespace MellaRex.BLL
             using (var db = new EntitiesContext())
             {
                 var kept = db.Events.Include(k => k.BackgroundCutTemplates.Select(t => t.BackgroundImage)).Include(k => k.BackgroundCutTemplates.Select(t => t.OverlayImage))
-                    .Include(k => k.DigitalProps.Select(p => p.Image)).FirstOrDefault(k => k.EventId == e.EventId);
+                    .Include(k => k.DigitalProps.Select(p => p.Image)).Include(k => k.RfidStations).Include(k => k.TwitterApp).FirstOrDefault(k => k.EventId == e.EventId);
                 if (kept == null)
                     db.Events.Add(e);
                 else
@@ -179,6 +179,25 @@ namespace MellaRex.BLL
                     db.DigitalProps.RemoveRange(kept.DigitalProps);
                     kept.BackgroundCutTemplates = e.BackgroundCutTemplates;
                     kept.DigitalProps = e.DigitalProps;
+                    // Stations and the Twitter application change in place: queued RFID actions name their station.
+                    foreach (var station in e.RfidStations)
+                    {
+                        var old = kept.RfidStations.FirstOrDefault(r => r.StationId == station.StationId);
+                        if (old == null)
+                            kept.RfidStations.Add(station);
+                        else
+                        {
+                            station.Id = old.Id;
+                            db.Entry(old).CurrentValues.SetValues(station);
+                        }
+                    }
+                    if (kept.TwitterApp == null || e.TwitterApp == null)
+                        kept.TwitterApp = e.TwitterApp;
+                    else
+                    {
+                        e.TwitterApp.Id = kept.TwitterApp.Id;
+                        db.Entry(kept.TwitterApp).CurrentValues.SetValues(e.TwitterApp);
+                    }
                 }
                 db.SaveChanges();
             }

@@ -24,8 +24,10 @@ namespace MellaRex.Helpers
         public static void SetCurrentEvent(Event e)
         {
             CurrentEvent = e;
-            using (var db = new EntitiesContext())
-                CurrentRfidStation = e == null ? null : db.Events.Include(x => x.RfidStations).Single(x => x.EventId == e.EventId).RfidStations.FirstOrDefault();
+            CurrentRfidStation = null;
+            if (e != null)
+                using (var db = new EntitiesContext())
+                    CurrentRfidStation = db.Events.Include(x => x.RfidStations).Single(x => x.EventId == e.EventId).RfidStations.FirstOrDefault();
             // The reader types into a global keyboard hook, which is Windows' own (user32).
             if (CurrentRfidStation != null && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 RfidReaderHelper.Instance.IsEnabled = true;
