@@ -88,6 +88,7 @@ namespace MellaRex.Tests
             WebServiceTests.Call($"SubmitQueuedRfidScan?eventId={SummerParty}&name={photo}&rfidCode={AnnsTag}&rfidServices=21&appType=0");
             Assert.Contains("rfid-session.jpg", Record(Outbox, "To: ann@example.com"));
             Record(Records, "<phoneNumber>+15551230001</phoneNumber>");
+            Record(Records, "\"operation\": \"update_with_media\"");
             Assert.True(File.Exists(Directory.GetFiles(Records, "*twitter-update_with_media-rfid-session.jpg").Single()));
         }
     }

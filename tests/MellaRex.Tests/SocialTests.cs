@@ -40,7 +40,7 @@ namespace MellaRex.Tests
         {
             string ann = UploadQueueTests.Photo("fb-ann.jpg", Color.Red), bob = UploadQueueTests.Photo("fb-bob.jpg", Color.Blue);
             WebServiceTests.Call($"UploadToFB2?eventId={SummerParty}&name={ann}|{bob}&accesstoken=fb-ann-token&msg=Our%20album&appType=0");
-            Assert.Contains("\"message\": \"Our album\"", Record("photo-in-album-Summer Party 2026"));
+            Assert.Contains("\"message\": \"Our album\"", UploadQueueTests.WaitFor(Records, r => r.Contains("photo-in-album-Summer Party 2026") && r.Contains("fb-bob.jpg")));
             Assert.True(File.Exists(Directory.GetFiles(Records, "*photo-in-album*-fb-bob.jpg").Single()));
 
             WebServiceTests.Call($"SubmitUploadToFacebook?url=http://localhost/share/wall&filenames={ann}&accessToken=fb-ann-token&appType=0");

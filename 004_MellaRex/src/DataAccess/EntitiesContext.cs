@@ -29,6 +29,7 @@ namespace MellaRex.DataAccess {
                 modelBuilder.Conventions.Remove<ColumnAttributeConvention>();
                 modelBuilder.Properties().Having(p => p.GetCustomAttributes(typeof(ColumnAttribute), true).FirstOrDefault() as ColumnAttribute)
                     .Configure((c, a) => c.HasColumnName(a.Name));
+                System.Data.Entity.Infrastructure.Interception.DbInterception.Add(new DatabaseTurns());
             }
         }
         public DbSet<Event> Events { get; set; }

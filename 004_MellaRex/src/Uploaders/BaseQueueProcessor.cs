@@ -56,10 +56,7 @@ namespace MellaRex.Uploaders
                 {
                     try
                     {
-                        // The queues take turns: the in-memory database (Effort) makes its row
-                        // types with Reflection.Emit, which Mono does not keep safe across threads.
-                        lock (BLL.QueueBO.Instance)
-                            LoadItemsAndProcess();
+                        LoadItemsAndProcess();
                     }
                     catch (Exception ex)
                     {
