@@ -8,8 +8,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace RemoteServices
@@ -44,10 +42,7 @@ namespace RemoteServices
                 context.Response.StatusCode = 400;
                 answer = new { error = new { code = "InvalidImage", message = ex.Message } };
             }
-            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
+            Shares.AnswerJson(context.Response, answer);
         }
 
         private static object[] Detect(Stream image)

@@ -28,10 +28,7 @@ namespace RemoteServices
                 file.Write(headers, 0, headers.Length);
                 context.Request.InputStream.CopyTo(file);
             }
-            byte[] answer = Encoding.UTF8.GetBytes("{\"status\":\"ok\"}");
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(answer, 0, answer.Length);
-            context.Response.Close();
+            Shares.AnswerJson(context.Response, new { status = "ok" });
         }
     }
 }

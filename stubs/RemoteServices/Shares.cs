@@ -205,6 +205,15 @@ namespace RemoteServices
             });
         }
 
+        /// <summary>Answers the request with the object as JSON.</summary>
+        public static void AnswerJson(HttpListenerResponse response, object answer)
+        {
+            byte[] body = Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(answer));
+            response.ContentType = "application/json";
+            response.OutputStream.Write(body, 0, body.Length);
+            response.Close();
+        }
+
         /// <summary>Keeps a call that has no work of its own here: its request, as sent, in the records folder.</summary>
         public static void Record(Message request)
         {

@@ -78,10 +78,7 @@ namespace RemoteServices
                 answer = Twitter(context, path.Substring("/twitter/1.1/".Length), fields, files);
             else
                 answer = Instagram(context, path.Substring("/instagram/".Length).Trim('/'), fields, files);
-            byte[] body = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer));
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(body, 0, body.Length);
-            context.Response.Close();
+            Shares.AnswerJson(context.Response, answer);
         }
 
         private static void ReadForm(HttpListenerRequest request, Dictionary<string, string> fields, Dictionary<string, byte[]> files)
