@@ -19,13 +19,7 @@ namespace MellaRex.Tests
 
         public RfidTests(RemoteServicesFixture services)
         {
-            foreach (var folder in new[] { Outbox, Records }.Where(Directory.Exists))
-                Directory.Delete(folder, true);
-            Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
-            ServiceHelper.StartHost();
-            ConversionWorker.Start();
-            QueueBO.Instance.StartUploaders();
-            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            UploadQueueTests.StartQueues();
         }
 
         public void Dispose()

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using MellaRex.BLL;
 using MellaRex.Helpers;
 using Xunit;
 
@@ -16,13 +15,7 @@ namespace MellaRex.Tests
 
         public SocialTests(RemoteServicesFixture services)
         {
-            if (Directory.Exists(Records))
-                Directory.Delete(Records, true);
-            Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
-            ServiceHelper.StartHost();
-            ConversionWorker.Start();
-            QueueBO.Instance.StartUploaders();
-            WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
+            UploadQueueTests.StartQueues();
         }
 
         public void Dispose()

@@ -28,6 +28,12 @@ namespace MellaRex.Tests
         public UploadQueueTests(RemoteServicesFixture services)
         {
             this.services = services;
+            StartQueues();
+        }
+
+        /// <summary>Signed in, with the web service, conversion worker and queues running as Program starts them, on the Summer Party; the stand-in's outbox and records emptied.</summary>
+        internal static void StartQueues()
+        {
             foreach (var folder in new[] { Outbox, Records }.Where(Directory.Exists))
                 Directory.Delete(folder, true);
             Assert.True(AuthHelper.Authenticate("booth@example.com", "booth-pass", false));
