@@ -43,7 +43,7 @@ namespace ImageProcessing
 
         /// <summary>The thumbnail sizes made for every photo, smallest first.</summary>
         public static readonly ImageResolution[] ThumbnailResolutions =
-            { ImageResolution.SmallThumb, ImageResolution.WallFacebookPreview, ImageResolution.MediumThumb, ImageResolution.iPad3_2x, ImageResolution.FullSizeThumb };
+            { ImageResolution.SmallThumb, ImageResolution.WallFacebookPreview, ImageResolution.MediumThumb, ImageResolution.LargeSizeThumb, ImageResolution.iPad3_2x, ImageResolution.FullSizeThumb };
 
         public static bool IsVideoFile(string name) { return VideoExts.Contains(Path.GetExtension(name).ToLowerInvariant()); }
         public static bool IsAnimGifFile(string name) { return Path.GetExtension(name).ToLowerInvariant() == ".gif" && !IsGifFrameFile(name); }

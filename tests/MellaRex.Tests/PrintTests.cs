@@ -64,6 +64,12 @@ namespace MellaRex.Tests
             throw new TimeoutException("No PDF printed");
         }
 
+        private static bool AllPrinted(string name)
+        {
+            using (var db = new EntitiesContext())
+                return db.FlipbookPrintUploads.Where(p => p.Images == name).ToList().All(p => p.State == DbEntities.QueueableItemState.Successed);
+        }
+
         private static string[] Pdfs()
         {
             return Directory.Exists(PdfFolder) ? Directory.GetFiles(PdfFolder, "*.pdf") : new string[0];
@@ -95,9 +101,17 @@ namespace MellaRex.Tests
                 NextPdf(before);
             }
             // The two prints took turns on the chosen printers.
-            var jobs = Run("lpstat", "-W completed -o").Split('\n').Where(l => l.Length > 0).Select(l => l.Split(' ')[0]).ToList();
+            // The newest two jobs (CUPS may list the completed jobs newest first).
+            var jobs = Run("lpstat", "-W completed -o").Split('\n').Where(l => l.Length > 0).Select(l => l.Split(' ')[0]).OrderBy(j => int.Parse(j.Substring(j.LastIndexOf('-') + 1))).ToList();
             Assert.Equal(new[] { "PDF", "PDF2" }, jobs.Skip(jobs.Count - 2).Select(j => j.Substring(0, j.LastIndexOf('-'))).OrderBy(p => p));
             WebServiceTests.Call("SetPrinters?printers=");
+            // An edited photo is printed as edited.
+            TestFiles.DrawImage(Path.Combine(Directory.CreateDirectory(Path.Combine(ApplicationSettings.DataFolder, "effected")).FullName, "print_effected.jpg"), Color.Blue, 1200, 800, ImageFormat.Jpeg);
+            before = Pdfs();
+            WebServiceTests.Call($"PrintImages2?eventId={SummerParty}&userEmail=&sessionId=&name=print_effected.jpg&copies=1&forcePrint=false&printerOverride=PDF2&appType=0");
+            var edited = NextPdf(before).Item2;
+            Color editedPhoto = edited.GetPixel(edited.Width * 3 / 4, edited.Height * 3 / 4);
+            Assert.True(editedPhoto.B > 200 && editedPhoto.G < 60, editedPhoto.ToString());
         }
 
         private static void Post(string operation, string details)
@@ -161,6 +175,13 @@ namespace MellaRex.Tests
                     Thread.Sleep(250);
                 using (var saved2 = Image.FromFile(savedGif))
                     Assert.Equal(3, saved2.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time));
+                // Printed again, with its GIF saved already: printed once.
+                before = Pdfs();
+                WebServiceTests.Call($"PrintFlipbookVideo?eventId={SummerParty}&userEmail=&sessionId=&name=flip.gif&copies=1&printerOverride=PDF&appType=0");
+                Assert.Equal(1, NextPdf(before).Item1);
+                for (int i = 0; i < 40 && !AllPrinted("flip.gif"); i++)
+                    Thread.Sleep(250);
+                Assert.True(AllPrinted("flip.gif"));
             }
             finally
             {

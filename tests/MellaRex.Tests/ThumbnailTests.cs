@@ -45,7 +45,9 @@ namespace MellaRex.Tests
 
             using (var small = Download("tall.jpg", ImageResolution.SmallThumb))
             using (var medium = Download("tall.jpg", ImageResolution.MediumThumb))
+            using (var large = Download("tall.jpg", ImageResolution.LargeSizeThumb))
             {
+                Assert.Equal(new Size(1024, 1536), large.Size);
                 Assert.Equal(new Size(160, 240), small.Size);
                 Assert.Equal(new Size(682, 1024), medium.Size);
                 // The portrait overlay of the event (a blue top-left quarter) is drawn over the photo.
@@ -218,7 +220,9 @@ namespace MellaRex.Tests
             var e = EventHelper.CurrentEvent;
             Assert.True(e.EnableFaceRecognition);
             var photos = new[] { DrawFace(FileUtils.GetFullPath(e.EventId, "ann.jpg"), 600, 400, true), DrawFace(FileUtils.GetFullPath(e.EventId, "bob.jpg"), 600, 400, false) };
-            foreach (var photo in photos)
+            // A tablet views ann.jpg before any conversion of it: its face file is made then.
+            Download("ann.jpg", ImageResolution.SmallThumb).Dispose();
+            foreach (var photo in photos.Skip(1))
                 QueueBO.Instance.AddImageFileForConverion(e.GetEventOverlaysHash(), photo, e.PortraitOverlay, e.LandscapeOverlay, e.GetCustomGifOverlay(), e.EnableFaceRecognition, e.EventId);
             for (int i = 0; i < 100 && !photos.All(p => FaceRecognitionHelper.FaceFileExists(p, e.EventId)); i++)
                 Thread.Sleep(100);

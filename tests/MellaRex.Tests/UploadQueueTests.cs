@@ -223,8 +223,12 @@ namespace MellaRex.Tests
                 string video = Path.GetFileName(TestFiles.MakeVideo(Path.Combine(ApplicationSettings.DataFolder, "tube.mp4")));
                 WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&userEmail=ida@example.com&name={video}&msg=Watch&emailaddresses=ida@example.com&appType=0");
 
-                string mail = WaitFor(Outbox, m => m.Contains("To: ida@example.com"), 120);
-                string id = System.Text.RegularExpressions.Regex.Match(mail, @"youtube\.com/watch\?v=(\w+)").Groups[1].Value;
+                Func<string, string> watchId = guest => System.Text.RegularExpressions.Regex.Match(WaitFor(Outbox, m => m.Contains("To: " + guest), 120), @"youtube\.com/watch\?v=(\w+)").Groups[1].Value;
+                string id = watchId("ida@example.com");
+                // Shared again once the first share's renderings are done, the video is not uploaded again.
+                Thread.Sleep(3000);
+                WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&userEmail=ida@example.com&name={video}&msg=Watch&emailaddresses=jo@example.com&appType=0");
+                Assert.Equal(id, watchId("jo@example.com"));
                 string uploaded = Path.Combine(RemoteServicesFixture.StubFolder, "shares", "youtube", id);
                 Assert.Contains("\"privacyStatus\":\"unlisted\"", File.ReadAllText(uploaded + ".json"));
                 Assert.Equal(320, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(uploaded + ".mp4").Width);

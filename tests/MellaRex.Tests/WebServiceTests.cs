@@ -156,6 +156,20 @@ namespace MellaRex.Tests
             Assert.Equal(data, Get("GetWatchFolder").Value);
             // A tagged name whose folder is gone is the file of that name in the data folder.
             Assert.Equal(FileUtils.GetFullPath(SummerParty, "c.jpg"), FileUtils.GetFullPath(SummerParty, "[[[gone]]]c.jpg"));
+            // With subfolders included, a subfolder's photo is listed under it, dated and served.
+            ApplicationSettings.EnableIncludeSubfolders = true;
+            try
+            {
+                TestFiles.DrawImage(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "Sub1")).FullName, "s1a.jpg"), System.Drawing.Color.Red);
+                var sub = Get("ListImagesBySubFolder?subFolderName=" + dataName + FileUtils.SubFolderSeparator + "Sub1").Elements().Single();
+                Assert.StartsWith(DateTime.Now.Year.ToString(), sub.Elements().Single(e => e.Name.LocalName == "DateCreated").Value);
+                string name = sub.Elements().Single(e => e.Name.LocalName == "Name").Value;
+                Assert.Equal(HttpStatusCode.OK, Status($"GetImage?eventId={SummerParty}&name={Uri.EscapeDataString(name)}&resolution=SmallThumb"));
+            }
+            finally
+            {
+                ApplicationSettings.EnableIncludeSubfolders = false;
+            }
         }
 
         [Fact]
@@ -175,7 +189,8 @@ namespace MellaRex.Tests
 
                 Call("GetImage?eventId=" + SummerParty + "&name=keep.jpg&resolution=SmallThumb");
                 Call("DeleteWatchedFolderImages?eventId=" + SummerParty + "&sessionId=&name=keep.jpg");
-                Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => f.Contains("keep.jpg")));
+                // The photo and its thumbnails are gone (its face file stays with the event's faces).
+                Assert.Empty(Directory.GetFiles(folder, "*", SearchOption.AllDirectories).Where(f => f.Contains("keep.jpg") && !f.Contains("/faces/")));
             }
             finally
             {

@@ -67,7 +67,14 @@ namespace MellaRex.BLL
                 Directory.CreateDirectory(Path.GetDirectoryName(ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash)));
                 if (item.IsVideoEncode)
                 {
-                    VideoUtils.RenderVideo(item.FullFilePath, item.VideoOverlay, ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash));
+                    string rendering = ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash);
+                    if (!File.Exists(rendering))
+                    {
+                        // Written aside and moved into place, so that no reader sees it half written.
+                        string aside = Path.Combine(Path.GetDirectoryName(rendering), Guid.NewGuid().ToString("N") + ImageUtils.VideoFinalExt);
+                        VideoUtils.RenderVideo(item.FullFilePath, item.VideoOverlay, aside);
+                        if (File.Exists(rendering)) File.Delete(aside); else File.Move(aside, rendering);
+                    }
                 }
                 else
                 {

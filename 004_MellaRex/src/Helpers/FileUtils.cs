@@ -175,7 +175,7 @@ namespace MellaRex.Helpers
                                 // base C:\Photos\Data and sub C:\Photos\Data\Sub give "Data\Sub",
                                 // then "Data}}}Sub". This must stay in step with the tags built in
                                 // GetFiles. This comparison is case-sensitive.
-                                string newName = subFolder1.Substring(folder.Length - Path.GetFileName(folder).Length).Replace("\\", SubFolderSeparator);
+                                string newName = subFolder1.Substring(folder.Length - Path.GetFileName(folder).Length).Replace(Path.DirectorySeparatorChar.ToString(), SubFolderSeparator);
                                 if (filenameParts[0].Equals(newName))
                                 {
                                     string fullname = Path.Combine(subFolder1, GetValidFolderName(name));
@@ -193,6 +193,8 @@ namespace MellaRex.Helpers
                 fileName = filenameParts[1];
             }
             string filePath = Path.Combine(ApplicationSettings.DataFolder, GetValidFolderName(name));
+            if (!string.IsNullOrEmpty(subFolder))
+                filePath = Path.Combine(filePath, subFolder);
             filePath = Path.Combine(filePath, fileName);
             return filePath;
         }
@@ -215,7 +217,7 @@ namespace MellaRex.Helpers
                 subFolderNames.Add(baseFolderName);
                 foreach (string subFolder in subFolders)
                 {
-                    string newName = subFolder.Substring(folderName.Length - baseFolderName.Length).Replace("\\", FileUtils.SubFolderSeparator);
+                    string newName = subFolder.Substring(folderName.Length - baseFolderName.Length).Replace(Path.DirectorySeparatorChar.ToString(), FileUtils.SubFolderSeparator);
                     subFolderNames.Add(newName);
                 }
             }
@@ -550,7 +552,7 @@ namespace MellaRex.Helpers
                                         return (f.Attributes & FileAttributes.Hidden) == 0;
                                     }).
                                     Where(x => FileIsNotLocked(x)).
-                                    Select(f => string.Format("{2}{0}{3}{1}", SubFolderName.Replace(@"\", FileUtils.SubFolderSeparator), f.Name, SessionFoldersPrefix, SessionFoldersSeparator)).ToArray();
+                                    Select(f => string.Format("{2}{0}{3}{1}", SubFolderName.Replace(Path.DirectorySeparatorChar.ToString(), FileUtils.SubFolderSeparator), f.Name, SessionFoldersPrefix, SessionFoldersSeparator)).ToArray();
                                 files.AddRange(fi);
                             }
 
@@ -637,7 +639,7 @@ namespace MellaRex.Helpers
                                         return (f.Attributes & FileAttributes.Hidden) == 0;
                                     }).
                                     Where(x => FileIsNotLocked(x)).
-                                    Select(f => string.Format("{2}{0}{3}{1}", sessionSubFolderName.Replace(@"\", FileUtils.SubFolderSeparator), f.Name, SessionFoldersPrefix, SessionFoldersSeparator)).ToArray();
+                                    Select(f => string.Format("{2}{0}{3}{1}", sessionSubFolderName.Replace(Path.DirectorySeparatorChar.ToString(), FileUtils.SubFolderSeparator), f.Name, SessionFoldersPrefix, SessionFoldersSeparator)).ToArray();
                                 files.AddRange(fi1);
                             }
                         }

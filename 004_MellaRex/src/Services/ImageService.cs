@@ -43,7 +43,8 @@ namespace MellaRex.Services
             string hash = e.GetEventOverlaysHash();
             string path = FileUtils.GetFullPath(e.EventId, name);
             byte[] portraitOverlay = e.PortraitOverlay, landscapeOverlay = e.LandscapeOverlay;
-            if (ImageUtils.IsVideoFrameFile(name) || ImageUtils.IsGifFrameFile(name))
+            bool isFrame = ImageUtils.IsVideoFrameFile(name) || ImageUtils.IsGifFrameFile(name);
+            if (isFrame)
             {
                 string frame = ImageUtils.GetThumbPath(path, hash, null, "");
                 if (!File.Exists(frame))
@@ -66,7 +67,7 @@ namespace MellaRex.Services
                 ConversionWorker.Convert(new ImageConversionEntity
                 {
                     EventId = e.EventId, EventHash = hash, FullFilePath = path, PortraitOverlay = portraitOverlay,
-                    LandscapeOverlay = landscapeOverlay, GifOverlay = e.GetCustomGifOverlay(),
+                    LandscapeOverlay = landscapeOverlay, GifOverlay = e.GetCustomGifOverlay(), EnableFaceRecognition = e.EnableFaceRecognition && !isFrame,
                 });
             return filename;
         }

@@ -665,7 +665,7 @@ namespace MellaRex.Uploaders
 
             if (ApplicationSettings.SaveFlipbookFramesVideo)
             {
-                string flipbookFilename = imageName + "_flipbook.mp4";
+                string flipbookFilename = imageName + (ApplicationSettings.SaveFlipbookFramesVideoAsGif ? "_flipbook.gif" : "_flipbook.mp4");
                 string flipbookFilepath;
 
                 if (ApplicationSettings.SaveFlipbookFramesVideoToDifferentFolder && Directory.Exists(ApplicationSettings.SaveFlipbookFramesVideoCustomFolder))
@@ -679,8 +679,6 @@ namespace MellaRex.Uploaders
                 }
 
 
-                // The existence check uses the .mp4 name. The extension changes to .gif only
-                // afterwards.
                 if (!File.Exists(flipbookFilepath))
                 {
 
@@ -696,8 +694,6 @@ namespace MellaRex.Uploaders
                     }
                     if (ApplicationSettings.SaveFlipbookFramesVideoAsGif)
                     {
-                        flipbookFilepath = Path.ChangeExtension(flipbookFilepath, ".gif");
-
                         string tempGifDestination = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".gif");
 
                         // Both outputs play at twice the extraction rate.
