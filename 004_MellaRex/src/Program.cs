@@ -21,7 +21,16 @@ namespace MellaRex
         public static void SetLandMarkAuthToken(Guid? token) { LandmarkAuthToken = token; }
         public static void SetEventId(Guid? eventId) { EventId = eventId; }
         public static void SetEventLoginMode(bool isEventLogin) { IsEventLogin = isEventLogin; }
-        public static void SetKeepLogin(bool keepLogin) { RegistryHelper.SetUseKeepLogin(keepLogin); }
+
+        /// <summary>The keep-login choice, kept with the signed-in tokens (and the event login's mode and event) when it is set.</summary>
+        public static void SetKeepLogin(bool keepLogin)
+        {
+            RegistryHelper.SetUseKeepLogin(keepLogin);
+            RegistryHelper.KeptAuthToken = keepLogin ? AuthToken : null;
+            RegistryHelper.KeptLandmarkAuthToken = keepLogin ? LandmarkAuthToken : null;
+            RegistryHelper.KeptEventId = keepLogin ? EventId : null;
+            RegistryHelper.KeptEventLogin = keepLogin && IsEventLogin;
+        }
 
         public static void SignOutCurrentUser()
         {
@@ -46,7 +55,7 @@ namespace MellaRex
             // and then posts the rest of the answer: the dialog runs without the window's
             // synchronization context, which the window (and its updates) then installs.
             WithoutSynchronizationContext();
-            while (AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
+            while (SignInKept() || AuthHelper.SignIn(SyncEvents) == AuthHelper.SignInResult.Successed)
             {
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 ServiceHelper.StartHost();
@@ -62,12 +71,42 @@ namespace MellaRex
                 WithoutSynchronizationContext();
             }
             ServiceHelper.StopHost();
+            BlinkyTapeHelper.Instance.Stop();
         }
 
         private static void WithoutSynchronizationContext()
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+        }
+
+        /// <summary>
+        /// With "Keep me signed in": signs in with the kept tokens, the events taken from the remote
+        /// service in the progress window; false when none are kept or the service refuses them.
+        /// </summary>
+        private static bool SignInKept()
+        {
+            if (!RegistryHelper.UseKeppLogin() || !RegistryHelper.KeptAuthToken.HasValue)
+                return false;
+            AuthToken = RegistryHelper.KeptAuthToken;
+            LandmarkAuthToken = RegistryHelper.KeptLandmarkAuthToken;
+            EventId = RegistryHelper.KeptEventId;
+            IsEventLogin = RegistryHelper.KeptEventLogin;
+            var connector = new BLL.EventConnector();
+            var progress = new UI.ProgressForm();
+            // The service calls run on the progress window's worker: the window may have its context.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            progress.ShowForm(() => connector.GetEventList(), connector);
+            WithoutSynchronizationContext();
+            if (progress.Error != null)
+            {
+                new Logger(ApplicationSettings.LogsFolder).WriteLog(progress.Error, Logger.ErrorType.Auth);
+                SignOutCurrentUser();
+                return false;
+            }
+            if (EventId.HasValue)
+                EventHelper.SetCurrentEvent(connector.GetEvent(EventId.Value));
+            return true;
         }
 
         /// <summary>

@@ -93,6 +93,11 @@ namespace MellaRex.Tests
                 RemoteServicesFixture.Invoke(next, "LoginForm_Load", next, EventArgs.Empty);
                 Assert.True(RemoteServicesFixture.Field<CheckBox>(next, "cbxKeepMe").Checked);
             }
+            // The next start signs in with the kept tokens, without the dialog.
+            Guid? token = Program.AuthToken;
+            Program.SignOutCurrentUser();
+            Assert.True(SignInKept());
+            Assert.Equal(token, Program.AuthToken);
 
             using (var window = new ServiceInfoForm())
             {
@@ -107,6 +112,12 @@ namespace MellaRex.Tests
                 RemoteServicesFixture.Invoke(afterSignOut, "LoginForm_Load", afterSignOut, EventArgs.Empty);
                 Assert.False(RemoteServicesFixture.Field<CheckBox>(afterSignOut, "cbxKeepMe").Checked);
             }
+            Assert.False(SignInKept());
+        }
+
+        private static bool SignInKept()
+        {
+            return (bool)typeof(Program).GetMethod("SignInKept", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
         }
 
         [Fact]

@@ -72,10 +72,29 @@ namespace MellaRex.Tests
             string login = Newtonsoft.Json.Linq.JObject.Parse(WebServiceTests.Call("InstagramLogin?username=ann.guest&password=insta-pass")).Value<string>("LoginData");
 
             string photo = UploadQueueTests.Photo("insta.jpg", Color.Yellow);
-            WebServiceTests.Call($"UploadToInstagram?eventId={SummerParty}&name={photo}&accessToken={Uri.EscapeDataString(login)}&msg=Insta%20caption&cropRegions=0.25,0,0.5,1&appType=0");
-            Assert.Contains("\"user\": \"ann.guest\"", Record("Insta caption"));
+            // On a machine that writes "0,5" for a half.
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                WebServiceTests.Call($"UploadToInstagram?eventId={SummerParty}&name={photo}&accessToken={Uri.EscapeDataString(login)}&msg=Insta%20caption&cropRegions=0.25,0,0.5,1&appType=0");
+                Assert.Contains("\"user\": \"ann.guest\"", Record("Insta caption"));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+            }
             using (var posted = new Bitmap(Directory.GetFiles(Records, "*instagram-upload-insta.jpg").Single()))
                 Assert.Equal(posted.Height * 2 / 3, posted.Width);
+
+            // The window's Instagram login stays through an event synchronization.
+            using (var db = new DataAccess.EntitiesContext())
+            {
+                db.Events.Find(new Guid(SummerParty)).InstagramHashtagLoginUsername = "ann.guest";
+                db.SaveChanges();
+            }
+            WebServiceTests.Call("RefreshEvents");
+            using (var db = new DataAccess.EntitiesContext())
+                Assert.Equal("ann.guest", db.Events.Find(new Guid(SummerParty)).InstagramHashtagLoginUsername);
         }
     }
 }

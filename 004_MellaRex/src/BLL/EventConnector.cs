@@ -172,6 +172,9 @@ namespace MellaRex.BLL
                     db.Events.Add(e);
                 else
                 {
+                    // The Instagram login is made in the window, not sent by the service: it stays.
+                    e.InstagramHashtagLoginUsername = kept.InstagramHashtagLoginUsername;
+                    e.InstagramHashtagLoginData = kept.InstagramHashtagLoginData;
                     db.Entry(kept).CurrentValues.SetValues(e);
                     db.BackgroundCutImages.RemoveRange(kept.BackgroundCutTemplates.SelectMany(t => new[] { t.BackgroundImage, t.OverlayImage }).Where(i => i != null));
                     db.BackgroundCutTemplates.RemoveRange(kept.BackgroundCutTemplates);

@@ -28,9 +28,14 @@ namespace MellaRex.Helpers
             if (e != null)
                 using (var db = new EntitiesContext())
                     CurrentRfidStation = db.Events.Include(x => x.RfidStations).Single(x => x.EventId == e.EventId).RfidStations.FirstOrDefault();
-            // The reader types into a global keyboard hook, which is Windows' own (user32).
+            // The reader types into a global keyboard hook, which is Windows' own (user32). The hook
+            // is made on the window's thread: Windows drops one whose thread runs no message loop.
+            var window = UI.ServiceInfoForm.InfoForm;
             if (CurrentRfidStation != null && Environment.OSVersion.Platform == PlatformID.Win32NT)
-                RfidReaderHelper.Instance.IsEnabled = true;
+                if (window != null && !window.IsDisposed && window.InvokeRequired)
+                    window.Invoke(new Action(() => RfidReaderHelper.Instance.IsEnabled = true));
+                else
+                    RfidReaderHelper.Instance.IsEnabled = true;
         }
 
         public static void SetCurrentLandmarkEvent(LandmarkEvent e)

@@ -35,6 +35,12 @@ namespace MellaRex.Helpers
 
         private static string GetString(string name) { return GetValue(name) as string; }
 
+        private static Guid? GetGuid(string name)
+        {
+            string value = GetString(name);
+            return value == null ? (Guid?)null : Guid.Parse(value);
+        }
+
         private static bool GetBool(string name) { return GetInt(name) != 0; }
         private static void SetBool(string name, bool value) { SetValue(name, value ? 1 : 0, RegistryValueKind.DWord); }
 
@@ -78,6 +84,11 @@ namespace MellaRex.Helpers
 
         public static bool UseKeppLogin() { return GetBool("KeepLogin"); }
         public static void SetUseKeepLogin(bool keepLogin) { SetBool("KeepLogin", keepLogin); }
+        /// <summary>The signed-in user kept with "Keep me signed in" (null: none kept).</summary>
+        public static Guid? KeptAuthToken { get { return GetGuid("KeptAuthToken"); } set { SetValue("KeptAuthToken", value?.ToString()); } }
+        public static Guid? KeptLandmarkAuthToken { get { return GetGuid("KeptLandmarkAuthToken"); } set { SetValue("KeptLandmarkAuthToken", value?.ToString()); } }
+        public static Guid? KeptEventId { get { return GetGuid("KeptEventId"); } set { SetValue("KeptEventId", value?.ToString()); } }
+        public static bool KeptEventLogin { get { return GetBool("KeptEventLogin"); } set { SetBool("KeptEventLogin", value); } }
 
         public static bool LogPrinterJobs { get { return GetBool("LogPrinterJobs"); } set { SetBool("LogPrinterJobs", value); } }
         public static bool CheckForUpdatesAtStartup { get { return GetBool("CheckForUpdatesAtStartup"); } set { SetBool("CheckForUpdatesAtStartup", value); } }

@@ -35,7 +35,7 @@ namespace MellaRex.Uploaders
             // An album upload also tells the guest's wall, unless the event uploads to the album alone.
             bool noStory = item.Event.FaceBookUploadType == FacebookUploadType.Album;
             foreach (var name in names)
-                UploadPhotoToFacebook(fb, name, item.Event.FaceBookAlbumName ?? item.Event.Name, item.PhotoCaption ?? item.Event.DefaultFacebookMessage ?? "",
+                UploadPhotoToFacebook(fb, name, item.Event.FaceBookAlbumName ?? item.Event.Name, (string.IsNullOrEmpty(item.PhotoCaption) ? item.Event.DefaultFacebookMessage : item.PhotoCaption) ?? "",
                     item.Event, noStory, ImageUtils.IsVideoFile(name) || ImageUtils.IsAnimGifFile(name));
 
             FileCount countPhoto, countAnimGif, countVideo;

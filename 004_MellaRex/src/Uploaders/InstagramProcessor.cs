@@ -38,7 +38,7 @@ namespace MellaRex.Uploaders
             InstagramUserInfo user = null;
             for (int i = 0; i < names.Length; i++)
             {
-                var region = i < regions.Length && regions[i].Length > 0 ? regions[i].Split(',').Select(float.Parse).ToArray() : null;
+                var region = i < regions.Length && regions[i].Length > 0 ? regions[i].Split(',').Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : null;
                 var image = GetImageOrVideoThumbnail(item, names[i], ImageResolution.FullSizeThumb);
                 user = UploadPhotoToInstagram(item.LoginCookies, item.Message ?? item.Event.DefaultInstagramMessage,
                     region == null ? RectangleF.Empty : new RectangleF(region[0], region[1], region[2], region[3]), image.ImageName, image.ImageBytes);
