@@ -63,7 +63,7 @@ namespace CommonLibraries
 
         private string ApiRequest(string uri, string content = null, string method = "GET", string contentType = "application/json")
         {
-            string url = "https://api.smugmug.com" + uri;
+            string url = ApiHost + uri;
             if (uri.StartsWith("http")) url = uri; // use full url in case upload target url is different
 
             OAuthManager oauth = new OAuthManager(_apiKey, _apiSecret, _accessToken, _tokenSecret);
@@ -118,7 +118,7 @@ namespace CommonLibraries
 
         public string UploadRequest(string filename, byte[] postData, string albumUri, string contentType=null)
         {
-            string url = "https://upload.smugmug.com";
+            string url = UploadHost;
 
             OAuthManager oauth = new OAuthManager(_apiKey, _apiSecret, _accessToken, _tokenSecret);
 

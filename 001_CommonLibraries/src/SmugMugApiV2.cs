@@ -10,6 +10,14 @@ namespace CommonLibraries
         string _accessToken;
         string _tokenSecret;
 
+        /// <summary>
+        /// The calling program's "SmugMugServer" setting: one address that takes both the API's and
+        /// the uploads' requests in place of SmugMug's own hosts.
+        /// </summary>
+        static string Server { get { return System.Configuration.ConfigurationManager.AppSettings["SmugMugServer"]; } }
+        static string ApiHost { get { return Server ?? "https://api.smugmug.com"; } }
+        static string UploadHost { get { return Server ?? "https://upload.smugmug.com"; } }
+
         public SmugMugApiV2(string apiKey, string apiSecret, string accessToken, string tokenSecret)
         {
             _apiKey = apiKey;

@@ -1,6 +1,6 @@
 // Stand-in for the remote web services that the program signs in against and sends its shares to
 // (README): one console program hosting them on http://localhost:<port>/ (5080 unless the first
-// argument says otherwise; the update server on the next port, the video site, the fish API (with the face service) and the social networks on the three after), from the accounts and events of RemoteServices.json (or the data file
+// argument says otherwise; the update server on the next port, the video site, the fish API (with the face service), the social networks and SmugMug on the four after), from the accounts and events of RemoteServices.json (or the data file
 // the second argument names).
 using System;
 using System.IO;
@@ -38,6 +38,7 @@ namespace RemoteServices
             Fish.Start("http://localhost:" + (new Uri(baseUrl).Port + 3) + "/fish/");
             Faces.Start("http://localhost:" + (new Uri(baseUrl).Port + 3) + "/face/");
             Social.Start("http://localhost:" + (new Uri(baseUrl).Port + 4) + "/");
+            SmugMug.Start("http://localhost:" + (new Uri(baseUrl).Port + 5) + "/");
             var shares = new ServiceHost(new Shares());
             shares.AddServiceEndpoint(typeof(IFileUploadService), binding, baseUrl + "FileUploadService.svc");
             shares.Open();

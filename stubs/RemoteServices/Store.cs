@@ -56,6 +56,7 @@ namespace RemoteServices
         public List<Account> Accounts { get; set; } = new List<Account>();
         public List<EventData> Events { get; set; } = new List<EventData>();
         public SocialData Social { get; set; } = new SocialData();
+        public List<SmugMugAccount> SmugMug { get; set; } = new List<SmugMugAccount>();
         /// <summary>The RFID guests, as the registration page answers them (with their tag's rfidCode and the event's regId).</summary>
         public List<Newtonsoft.Json.Linq.JObject> Registrations { get; set; } = new List<Newtonsoft.Json.Linq.JObject>();
 
