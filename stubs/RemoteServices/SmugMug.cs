@@ -54,10 +54,13 @@ namespace RemoteServices
             if (request.HttpMethod == "GET" && path.StartsWith("/photos/"))
             {
                 string file = Path.Combine(Shares.Folder, "smugmug", Path.GetFileName(Path.GetDirectoryName(path)), Uri.UnescapeDataString(Path.GetFileName(path)));
-                context.Response.StatusCode = File.Exists(file) ? 200 : 404;
                 if (File.Exists(file))
-                    context.Response.OutputStream.Write(File.ReadAllBytes(file), 0, (int)new FileInfo(file).Length);
-                context.Response.Close();
+                    context.Response.Close(File.ReadAllBytes(file), false);
+                else
+                {
+                    context.Response.StatusCode = 404;
+                    context.Response.Close();
+                }
                 return;
             }
             var account = SignedBy(request);
