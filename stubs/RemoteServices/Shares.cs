@@ -205,6 +205,13 @@ namespace RemoteServices
             });
         }
 
+        /// <summary>The fields of the request's OAuth 1.0a Authorization header, their values unescaped.</summary>
+        public static Dictionary<string, string> OAuthFields(HttpListenerRequest request)
+        {
+            return (request.Headers["Authorization"] ?? "").Replace("OAuth ", "").Split(',')
+                .Select(p => p.Trim().Split('=')).Where(p => p.Length == 2).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1].Trim('"')));
+        }
+
         /// <summary>Answers the request with the object as JSON.</summary>
         public static void AnswerJson(HttpListenerResponse response, object answer)
         {

@@ -77,8 +77,7 @@ namespace RemoteServices
         /// <summary>The account whose consumer key and access token signed the request (OAuth 1.0a, HMAC-SHA1); null for none.</summary>
         private static SmugMugAccount SignedBy(HttpListenerRequest request)
         {
-            var oauth = (request.Headers["Authorization"] ?? "").Replace("OAuth ", "").Split(',')
-                .Select(p => p.Trim().Split(new[] { '=' }, 2)).Where(p => p.Length == 2).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1].Trim('"')));
+            var oauth = Shares.OAuthFields(request);
             string key, token, signature;
             oauth.TryGetValue("oauth_consumer_key", out key);
             oauth.TryGetValue("oauth_token", out token);

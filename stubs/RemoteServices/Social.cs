@@ -152,8 +152,7 @@ namespace RemoteServices
 
         private static object Twitter(HttpListenerContext context, string path, Dictionary<string, string> fields, Dictionary<string, byte[]> files)
         {
-            var oauth = (context.Request.Headers["Authorization"] ?? "").Replace("OAuth ", "").Split(',')
-                .Select(p => p.Trim().Split('=')).Where(p => p.Length == 2).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1].Trim('"')));
+            var oauth = Shares.OAuthFields(context.Request);
             var app = Store.Current.Events.FirstOrDefault(e => e.TwitterAppKey != null && oauth.ContainsKey("oauth_consumer_key") && e.TwitterAppKey == oauth["oauth_consumer_key"]);
             var user = Store.Current.Social.Twitter.FirstOrDefault(a => oauth.ContainsKey("oauth_token") && a.Token == oauth["oauth_token"]);
             string signature = null;

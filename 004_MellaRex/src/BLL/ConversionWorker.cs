@@ -64,10 +64,10 @@ namespace MellaRex.BLL
             item.State = QueueableItemState.Processing;
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash)));
+                string rendering = ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash);
+                Directory.CreateDirectory(Path.GetDirectoryName(rendering));
                 if (item.IsVideoEncode)
                 {
-                    string rendering = ImageUtils.GetVideoThumbPath(item.FullFilePath, item.EventHash);
                     if (!File.Exists(rendering))
                     {
                         // Written aside and moved into place, so that no reader sees it half written.
