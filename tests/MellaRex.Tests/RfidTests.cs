@@ -73,6 +73,9 @@ namespace MellaRex.Tests
             for (int i = 0; i < 40 && Directory.GetFiles(Records, "*AddRfidCounterDtm2.xml").Length < 7; i++)
                 System.Threading.Thread.Sleep(250);
             Assert.Equal(7, Directory.GetFiles(Records, "*AddRfidCounterDtm2.xml").Length);
+            // Each action's report, the SMS's too, carries the guest's tag and phone number.
+            Assert.All(Directory.GetFiles(Records, "*AddRfidCounterDtm2.xml").Select(File.ReadAllText),
+                r => { Assert.Contains("RfidCode>04A1B2C3D4E5<", r); Assert.Contains("PhoneNumber>+15551230001<", r); });
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace MellaRex.Uploaders.Rfid {
                 item.FirstName = firstName;
                 item.IsFemale = isFemale;
                 item.LastName = lastName;
-                ((BaseRfidUpload)item).RfidCode = item.RfidCode;
+                item.RfidCode = item.RfidCode;
                 item.StateAddress = state;
                 item.UserCode = userCode;
                 item.Email = email;
