@@ -278,6 +278,7 @@ namespace MellaRex.Tests
             Assert.True(ImageUtils.IsGifFrameFile("anim.gif_3.gif"));
             Assert.Equal(3, ImageUtils.GetGifFrameNumber("anim.gif_3.gif"));
             Assert.False(ImageUtils.IsAnimGifFile("anim.gif_3.gif"));
+            Assert.Equal("anim.gif_3.gif", FileUtils.GetOriginalFileName("[[[S2]]]anim.gif_3.gif"));
             Assert.Equal("a.jpg", ImageUtils.GetOrigionalFile("a_effected.jpg"));
             Assert.True(ImageUtils.Is360DegreeFile("pano_360_3d.jpg") && ImageUtils.Is360Degree3DFile("pano_360_3d.jpg"));
             Assert.False(ImageUtils.Is360Degree3DFile("pano_360.jpg"));

@@ -134,9 +134,9 @@ namespace MellaRex.Tests
         {
             string data = ApplicationSettings.DataFolder;
             string session = TestFiles.NewFolder();
+            // Read before they are set, as the running program has.
+            Assert.DoesNotContain(session, ApplicationSettings.SessionFolders);
             ApplicationSettings.SetSessionFolders(new System.Collections.Generic.List<string> { session });
-            // The settings keep the session folders of their first read for the process: read anew.
-            typeof(ApplicationSettings).GetField("_sessionFolders", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
             TestFiles.DrawImage(Path.Combine(data, "a.jpg"), System.Drawing.Color.Red);
             TestFiles.DrawImage(Path.Combine(data, "b.png"), System.Drawing.Color.Blue);
             TestFiles.DrawImage(Path.Combine(session, "c.jpg"), System.Drawing.Color.Lime);

@@ -97,9 +97,8 @@ namespace MellaRex.Helpers
         {
             get
             {
-                // The list is built once and then served from _sessionFolders for the rest of the
-                // process. SetSessionFolders only writes the registry and does not refresh this
-                // cache.
+                // The list is built once and then served from _sessionFolders until SetSessionFolders
+                // saves a new one.
                 if (_sessionFolders != null) return _sessionFolders;
 
                 List<string> folders = RegistryHelper.GetSessionFolders();
@@ -156,6 +155,7 @@ namespace MellaRex.Helpers
         public static void SetSessionFolders(List<string> folders)
         {
             RegistryHelper.SaveSessionFolders(folders);
+            _sessionFolders = null;
         }
 
         /// <summary>

@@ -262,7 +262,7 @@ namespace MellaRex.Helpers
                 bool isExcluded = false;
                 foreach (string excludedFolder in excludedPath)
                 {
-                    if (fullname.StartsWith(excludedFolder))
+                    if (fullname == excludedFolder)
                     {
                         isExcluded = true;
                         break;
@@ -367,8 +367,8 @@ namespace MellaRex.Helpers
             // Runs on the name that may already have been rebuilt by the video branch above.
             if (ImageUtils.IsGifFrameFile(fileName))
             {
-                fileName = ImageUtils.GetOriginalGifFrameFile(fileName);
                 int frameNumber = ImageUtils.GetGifFrameNumber(fileName);
+                fileName = ImageUtils.GetOriginalGifFrameFile(fileName);
                 fileName += string.Format("_{0:0}.gif", frameNumber);
             }
             if (fileName.StartsWith(SessionFoldersPrefix) && fileName.Contains(SessionFoldersSeparator))
