@@ -127,14 +127,19 @@ namespace MellaRex.Tests
         }
 
         [Fact]
-        public void WrongMd5_IsRefusedAndNoNewerVersion_IsNotOffered()
+        public void WrongOrMissingMd5_IsRefusedAndNoNewerVersion_IsNotOffered()
         {
-            ServeUpdate("{ \"Version\": \"1.0.0.1\", \"Installer\": \"SetupStandIn.exe\", \"Md5\": \"00000000000000000000000000000000\" }");
             try
             {
-                var corrupt = CheckNewVersion(false, DialogResult.Yes, () => File.Exists(Path.Combine(tempFolder, "Setup  v1.0.0.1.exe")));
-                Assert.Equal(new[] { "New version available", "Corrupt installer" }, corrupt);
-                Assert.False(File.Exists(Path.Combine(tempFolder, "PpuUpdater.exe")));
+                foreach (string md5 in new[] { "00000000000000000000000000000000", "" })
+                {
+                    ServeUpdate("{ \"Version\": \"1.0.0.1\", \"Installer\": \"SetupStandIn.exe\", \"Md5\": \"" + md5 + "\" }");
+                    if (Directory.Exists(tempFolder))
+                        Directory.Delete(tempFolder, true);
+                    var corrupt = CheckNewVersion(false, DialogResult.Yes, () => File.Exists(Path.Combine(tempFolder, "Setup  v1.0.0.1.exe")));
+                    Assert.Equal(new[] { "New version available", "Corrupt installer" }, corrupt);
+                    Assert.False(File.Exists(Path.Combine(tempFolder, "PpuUpdater.exe")));
+                }
 
                 ServeUpdate("{ \"Version\": \"0.0.0.0\", \"Installer\": \"SetupStandIn.exe\" }");
                 Assert.Empty(CheckNewVersion(false, DialogResult.Yes, () => false, 3));

@@ -262,13 +262,11 @@ namespace MellaRex.Helpers
 			{
 				try
 				{
-					if (!String.IsNullOrEmpty(installerHash))
+					// An installer that no hash vouches for is not run.
+					if (String.IsNullOrEmpty(installerHash) || GetFileHash(outputFile) != installerHash)
 					{
-						if (GetFileHash(outputFile) != installerHash)
-						{
-							MessageBox.Show("Downloaded installer is corrupt.\r\nPlease try again or contact support.", "Corrupt installer", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							return;
-						}
+						MessageBox.Show("Downloaded installer is corrupt.\r\nPlease try again or contact support.", "Corrupt installer", MessageBoxButtons.OK, MessageBoxIcon.Error);
+						return;
 					}
 
 					DialogResult askInstallResult = DialogResult.Yes;
