@@ -232,6 +232,18 @@ namespace MellaRex.Tests
                 string uploaded = Path.Combine(RemoteServicesFixture.StubFolder, "shares", "youtube", id);
                 Assert.Contains("\"privacyStatus\":\"unlisted\"", File.ReadAllText(uploaded + ".json"));
                 Assert.Equal(320, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(uploaded + ".mp4").Width);
+
+                // A photo alone over the size cap goes as the share link.
+                object cap = SetProcessorField("EmailProcessor", "_maxEmailSize", 100);
+                try
+                {
+                    WebServiceTests.Call($"EmailImages2?eventId={SummerParty}&name={Photo("tube.jpg", Color.Olive)}&msg=Big&emailaddresses=kim@example.com&appType=0");
+                    Assert.Contains("http://localhost:5080/share/", WaitFor(Outbox, m => m.Contains("To: kim@example.com")));
+                }
+                finally
+                {
+                    SetProcessorField("EmailProcessor", "_maxEmailSize", cap);
+                }
             }
             finally
             {

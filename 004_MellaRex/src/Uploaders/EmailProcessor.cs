@@ -197,9 +197,9 @@ namespace MellaRex.Uploaders
                 if (item.Event.UploadVideosToYoutubeChannel)
                 {
                     var youtubeLinks = YoutubeUploadHelper.GetYoutubeLinks(item);
-                    // YouTube links are passed as their own argument only when there is exactly
-                    // one per inline image. In that case no share link is sent.
-                    if (youtubeLinks.Count == inlineImages.Count)
+                    // YouTube links are passed as their own argument only when there are some and
+                    // exactly one per inline image. In that case no share link is sent.
+                    if (youtubeLinks.Count > 0 && youtubeLinks.Count == inlineImages.Count)
                     {
                         result = api.SubmitEMail6(
                             Program.AuthToken.Value,
