@@ -156,6 +156,8 @@ namespace MellaRex.Tests
             // 4 frames a second of 2 seconds: 8 frames on one landscape sheet of 12.
             Assert.Equal(1, printed.Item1);
             Assert.True(printed.Item2.Width > printed.Item2.Height);
+            // On the flipbook's 8.5x11 paper (Letter at 30 dpi), not the printer's A4.
+            Assert.Equal(new Size(330, 255), printed.Item2.Size);
             string saved = Path.Combine(ApplicationSettings.DataFolder, video + "_flipbook.mp4");
             for (int i = 0; i < 40 && !File.Exists(saved); i++)
                 Thread.Sleep(250);
@@ -187,6 +189,38 @@ namespace MellaRex.Tests
             {
                 ApplicationSettings.SaveFlipbookFramesVideoAsGif = false;
                 ApplicationSettings.SaveFlipbookFramesVideo = false;
+            }
+        }
+
+        [Fact]
+        public void Flipbook_OfAnEventThatIsNotTheCurrentOne_HasThatEventsCover()
+        {
+            byte[] cover = File.ReadAllBytes(TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), "cover.jpg"), Color.Red, 200, 150, ImageFormat.Jpeg));
+            Action<bool> setCover = on =>
+            {
+                using (var db = new EntitiesContext())
+                {
+                    var e = db.Events.Find(new Guid(SummerParty));
+                    e.IsCoverImageUpload = on;
+                    e.FlipBookCoverImage = cover;
+                    db.SaveChanges();
+                }
+            };
+            setCover(true);
+            WebServiceTests.Call("SetEvent?eventId=0b7e2a41-93c5-4d2f-8a61-5e0c9f3d2b17");
+            try
+            {
+                string gif = Path.Combine(ApplicationSettings.DataFolder, "covered.gif");
+                ImageProcessing.GifUtils.CreateGif(new[] { Color.Blue, Color.Green }.Select((c, i) => TestFiles.DrawImage(Path.Combine(TestFiles.NewFolder(), i + ".png"), c, 200, 150)).ToList(), 2, gif);
+                var before = Pdfs();
+                WebServiceTests.Call($"PrintFlipbookVideo?eventId={SummerParty}&userEmail=&sessionId=&name=covered.gif&copies=1&printerOverride=PDF&appType=0");
+                NextPdf(before);
+                Assert.Equal(cover, File.ReadAllBytes(Directory.GetFiles(Path.Combine(ApplicationSettings.DataFolder, "thumbs"), "CoverImage.jpg", SearchOption.AllDirectories).Single()));
+            }
+            finally
+            {
+                setCover(false);
+                WebServiceTests.Call("SetEvent?eventId=" + SummerParty);
             }
         }
 

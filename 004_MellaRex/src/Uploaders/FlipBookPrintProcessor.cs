@@ -195,7 +195,7 @@ namespace MellaRex.Uploaders
 
                     Image img = gfInfo;
 
-                    if (EventHelper.CurrentEvent != null && EventHelper.CurrentEvent.IsTest)
+                    if (e.IsTest)
                     {
                         byte[] stamp = EventHelper.LandscapeTestStap();
                         img = ImageUtils.AddOverlay(stamp, gfInfo);
@@ -223,9 +223,10 @@ namespace MellaRex.Uploaders
                             img.Save(newFilename, ImageFormat.Jpeg);
                         }                        
                     }
+                    if (img != gfInfo) img.Dispose();
                 }
                 // Example: 20 frames of 10 hundredths each last 2 s, which gives 10 fps.
-                framerate = frameCount / totalTimeSeconds;
+                framerate = (endFrame - startFrame + 1) / totalTimeSeconds;
                 videoSize = new Size(gfInfo.Width, gfInfo.Height);
                 gfInfo.Dispose();
             }
@@ -330,10 +331,10 @@ namespace MellaRex.Uploaders
                         {
                             img = ImageUtils.AddOverlay(e.CustomVideoOverlay, sourceImg);
                         }
-                        if (EventHelper.CurrentEvent != null && EventHelper.CurrentEvent.IsTest)
+                        if (e.IsTest)
                         {
                             byte[] stamp = EventHelper.LandscapeTestStap();
-                            img = ImageUtils.AddOverlay(stamp, sourceImg);
+                            img = ImageUtils.AddOverlay(stamp, img);
                         }
 
                         if (File.Exists(newFileName)) File.Delete(newFileName);
@@ -359,6 +360,7 @@ namespace MellaRex.Uploaders
                         // The source must be disposed before the strip file is deleted, because
                         // Image.FromFile keeps the file locked while the image is alive.
                         sourceImg.Dispose();
+                        if (img != sourceImg) img.Dispose();
 
                         // Removes the untimed strip file so that only the timestamped names remain
                         // for the probe on the next run.
@@ -377,7 +379,7 @@ namespace MellaRex.Uploaders
                 string finalFileName = Path.Combine(thumbDir, FinalImageName + ".jpg");
                 if (!File.Exists(finalFileName))
                 {
-                    byte[] finalImage = EventHelper.CurrentEvent.FlipBookFinalImage;
+                    byte[] finalImage = e.FlipBookFinalImage;
                     if (finalImage != null)
                         File.WriteAllBytes(finalFileName, finalImage);
                 }
@@ -391,7 +393,7 @@ namespace MellaRex.Uploaders
                 string coverFileName = Path.Combine(thumbDir, CoverImageName + ".jpg");
                 if (!File.Exists(coverFileName))
                 {
-                    byte[] coverImage = EventHelper.CurrentEvent.FlipBookCoverImage;
+                    byte[] coverImage = e.FlipBookCoverImage;
                     if (coverImage != null)
                         File.WriteAllBytes(coverFileName, coverImage);
                 }
@@ -643,7 +645,7 @@ namespace MellaRex.Uploaders
             {
                 if ((ps.Width == requiredWidth && ps.Height == requiredHeight) || (ps.Width == requiredHeight && ps.Height == requiredWidth))
                 {
-                    printDoc.PrinterSettings.DefaultPageSettings.PaperSize = ps;
+                    printDoc.DefaultPageSettings.PaperSize = ps;
                     break;
                 }
             }
@@ -914,6 +916,7 @@ namespace MellaRex.Uploaders
                 }
                 catch { }
             }
+            numFont.Dispose();
 
             if (flipBookSettings.EnableCuttingGuides)
             {
@@ -954,10 +957,6 @@ namespace MellaRex.Uploaders
         }
 
         /// <summary>
-        /// Same fit as GetSizeToFit, plus horizontal alignment. Right alignment places the image
-        /// flush with the right edge, while vertical placement always stays centred.
-        /// </summary>
-        /// <summary>
         /// The page's visible bounds in the graphics' pixels. Mono's printer graphics report them
         /// empty: there they are the page's, in its orientation.
         /// </summary>
@@ -969,6 +968,10 @@ namespace MellaRex.Uploaders
             return new RectangleF(0, 0, (swap ? e.PageBounds.Height : e.PageBounds.Width) * e.Graphics.DpiX / 100, (swap ? e.PageBounds.Width : e.PageBounds.Height) * e.Graphics.DpiY / 100);
         }
 
+        /// <summary>
+        /// Same fit as GetSizeToFit, plus horizontal alignment. Right alignment places the image
+        /// flush with the right edge, while vertical placement always stays centred.
+        /// </summary>
         private static RectangleF GetResizeRect(double boundingWidth, double boundingHeight, double imageWidth, double imageHeight, ImageAlignment imageAlign = ImageAlignment.Center)
         {
             float boundRatio = (float)boundingWidth / (float)boundingHeight;
