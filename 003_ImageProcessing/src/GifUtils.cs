@@ -142,6 +142,7 @@ namespace ImageProcessing
                         // it is drawn after the frame so it stays on top.
                         g.DrawImage(overlayImage, 0, 0, gifImg.Width, gifImg.Height);
                         composite.Save(framePath, ImageFormat.Png);
+                        g.Dispose();
                     }
 
                     // Delays are stored in centiseconds but CreateGif takes milliseconds, so a
@@ -189,6 +190,7 @@ namespace ImageProcessing
             // If the image is animated the Active Frame needs to be set
             img.SelectActiveFrame(FrameDimension.Time, timeout);
             MemoryStream stream = ImageUtils.ResizeImage(img, img.Width, img.Height, img.PixelFormat, ImageFormat.Jpeg);
+            img.Dispose();
             stream.Seek(0, SeekOrigin.Begin);
             File.WriteAllBytes(outputFilename, stream.ToArray());
             stream.Dispose();

@@ -111,9 +111,9 @@ namespace ImageProcessing
                         // type. An XMP of 500 bytes gives 524.
                         int xmpAtomSize = 8 + 16 + uuidLength;
 
-                        destinationStream = new FileStream(tmpVideoFilename, FileMode.Create, FileAccess.Write);
-                        // Everything before moov is copied unchanged, so chunk offsets in
-                        // stco/co64 stay valid only when moov follows the media data.
+                        destinationStream = new FileStream(tmpVideoFilename, FileMode.Create, FileAccess.ReadWrite);
+                        // Everything before moov is copied unchanged; media data after moov moves
+                        // by the new box's size, and its chunk offsets are shifted below.
                         CopyData(sourceStream, destinationStream, 0, moovAtom.Position);
                         // Every enclosing box grows by the new box size; moov and trak sizes are
                         // rewritten while their type bytes come from the copy that starts 4 bytes
@@ -129,6 +129,7 @@ namespace ImageProcessing
                         destinationStream.Write(uuid, 0, 16);
                         destinationStream.Write(xmpData, 0, uuidLength);
                         CopyData(sourceStream, destinationStream, trakAtom.Position + trakAtom.Size, sourceStream.Length);
+                        ShiftChunkOffsets(destinationStream, moovAtom.Position + 8, moovAtom.Position + moovAtom.Size + xmpAtomSize, moovAtom.Position, xmpAtomSize);
 
                         destinationStream.Close();
                         sourceStream.Close();
@@ -256,6 +257,51 @@ namespace ImageProcessing
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Adds shift to each chunk offset (stco, co64) of the traks in [start, end) that points at
+        /// or past from, the old position of moov.
+        /// </summary>
+        private static void ShiftChunkOffsets(Stream stream, long start, long end, long from, int shift)
+        {
+            for (long position = start; position + 8 <= end; )
+            {
+                stream.Seek(position, SeekOrigin.Begin);
+                Mp4Atom mp4Atom = LoadAtom(stream);
+                if (mp4Atom.Size < 8)
+                    break;
+                if (mp4Atom.Name == "trak" || mp4Atom.Name == "mdia" || mp4Atom.Name == "minf" || mp4Atom.Name == "stbl")
+                {
+                    ShiftChunkOffsets(stream, position + 8, position + mp4Atom.Size, from, shift);
+                }
+                else if (mp4Atom.Name == "stco" || mp4Atom.Name == "co64")
+                {
+                    // A full box: 4 version/flags bytes, the entry count, then the offsets.
+                    int width = mp4Atom.Name == "stco" ? 4 : 8;
+                    stream.Seek(position + 12, SeekOrigin.Begin);
+                    long count = ReadBigEndian(stream, 4);
+                    for (long i = 0; i < count; i++)
+                    {
+                        long offset = ReadBigEndian(stream, width);
+                        if (offset >= from)
+                        {
+                            stream.Seek(-width, SeekOrigin.Current);
+                            for (int b = width - 1; b >= 0; b--)
+                                stream.WriteByte((byte)((offset + shift) >> (8 * b)));
+                        }
+                    }
+                }
+                position += mp4Atom.Size;
+            }
+        }
+
+        private static long ReadBigEndian(Stream stream, int width)
+        {
+            long value = 0;
+            for (int b = 0; b < width; b++)
+                value = (value << 8) | (byte)stream.ReadByte();
+            return value;
         }
 
         /// <summary>

@@ -89,6 +89,12 @@ namespace MellaRex.Tests
             Assert.Contains("<GSpherical:StereoMode>top-bottom</GSpherical:StereoMode>", text);
             Assert.True(text.IndexOf("uuid", StringComparison.Ordinal) > text.IndexOf("trak", StringComparison.Ordinal));
             Assert.Equal(2, new VideoProcessing.VideoConverter("ffmpeg").GetVideoFileInfo(video).Duration.TotalSeconds, 1);
+
+            // With moov before the media data (fast start), the video still plays through.
+            string fastStart = TestFiles.MakeVideo(Path.Combine(folder, "fast.mp4"), options: "-movflags +faststart");
+            Mp4360MetadataHelper.AddVr360MetadataToMp4Video(fastStart, false);
+            Assert.Contains("<GSpherical:StereoMode>mono</GSpherical:StereoMode>", File.ReadAllText(fastStart));
+            Assert.Equal("", new VideoProcessing.VideoConverter("ffmpeg").LaunchConverter($"-v error -i \"{fastStart}\" -f null -"));
         }
     }
 }

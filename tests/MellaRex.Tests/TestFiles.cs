@@ -36,10 +36,10 @@ namespace MellaRex.Tests
             return path;
         }
 
-        public static string MakeVideo(string path, int width = 320, int height = 240, double seconds = 2)
+        public static string MakeVideo(string path, int width = 320, int height = 240, double seconds = 2, string options = "")
         {
             using (var process = Process.Start(new ProcessStartInfo("ffmpeg",
-                $"-f lavfi -i testsrc=size={width}x{height}:rate=10 -t {seconds} -pix_fmt yuv420p -y \"{path}\"")
+                $"-f lavfi -i testsrc=size={width}x{height}:rate=10 -t {seconds} -pix_fmt yuv420p {options} -y \"{path}\"")
             { UseShellExecute = false, RedirectStandardError = true }))
             {
                 process.StandardError.ReadToEnd();
