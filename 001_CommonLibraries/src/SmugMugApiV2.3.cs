@@ -33,7 +33,7 @@ namespace CommonLibraries
 			Dictionary<string, string> parameters = new Dictionary<string, string>()
 			{
 				{"Order", "Date Added (Descending)"},
-				{"_filter", "Uri,UrlPath"},
+				{"_filter", "Uri,UrlPath,Name"},
 				{"_verbosity", "1"},
 				{"_shorturis", ""},
 				{"_filteruri", ""}

@@ -153,15 +153,27 @@ namespace RemoteServices
             return new { Name = album.Name, UrlName = album.UrlName, UrlPath = album.UrlPath, Uri = "/api/v2/album/" + album.Key, WebUri = address + album.UrlPath };
         }
 
-        /// <summary>The account's albums, oldest first, a page of "count" (10) from "start" (1), with the next page's link while there is one.</summary>
+        /// <summary>
+        /// The account's albums, oldest first, a page of "count" (10) from "start" (1), with the next page's link while there is one;
+        /// each album with the fields that "_filter" names, or all.
+        /// </summary>
         private static object UserAlbums(HttpListenerRequest request, string nick)
         {
             int start = int.Parse(request.QueryString["start"] ?? "1"), size = int.Parse(request.QueryString["count"] ?? "10");
+            string filter = request.QueryString["_filter"];
             var all = Albums.Values.Where(a => a.NickName == nick).OrderBy(a => a.Number).ToList();
             var pages = new JObject { ["Total"] = all.Count, ["Start"] = start, ["Count"] = size };
             if (start - 1 + size < all.Count)
-                pages["NextPage"] = request.Url.AbsolutePath + "?start=" + (start + size) + "&count=" + size;
-            return new { Response = new { Album = all.Skip(start - 1).Take(size).Select(Answer), Pages = pages } };
+                pages["NextPage"] = request.Url.AbsolutePath + "?start=" + (start + size) + "&count=" + size + (filter == null ? "" : "&_filter=" + Uri.EscapeDataString(filter));
+            return new { Response = new { Album = all.Skip(start - 1).Take(size).Select(a => Filtered(JObject.FromObject(Answer(a)), filter)), Pages = pages } };
+        }
+
+        private static JObject Filtered(JObject album, string filter)
+        {
+            if (filter != null)
+                foreach (var field in album.Properties().Where(p => !filter.Split(',').Contains(p.Name)).ToList())
+                    field.Remove();
+            return album;
         }
 
         /// <summary>A file for the album that X-Smug-AlbumUri names, kept when its Content-MD5 matches.</summary>

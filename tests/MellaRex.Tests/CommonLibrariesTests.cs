@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
@@ -10,7 +12,7 @@ using Xunit;
 
 namespace MellaRex.Tests
 {
-    public class CommonLibrariesTests
+    public class CommonLibrariesTests : IClassFixture<RemoteServicesFixture>
     {
         /// <summary>Checks an OAuth 1.0a header as a server would, from the request alone.</summary>
         private static bool SignatureIsValid(string header, string method, Uri url, string consumerSecret, string tokenSecret)
@@ -66,6 +68,24 @@ namespace MellaRex.Tests
             Assert.Equal("Party", album.Name);
             Assert.Equal("https://photos.test/Party", album.WebUrl);
             Assert.Equal($"http://localhost:{port}/api/v2/album/abc", album.Uri);
+        }
+
+        /// <summary>The README's example against the stand-in's SmugMug API.</summary>
+        [Fact]
+        public void Album_IsMadeInFoldersMadeOnTheWayAndListedWithItsPathAndName()
+        {
+            Func<string, string> run = command =>
+            {
+                string exe = Path.Combine(RemoteServicesFixture.RepositoryFolder, "examples", "LibraryCalls", "bin", "Debug", "net48", "LibraryCalls.exe");
+                using (var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {command}") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    return process.StandardOutput.ReadToEnd();
+            };
+            string keys = "sm-key sm-secret sm-token sm-token-secret";
+
+            string album = run($"create-album {keys} /Parties/2026 \"Summer Party\" Public").Split(' ')[0];
+
+            Assert.StartsWith("/api/v2/album/", album);
+            Assert.Contains(album + " /Parties/2026/Summer-Party;Summer Party", run("albums " + keys));
         }
     }
 }
