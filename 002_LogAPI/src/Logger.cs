@@ -354,7 +354,7 @@ namespace LogAPI
         private static readonly object _objSyncLog = new object();
         /// <summary>
         /// Errors recorded with writeToErrorForm, keyed by type, with a list created per type on
-        /// first use in AddError; AddError runs under the log lock, but the getters and ClearErrors
+        /// first use in AddError; AddError and ClearErrors run under the log lock, but the getters
         /// do not take it.
         /// </summary>
         private static IDictionary<ErrorType, IList<Error>> Errors { get; set; }
@@ -716,7 +716,10 @@ namespace LogAPI
         {
             // Removes every type, so GetErrors(type) returns empty lists until new errors are
             // added.
-            Errors.Clear();
+            lock (_objSyncLog)
+            {
+                Errors.Clear();
+            }
         }
 
         /// <summary>

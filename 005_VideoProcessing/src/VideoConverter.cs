@@ -143,7 +143,8 @@ namespace VideoProcessing
                 // The source stream must stay open while the image is used, so it is not disposed
                 // before the thumbnail is made. The thumbnail size is taken as given, so aspect
                 // ratio is not kept.
-                using (var thumbnail = Image.FromStream(new MemoryStream(myImage)).GetThumbnailImage(thumbWidth, thumbHeight, null, IntPtr.Zero))
+                using (var source = Image.FromStream(new MemoryStream(myImage)))
+                using (var thumbnail = source.GetThumbnailImage(thumbWidth, thumbHeight, null, IntPtr.Zero))
                 {
                     thumbnail.Save(ms, ImageFormat.Png);
                     // Returned inside both using blocks; ToArray still works after disposal, but

@@ -149,7 +149,9 @@ namespace MellaRex.Helpers
                         while (IsFileLocked(CreateEvent.FullPath))
                         {
                             // There is no upper bound on this wait; the task keeps polling every
-                            // 100 ms for as long as the file stays unopenable.
+                            // 100 ms for as long as the file stays unopenable. A file that is gone
+                            // is not printed.
+                            if (!File.Exists(CreateEvent.FullPath)) return;
                             System.Threading.Thread.Sleep(100);
                         }
                         // The copies value and the current event are read when the task runs, not

@@ -264,6 +264,8 @@ namespace MellaRex.Helpers
             catch(Exception ex)
             {
                 new Logger(ApplicationSettings.LogsFolder).WriteLog(ex, Logger.ErrorType.BlinkyTape);
+                // The thread ends here, so a later Start or status change starts another.
+                _threadAlive = false;
             }
 
             //turn off all the colors
@@ -312,7 +314,11 @@ namespace MellaRex.Helpers
             vals[vals.Length - 1] = 255;
 
             // A write failure on one port is ignored so the other tapes still get the frame.
-            var portls = _ports.Values.ToList();
+            List<SerialPort> portls;
+            lock (_ports)
+            {
+                portls = _ports.Values.ToList();
+            }
             foreach (var p in portls)
             {
                 try

@@ -102,7 +102,7 @@ namespace MellaRex.Helpers
                             try
                             {
                                 var temp = ParseHex(p);
-                                if (temp > 0 && p.Length >= 8 && p.Length <=16)
+                                if (temp != 0 && p.Length >= 8 && p.Length <=16)
                                 {
                                     // stop reading
                                     _isWaitingForRfid = false;

@@ -116,7 +116,7 @@ namespace MellaRex.Helpers
 
             List<string> taglist = tags.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).ToList();
 
-            var oldFilePath = FileUtils.GetFullPath(EventHelper.CurrentEvent.EventId, fileName);
+            var oldFilePath = FileUtils.GetFullPath(e.EventId, fileName);
             var processedFileName = ImageUtils.GetSourceDataFilename(oldFilePath, e.GetEventOverlaysHash(), e.PortraitOverlay, e.LandscapeOverlay, null, null, e.GetCustomVideoOverlay(), e.CustomPromoVideo, null);
 
             var fileHash = GetFileHash(processedFileName);

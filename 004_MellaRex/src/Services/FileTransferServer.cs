@@ -46,6 +46,7 @@ namespace MellaRex.Services
             {
                 TcpClient clientSocket= null;
                 NetworkStream networkStream = null;
+                FileStream fs = null;
                 try
                 {
                     clientSocket = serverSocket.AcceptTcpClient(); // Get client connection
@@ -74,7 +75,7 @@ namespace MellaRex.Services
 
                     string matchingFilepath = FileUtils.GetEffectedPathFromIncoming(lengthToRead);
 
-                    FileStream fs = new FileStream(matchingFilepath, FileMode.Create, FileAccess.Write);
+                    fs = new FileStream(matchingFilepath, FileMode.Create, FileAccess.Write);
 
                     while ((bytesRcvd = networkStream.Read(rcvBuffer, 0, rcvBuffer.Length)) > 0)    
                     {
@@ -109,7 +110,9 @@ namespace MellaRex.Services
                     RaiseOnNeedsUI("Conn - " + e.Message);
 
                     // A failed accept has no stream yet.
+                    fs?.Close();
                     networkStream?.Close();
+                    clientSocket?.Close();
                 }
             }
         }

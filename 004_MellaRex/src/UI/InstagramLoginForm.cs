@@ -96,7 +96,7 @@ namespace MellaRex.UI
 
         private void InstagramLoginForm_Load(object sender, EventArgs e)
         {
-            textBoxUsername.Focus();
+            textBoxUsername.Select();
         }
 
         protected override void Dispose(bool disposing)

@@ -226,6 +226,7 @@ namespace MellaRex.UI
             lbMessage2.Text = messge2;
 
             lbLogFile.AutoSize = true;
+            ShowInvalidLoginMessage(message);
             // Centres the three-part message on the form. With Width 365 and label widths 150, 37
             // and 100, the first label starts at (365 - 287) / 2 = 39 and the others follow end to
             // end.
@@ -238,7 +239,6 @@ namespace MellaRex.UI
             lbLogFile.Visible = true;
             lbMessage2.Visible = true;
             lbState.Visible = false;
-            ShowInvalidLoginMessage(message);
             DialogResult = DialogResult.None;
         }
 

@@ -76,8 +76,7 @@ namespace MellaRex.Uploaders.Rfid {
                 QueueBO.Instance.AddRfidCounter(item, RfidStationService.FacebookCheckin, item.AccessToken);
             } else {
                 // Push failures, including a response without IsError, are only logged. The
-                // counter is queued only after the response is parsed, so a failed push leaves the
-                // check-in uncounted.
+                // check-in is posted, so it is counted either way.
                 try {
                     Dictionary<string, string> postData = new Dictionary<string, string>();
 
@@ -103,10 +102,10 @@ namespace MellaRex.Uploaders.Rfid {
                         Logger.Instance.WriteLog(string.Format("Response: {0}", jObject["Result"]),
                             Logger.ErrorType.RfidFacebookCheckin);
                     }
-                    QueueBO.Instance.AddRfidCounter(item, RfidStationService.FacebookCheckin, item.AccessToken);
                 } catch (Exception exception) {
                     Logger.Instance.WriteLog(exception, Logger.ErrorType.RfidFacebookCheckin);
                 }
+                QueueBO.Instance.AddRfidCounter(item, RfidStationService.FacebookCheckin, item.AccessToken);
             }
         }
     }

@@ -159,11 +159,11 @@ namespace MellaRex.Uploaders.Rfid {
                 if (!added) {
                     QueueBO.Instance.AddRfidCounter(item, RfidStationService.None, item.Email);
                 }
-            } catch (Exception) {
+            } catch (Exception ex) {
                 // Any failure in parsing or queuing sets the LED to Error and is rethrown with the
                 // raw response text as the message.
                 BlinkyTapeHelper.Instance.Status = LedStatus.Error;
-                throw new Exception("Error getting RFID registration data: " + responseString);
+                throw new Exception("Error getting RFID registration data: " + responseString, ex);
             }
         }
     }
