@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -74,12 +73,8 @@ namespace MellaRex.Tests
         [Fact]
         public void Album_IsMadeInFoldersMadeOnTheWayAndListedWithItsPathAndName()
         {
-            Func<string, string> run = command =>
-            {
-                string exe = Path.Combine(RemoteServicesFixture.RepositoryFolder, "examples", "LibraryCalls", "bin", "Debug", "net48", "LibraryCalls.exe");
-                using (var process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {command}") { UseShellExecute = false, RedirectStandardOutput = true }))
-                    return process.StandardOutput.ReadToEnd();
-            };
+            string exe = Path.Combine(RemoteServicesFixture.RepositoryFolder, "examples", "LibraryCalls", "bin", "Debug", "net48", "LibraryCalls.exe");
+            Func<string, string> run = command => PrintTests.Run("mono", $"\"{exe}\" {command}");
             string keys = "sm-key sm-secret sm-token sm-token-secret";
 
             string album = run($"create-album {keys} /Parties/2026 \"Summer Party\" Public").Split(' ')[0];

@@ -36,7 +36,7 @@ namespace MellaRex.Tests
             ServiceHelper.StopHost();
         }
 
-        private static string Run(string program, string arguments)
+        internal static string Run(string program, string arguments)
         {
             using (var process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
             {
