@@ -15,24 +15,24 @@ namespace MellaRex.BLL
             {
                 // SingleOrDefault throws if more than one row shares this code, so each RfidCode
                 // must stay unique.
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt == null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag == null)
                 {
                     context.RfidTags.Add(new RfidTag { RfidCode = rfidCode});
                 }
                 else
                 {
-                    dbrt.Email = null;
-                    dbrt.EmailMessage = null;
-                    dbrt.FacebookAccessToken = null;
-                    dbrt.FacebookMessage = null;
-                    dbrt.TwitterAccessToken = null;
-                    dbrt.TwitterAccessSecret = null;
-                    dbrt.TwitterMessage = null;
-                    dbrt.InstagramAccessToken = null;
-                    dbrt.InstagramMessage = null;
-                    dbrt.SmsNumber = null;
-                    dbrt.SmsMessage = null;
+                    rfidTag.Email = null;
+                    rfidTag.EmailMessage = null;
+                    rfidTag.FacebookAccessToken = null;
+                    rfidTag.FacebookMessage = null;
+                    rfidTag.TwitterAccessToken = null;
+                    rfidTag.TwitterAccessSecret = null;
+                    rfidTag.TwitterMessage = null;
+                    rfidTag.InstagramAccessToken = null;
+                    rfidTag.InstagramMessage = null;
+                    rfidTag.SmsNumber = null;
+                    rfidTag.SmsMessage = null;
                 }
                
                 context.SaveChanges();
@@ -44,15 +44,15 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode) || string.IsNullOrEmpty(email)) return;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
                 // An unregistered code changes nothing and gives the caller no sign of it, so
                 // RegisterRfidTag must run first.
-                if (dbrt != null)
+                if (rfidTag != null)
                 {
                     // Overwrites any earlier address. The message may be null; only the code and
                     // address are required.
-                    dbrt.Email = email;
-                    dbrt.EmailMessage = message;
+                    rfidTag.Email = email;
+                    rfidTag.EmailMessage = message;
                 }
                 context.SaveChanges();
             }
@@ -64,11 +64,11 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode) || string.IsNullOrEmpty(accesstoken)) return;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt != null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag != null)
                 {
-                    dbrt.FacebookAccessToken = accesstoken;
-                    dbrt.FacebookMessage = message;
+                    rfidTag.FacebookAccessToken = accesstoken;
+                    rfidTag.FacebookMessage = message;
                 }
                 context.SaveChanges();
             }
@@ -79,13 +79,13 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode) || string.IsNullOrEmpty(accessToken) || string.IsNullOrEmpty(accessSecret)) return;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt != null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag != null)
                 {
                     // Token and secret are both required and are always stored together.
-                    dbrt.TwitterAccessToken = accessToken;
-                    dbrt.TwitterAccessSecret = accessSecret;
-                    dbrt.TwitterMessage = message;
+                    rfidTag.TwitterAccessToken = accessToken;
+                    rfidTag.TwitterAccessSecret = accessSecret;
+                    rfidTag.TwitterMessage = message;
                 }
                 context.SaveChanges();
             }
@@ -96,11 +96,11 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode) || string.IsNullOrEmpty(accesstoken)) return;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt != null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag != null)
                 {
-                    dbrt.InstagramAccessToken = accesstoken;
-                    dbrt.InstagramMessage = message;
+                    rfidTag.InstagramAccessToken = accesstoken;
+                    rfidTag.InstagramMessage = message;
                 }
                 context.SaveChanges();
             }
@@ -111,11 +111,11 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode) || string.IsNullOrEmpty(phoneNumber)) return;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt != null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag != null)
                 {
-                    dbrt.SmsNumber = phoneNumber;
-                    dbrt.SmsMessage = message;
+                    rfidTag.SmsNumber = phoneNumber;
+                    rfidTag.SmsMessage = message;
                 }
                 context.SaveChanges();
             }
@@ -129,22 +129,22 @@ namespace MellaRex.BLL
             if (string.IsNullOrEmpty(rfidCode)) return null;
             using (var context = new EntitiesContext())
             {
-                var dbrt = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
-                if (dbrt != null)
+                var rfidTag = context.RfidTags.SingleOrDefault(x => x.RfidCode == rfidCode);
+                if (rfidTag != null)
                     return new RfidModel
                     {
                         RfidCode = rfidCode,
-                        Email = dbrt.Email,
-                        EmailMessage = dbrt.EmailMessage,
-                        FacebookAccessToken = dbrt.FacebookAccessToken,
-                        FacebookMessage = dbrt.FacebookMessage,
-                        TwitterAccessToken = dbrt.TwitterAccessToken,
-                        TwitterAccessSecret = dbrt.TwitterAccessSecret,
-                        TwitterMessage = dbrt.TwitterMessage,
-                        InstagramAccessToken = dbrt.InstagramAccessToken,
-                        InstagramMessage = dbrt.InstagramMessage,
-                        SmsNumber = dbrt.SmsNumber,
-                        SmsMessage = dbrt.SmsMessage
+                        Email = rfidTag.Email,
+                        EmailMessage = rfidTag.EmailMessage,
+                        FacebookAccessToken = rfidTag.FacebookAccessToken,
+                        FacebookMessage = rfidTag.FacebookMessage,
+                        TwitterAccessToken = rfidTag.TwitterAccessToken,
+                        TwitterAccessSecret = rfidTag.TwitterAccessSecret,
+                        TwitterMessage = rfidTag.TwitterMessage,
+                        InstagramAccessToken = rfidTag.InstagramAccessToken,
+                        InstagramMessage = rfidTag.InstagramMessage,
+                        SmsNumber = rfidTag.SmsNumber,
+                        SmsMessage = rfidTag.SmsMessage
                     };
             }
             return null;
@@ -157,8 +157,7 @@ namespace MellaRex.BLL
                 // The same file name can be stored more than once for a code, because the add
                 // methods never check for existing rows, so Distinct collapses repeats. ToList
                 // runs the query before the context is disposed.
-                List<string> query = context.RfidUserFiles.Where(x => x.RfidCode == rfidCode).Select(x=>x.FileName).Distinct().ToList();
-                return query;
+                return context.RfidUserFiles.Where(x => x.RfidCode == rfidCode).Select(x=>x.FileName).Distinct().ToList();
             }
         }
 

@@ -409,10 +409,10 @@ namespace MellaRex.DbEntities
             // MD5 over the UTF-8 bytes gives 16 bytes. The "x2" format turns each byte into two
             // lowercase hex digits, for example 10 becomes "0a", so the result is always 32
             // characters.
-            var gezi = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(infoString));
-            for (int i = 0; i < gezi.Length; i++)
+            var computedHash = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(infoString));
+            for (int i = 0; i < computedHash.Length; i++)
             {
-                hash += gezi[i].ToString("x2");
+                hash += computedHash[i].ToString("x2");
             }
             return hash;
         }

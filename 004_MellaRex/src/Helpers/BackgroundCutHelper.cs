@@ -150,7 +150,7 @@ namespace MellaRex.Helpers
                         // Scale is a fraction of the background width, and the height keeps the
                         // photo's aspect ratio. E.g. a background 1800 wide at scale 0.5 gives
                         // width 900, and a 1200x800 photo then gets height 600.
-                        float newHeight = (float)((double)((float)foregroundImage.Height * newWidth / (float)foregroundImage.Width));
+                        float newHeight = (float)((double)(foregroundImage.Height * newWidth / foregroundImage.Width));
 
                         // The center is given as fractions of the canvas. E.g. center 0.5,0.5 on
                         // 1800x1200 with a 900x600 photo gives a top-left corner of 450,300.

@@ -129,8 +129,7 @@ namespace MellaRex.Helpers
                
             try
             {
-                JsonObject obj = resultObj;
-                var resNode = obj["data"] as List<object>;
+                var resNode = resultObj["data"] as List<object>;
                 return resNode.Count;
             }
             catch { return 0; }

@@ -450,8 +450,7 @@ namespace MellaRex.Helpers
             if (files.Any(f => f.Name.StartsWith(incomingPrefix)))
             {
                 FileInfo fi = files.First(f => f.Name.StartsWith(incomingPrefix));
-                string filePath = GetEffectedFilePath(fi.Name.Substring(incomingPrefix.Length));
-                return filePath;
+                return GetEffectedFilePath(fi.Name.Substring(incomingPrefix.Length));
             }
             else
                 return GetEffectedIncomingPath(length.ToString() + ".jpg");

@@ -52,8 +52,7 @@ namespace MellaRex.Helpers
                 }
             }
 
-            var result = PostHttpRequest(url, postData, timeout, "application/x-www-form-urlencoded");
-            return result;
+            return PostHttpRequest(url, postData, timeout, "application/x-www-form-urlencoded");
         }
 
         public static string GetHttpRequest(string url, int timeout, Dictionary<string, string> parameters = null)

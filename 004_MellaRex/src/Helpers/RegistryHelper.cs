@@ -38,7 +38,7 @@ namespace MellaRex.Helpers
         private static Guid? GetGuid(string name)
         {
             string value = GetString(name);
-            return value == null ? (Guid?)null : Guid.Parse(value);
+            return value == null ? null : Guid.Parse(value);
         }
 
         private static bool GetBool(string name) { return GetInt(name) != 0; }

@@ -75,8 +75,7 @@ namespace MellaRex.Helpers
 
                     if (ageQuestion != null)
                     {
-                        var si = ageQuestion;
-                        var num = GetNumberInAnswer(si.Answer);
+                        var num = GetNumberInAnswer(ageQuestion.Answer);
                         if (num < 18)
                         {
                             // set link to unlisted

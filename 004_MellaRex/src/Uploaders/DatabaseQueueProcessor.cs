@@ -45,7 +45,7 @@ namespace MellaRex.Uploaders
                     // GenerateUniqueUrl0, which sends file bytes inline. Files already uploaded in
                     // the failed attempt are not reused. That path uses GetImage, so its JPEGs
                     // carry no keywords.
-                    item.UniqueUrl = GenerateUniqueUrl((BaseImageUpload)item, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
+                    item.UniqueUrl = GenerateUniqueUrl(item, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
                 }
                 catch (Exception e)
                 {
@@ -630,22 +630,22 @@ namespace MellaRex.Uploaders
         /// </summary>
         protected void GetCounters2(Event e, string imagesNames, out FileCount imagesCount, out FileCount videosCount, out FileCount animgifCount)
         {
-            var vfns = new List<string>();
-            var gfns = new List<string>();
-            var ifns = new List<string>();
+            var videoNames = new List<string>();
+            var animGifNames = new List<string>();
+            var photoNames = new List<string>();
             foreach (var name in imagesNames.Split('|'))
             {
                 if (ImageUtils.IsVideoFile(name))
                 {
-                    vfns.Add(name);
+                    videoNames.Add(name);
                     continue;
                 }
-                if (ImageUtils.IsAnimGifFile(name)) gfns.Add(name);
-                else ifns.Add(name);
+                if (ImageUtils.IsAnimGifFile(name)) animGifNames.Add(name);
+                else photoNames.Add(name);
             }
-            imagesCount = FileCount.FromFilenames(e, ifns);
-            animgifCount = FileCount.FromFilenames(e, gfns);
-            videosCount = FileCount.FromFilenames(e, vfns);
+            imagesCount = FileCount.FromFilenames(e, photoNames);
+            animgifCount = FileCount.FromFilenames(e, animGifNames);
+            videosCount = FileCount.FromFilenames(e, videoNames);
         }
 
         /// <summary>

@@ -77,8 +77,7 @@ namespace MellaRex.Uploaders
                 if (value != null && value.ContainsKey("id"))
                 {
                     // Returns the id reported by the Graph API, not the parsed segment.
-                    string r = value["id"].ToString();
-                    return r;
+                    return value["id"].ToString();
                 }
                 else
                 {
@@ -127,8 +126,7 @@ namespace MellaRex.Uploaders
                 var value = result as JsonObject;
                 if (value != null && value.ContainsKey("id"))
                 {
-                    string r = value["id"].ToString();
-                    return r;
+                    return value["id"].ToString();
                 }
                 else
                 {

@@ -258,11 +258,11 @@ namespace MellaRex.Uploaders
             }
 
             //makes sure the image is not too small. facebook won't load too small images
-            using (var bbb = new MemoryStream(imageToUpload.ImageBytes))
+            using (var imageStream = new MemoryStream(imageToUpload.ImageBytes))
             {
                 using (MemoryStream newStream = new MemoryStream())
                 {
-                    using (var img2 = System.Drawing.Image.FromStream(bbb))
+                    using (var img2 = System.Drawing.Image.FromStream(imageStream))
                     {
                         // Facebook needs at least 200 px on each side, so a smaller image is
                         // centred on a white canvas; e.g. 150x300 becomes 200x300 with the image
@@ -294,26 +294,21 @@ namespace MellaRex.Uploaders
             {
                 // The authentication service stores the preview and returns the URL it is served
                 // from.
-                var url = client.UploadPhoto(Program.AuthToken.Value, item.EventId, imageToUpload.ImageName, imageToUpload);
-
-
-                return url;
+                return client.UploadPhoto(Program.AuthToken.Value, item.EventId, imageToUpload.ImageName, imageToUpload);
             }
         }
 
        
         private string GetWallVideoUrl(string imageName, FacebookWallUpload item)
         {
-             string fullSizeImageName = imageName;
             var imageToUpload = new AuthenticateService.Image
             {
-                ImageBytes = GetVideo(fullSizeImageName, item.Event),
+                ImageBytes = GetVideo(imageName, item.Event),
                 ImageName =System.IO.Path.ChangeExtension(FileUtils.GetOriginalFileName(imageName), ".mp4")
             };
             using (var client = new AuthenticateServicePackClientPrep())
             {
-                var url = client.UploadPhoto(Program.AuthToken.Value, item.EventId, imageToUpload.ImageName, imageToUpload);
-                return url;
+                return client.UploadPhoto(Program.AuthToken.Value, item.EventId, imageToUpload.ImageName, imageToUpload);
             }
         }
     }

@@ -38,8 +38,7 @@ namespace MellaRex.Uploaders
         {
             get
             {
-                List<string> storedFlipbookPrinterNames = RegistryHelper.GetFlipbookPrinterNames();
-                return storedFlipbookPrinterNames;
+                return RegistryHelper.GetFlipbookPrinterNames();
             }
             set
             {
@@ -190,8 +189,8 @@ namespace MellaRex.Uploaders
                     double priorTimeSeconds = totalTimeSeconds;
                     gfInfo.SelectActiveFrame(FrameDimension.Time, frame);
                     // libgdiplus (Mono) holds the active frame's delay alone in the property.
-                    int index = times.Length > 4 * frame ? BitConverter.ToInt32(times, 4 * frame) : BitConverter.ToInt32(gfInfo.GetPropertyItem(0x5100).Value, 0);
-                    totalTimeSeconds += (double)index / 100.00;
+                    int frameDelay = times.Length > 4 * frame ? BitConverter.ToInt32(times, 4 * frame) : BitConverter.ToInt32(gfInfo.GetPropertyItem(0x5100).Value, 0);
+                    totalTimeSeconds += frameDelay / 100.00;
 
                     Image img = gfInfo;
 
@@ -280,7 +279,7 @@ namespace MellaRex.Uploaders
                 // Example: 15 / 3.7 gives about 4.054 fps, which is passed to ffmpeg as -r. -t
                 // caps the extraction at the clip length.
                 framerate = validFrameCount / videoInfo.Duration.TotalSeconds;
-                videoSize = new Size((int)videoInfo.Width, (int)videoInfo.Height);
+                videoSize = new Size(videoInfo.Width, videoInfo.Height);
 
                 if (!framesExistAlready)
                 {
@@ -721,7 +720,7 @@ namespace MellaRex.Uploaders
                             File.Copy(frameImages[i], newName);
                         }
 
-                        int bitrate = VideoUtils.CalculateVideoBitrate((int)videoSize.Width, (int)videoSize.Height, 30);
+                        int bitrate = VideoUtils.CalculateVideoBitrate(videoSize.Width, videoSize.Height, 30);
 
                         string extraQualifiers = string.Format(" -f mp4 -vcodec libx264 -profile:v baseline -b {0:0}k -r {1} -preset medium -threads 1 ", bitrate, 30);
 
