@@ -3,7 +3,7 @@ namespace MellaRex.Properties
     using System.IO;
 
     /// <summary>
-    /// The program's embedded resources: the updater program (004_MellaRex/Updater), built with the
+    /// The program's embedded resources: the updater program (MellaRex/Updater), built with the
     /// program and embedded by MellaRex.csproj.
     /// </summary>
     internal class Resources
