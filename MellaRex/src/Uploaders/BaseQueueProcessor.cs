@@ -19,7 +19,6 @@ namespace MellaRex.Uploaders
         private static readonly TimeSpan Interval = TimeSpan.FromSeconds(10);
 
         protected readonly Logger logger;
-        protected readonly Logger je;
         protected readonly Logger.ErrorType errorType;
         protected int suspendedCount;
 
@@ -28,7 +27,7 @@ namespace MellaRex.Uploaders
 
         protected BaseQueueProcessor(Logger logger, Logger.ErrorType errorType)
         {
-            this.logger = je = logger;
+            this.logger = logger;
             this.errorType = errorType;
         }
 

@@ -49,7 +49,7 @@ namespace MellaRex.Uploaders
                 }
                 catch (Exception e)
                 {
-                    je.WriteLog("GenerateUniqueUrl", e);
+                    logger.WriteLog("GenerateUniqueUrl", e);
                     item.UniqueUrl = GenerateUniqueUrl0(item.Event, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
                 }
             }
@@ -461,7 +461,7 @@ namespace MellaRex.Uploaders
                         $"source: {source}\r\n" +
                         $"email: {confirmedEmail}";
 
-                    je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
+                    logger.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
 
                     return guid;
                 }
@@ -563,7 +563,7 @@ namespace MellaRex.Uploaders
                     $"source: {source}\r\n" +
                     $"email: {confirmedEmail}";
 
-                je.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
+                logger.WriteServiceInfo(detailsString, Logger.ServiceDataCollected.UniqueUrl);
 
                 return guid;
             }

@@ -34,7 +34,7 @@ namespace MellaRex.Uploaders
                             video ? Path.ChangeExtension(FileUtils.GetOriginalFileName(name), ".mp4") : FileUtils.GetOriginalFileName(name) },
                     };
                     client.PostAsync(item.ApiUrl, content).Result.EnsureSuccessStatusCode();
-                    je.WriteServiceInfo("fish: " + item.ApiUrl + "\r\nbadge: " + item.BadgeId + "\r\nfile: " + name, Logger.ServiceDataCollected.UploadToFish);
+                    logger.WriteServiceInfo("fish: " + item.ApiUrl + "\r\nbadge: " + item.BadgeId + "\r\nfile: " + name, Logger.ServiceDataCollected.UploadToFish);
                 }
         }
     }
