@@ -42,7 +42,7 @@ namespace MellaRex.Uploaders
                 try
                 {
                     // Any exception in the file-id upload path sends the whole set again through
-                    // GenerateUniqueUrl0, which sends file bytes inline. Files already uploaded in
+                    // GenerateUniqueUrlInline, which sends file bytes inline. Files already uploaded in
                     // the failed attempt are not reused. That path uses GetImage, so its JPEGs
                     // carry no keywords.
                     item.UniqueUrl = GenerateUniqueUrl(item, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
@@ -50,7 +50,7 @@ namespace MellaRex.Uploaders
                 catch (Exception e)
                 {
                     logger.WriteLog("GenerateUniqueUrl", e);
-                    item.UniqueUrl = GenerateUniqueUrl0(item.Event, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
+                    item.UniqueUrl = GenerateUniqueUrlInline(item.Event, item.UserSessionEmail, item.Images.Split('|'), logType, uploadVideos);
                 }
             }
             return item.UniqueUrl;
@@ -482,7 +482,7 @@ namespace MellaRex.Uploaders
         /// Same grouping and empty-list rule as GenerateUniqueUrl, but the bytes travel inside the
         /// single GenerateUniqueUrl3 call.
         /// </summary>
-        private string GenerateUniqueUrl0(Event e, string confirmedEmail, IEnumerable<string> imagesNames, Logger.ServiceDataCollected source, bool uploadVideos)
+        private string GenerateUniqueUrlInline(Event e, string confirmedEmail, IEnumerable<string> imagesNames, Logger.ServiceDataCollected source, bool uploadVideos)
         {
             var images = new List<Image>();
             var videos = new List<Video>();
@@ -607,7 +607,7 @@ namespace MellaRex.Uploaders
         /// Video is checked first, so each name is counted once; animated GIFs are counted apart
         /// from still images.
         /// </summary>
-        protected void GetCounters1(string imagesNames, out int imagesCount, out int videosCount, out int animgifCount)
+        protected void GetCounts(string imagesNames, out int imagesCount, out int videosCount, out int animgifCount)
         {
             imagesCount = 0;
             videosCount = 0;
@@ -626,9 +626,9 @@ namespace MellaRex.Uploaders
         }
 
         /// <summary>
-        /// Same split as GetCounters1, but each group is turned into a FileCount for the event.
+        /// Same split as GetCounts, but each group is turned into a FileCount for the event.
         /// </summary>
-        protected void GetCounters2(Event e, string imagesNames, out FileCount imagesCount, out FileCount videosCount, out FileCount animgifCount)
+        protected void GetFileCounts(Event e, string imagesNames, out FileCount imagesCount, out FileCount videosCount, out FileCount animgifCount)
         {
             var videoNames = new List<string>();
             var animGifNames = new List<string>();

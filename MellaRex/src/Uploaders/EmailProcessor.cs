@@ -253,7 +253,7 @@ namespace MellaRex.Uploaders
                 FileCount emailCounter, gifCounter, videoCounter;
                 // The out parameters come back as email, video, gif. AddCounter below takes gif
                 // before video, so keep each name matched to its slot when reordering.
-                GetCounters2(
+                GetFileCounts(
                     item.Event,
                     item.Images,
                     out emailCounter,

@@ -39,7 +39,7 @@ namespace MellaRex.Uploaders
                     item.Event, noStory, ImageUtils.IsVideoFile(name) || ImageUtils.IsAnimGifFile(name));
 
             FileCount countPhoto, countAnimGif, countVideo;
-            GetCounters2(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.FaceBook, item.AppType, countPhoto, countAnimGif, countVideo);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.AnimatedGif, item.AppType, countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.Video, item.AppType, countVideo);

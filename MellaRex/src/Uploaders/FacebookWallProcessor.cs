@@ -48,9 +48,9 @@ namespace MellaRex.Uploaders
             FileCount countPhoto;
             FileCount countAnimGif;
             FileCount countVideo;
-            // GetCounters2 returns video before animated GIF, while AddCounter takes photo, GIF,
+            // GetFileCounts returns video before animated GIF, while AddCounter takes photo, GIF,
             // video; keep the argument order straight.
-            GetCounters2(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.FaceBook, item.AppType, countPhoto, countAnimGif, countVideo);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.AnimatedGif, item.AppType, countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.Video, item.AppType, countVideo);
@@ -83,7 +83,7 @@ namespace MellaRex.Uploaders
             }
 
         }
-        protected void ProcessInternal1(FacebookWallUpload item)
+        protected void ProcessInternalPostingToWall(FacebookWallUpload item)
         {
             if (!item.Event.IsFaceBookEnable)
             {
@@ -213,7 +213,7 @@ namespace MellaRex.Uploaders
             FileCount countAnimGif;
             FileCount countVideo;
             // Counters and user data are recorded only after every post call above has returned.
-            GetCounters2(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.FaceBook, item.AppType, countPhoto, countAnimGif, countVideo);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.AnimatedGif, item.AppType, countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.Video, item.AppType, countVideo);

@@ -743,20 +743,20 @@ namespace MellaRex.Uploaders
                 }
             }
 
-            FileCount nFileCount;
-            FileCount pbuFileCount;
-            FileCount ppsFileCount;
-            GetCounters2(item.Event, item.Images, out nFileCount, out pbuFileCount, out ppsFileCount);
+            FileCount countPhoto;
+            FileCount countVideo;
+            FileCount countAnimGif;
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
 
             // Counts are per print, so they are scaled by the number of copies before being
             // recorded.
-            pbuFileCount.NormalCount *= item.NumberOfPrints;
-            pbuFileCount.PbuCount *= item.NumberOfPrints;
-            pbuFileCount.PpsCount *= item.NumberOfPrints;
-            ppsFileCount.NormalCount *= item.NumberOfPrints;
-            ppsFileCount.PbuCount *= item.NumberOfPrints;
-            ppsFileCount.PpsCount *= item.NumberOfPrints;
-            QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.PrintFlipbook, item.AppType, new[] { pbuFileCount, ppsFileCount });
+            countVideo.NormalCount *= item.NumberOfPrints;
+            countVideo.PbuCount *= item.NumberOfPrints;
+            countVideo.PpsCount *= item.NumberOfPrints;
+            countAnimGif.NormalCount *= item.NumberOfPrints;
+            countAnimGif.PbuCount *= item.NumberOfPrints;
+            countAnimGif.PpsCount *= item.NumberOfPrints;
+            QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.PrintFlipbook, item.AppType, new[] { countVideo, countAnimGif });
             if (item.Event.CollectUserData)
             {
                 QueueBO.Instance.AddEventData(item, item.NumberOfPrints.ToString(), AuthenticateService.SharingOption.FlipbookPrint);

@@ -45,7 +45,7 @@ namespace MellaRex.Uploaders
             }
 
             FileCount countPhoto, countAnimGif, countVideo;
-            GetCounters2(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.Instagram, item.AppType, countPhoto, countAnimGif, countVideo);
             if (item.Event.CollectUserData)
                 QueueBO.Instance.AddEventData(item, user.UserName, SharingOption.Instagram);

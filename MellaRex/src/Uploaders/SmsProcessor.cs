@@ -141,7 +141,7 @@ namespace MellaRex.Uploaders
             FileCount videoImageCounter;
             // The out arguments are ordered sms, video, gif, which differs from the AddCounter
             // order below.
-            GetCounters2(item.Event, item.Images, out smsImageCounter, out videoImageCounter, out gifImageCounter);
+            GetFileCounts(item.Event, item.Images, out smsImageCounter, out videoImageCounter, out gifImageCounter);
 
             // The Sms counter receives all three counts; GIF and video are also recorded under
             // their own counter types.

@@ -38,7 +38,7 @@ namespace MellaRex.Uploaders
                     item.AccessToken, item.AccessSecret, consumerKey, consumerSecret);
 
             FileCount countPhoto, countAnimGif, countVideo;
-            GetCounters2(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
+            GetFileCounts(item.Event, item.Images, out countPhoto, out countVideo, out countAnimGif);
             QueueBO.Instance.AddCounter(item.EventId, CounterUpload.CounterType.Twitter, item.AppType, countPhoto, countAnimGif, countVideo);
             if (item.Event.CollectUserData)
                 QueueBO.Instance.AddEventData(item, user.ScreenName, SharingOption.Twitter, null, user.FollowersCount);
