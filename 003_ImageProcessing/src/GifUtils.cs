@@ -73,8 +73,8 @@ namespace ImageProcessing
 
                 // A list of durations shorter than the frame list is allowed; the frames past its
                 // end use the framerate delay.
-                int iframeDuration = frameDurations != null && idx < frameDurations.Count ? frameDurations[idx] : delay;
-                animatedGifEncoder.SetDelay(iframeDuration);
+                int frameDuration = frameDurations != null && idx < frameDurations.Count ? frameDurations[idx] : delay;
+                animatedGifEncoder.SetDelay(frameDuration);
                 animatedGifEncoder.AddFrame(bitmapGif);
                 bitmap.Dispose();
                 bitmapGif.Dispose();
@@ -186,9 +186,8 @@ namespace ImageProcessing
             if (frameNumber >= frameCount)
                 frameNumber = frameCount;
 
-            var timeout = frameNumber - 1;
             // If the image is animated the Active Frame needs to be set
-            img.SelectActiveFrame(FrameDimension.Time, timeout);
+            img.SelectActiveFrame(FrameDimension.Time, frameNumber - 1);
             MemoryStream stream = ImageUtils.ResizeImage(img, img.Width, img.Height, img.PixelFormat, ImageFormat.Jpeg);
             img.Dispose();
             stream.Seek(0, SeekOrigin.Begin);

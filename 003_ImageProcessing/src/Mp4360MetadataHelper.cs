@@ -100,16 +100,16 @@ namespace ImageProcessing
 
                         byte[] xmpData = Encoding.UTF8.GetBytes(xmpString);
                         // if last character is 0x00, do not write it
-                        int uuidLength = xmpData.Length;
+                        int xmpLength = xmpData.Length;
                         // A trailing NUL is dropped so it is not stored in the box payload.
                         if(xmpData[xmpData.Length - 1] == 0)
                         {
-                            uuidLength = xmpData.Length - 1;
+                            xmpLength = xmpData.Length - 1;
                         }
                     
                         // Box header is 4 size bytes plus 4 type bytes, then the 16-byte extended
                         // type. An XMP of 500 bytes gives 524.
-                        int xmpAtomSize = 8 + 16 + uuidLength;
+                        int xmpAtomSize = 8 + 16 + xmpLength;
 
                         destinationStream = new FileStream(tmpVideoFilename, FileMode.Create, FileAccess.ReadWrite);
                         // Everything before moov is copied unchanged; media data after moov moves
@@ -127,7 +127,7 @@ namespace ImageProcessing
                         WriteInt32(destinationStream, xmpAtomSize);
                         destinationStream.Write(Encoding.ASCII.GetBytes("uuid"), 0, 4);
                         destinationStream.Write(uuid, 0, 16);
-                        destinationStream.Write(xmpData, 0, uuidLength);
+                        destinationStream.Write(xmpData, 0, xmpLength);
                         CopyData(sourceStream, destinationStream, trakAtom.Position + trakAtom.Size, sourceStream.Length);
                         ShiftChunkOffsets(destinationStream, moovAtom.Position + 8, moovAtom.Position + moovAtom.Size + xmpAtomSize, moovAtom.Position, xmpAtomSize);
 
