@@ -109,7 +109,7 @@ namespace ImageProcessing
                     
                         // Box header is 4 size bytes plus 4 type bytes, then the 16-byte extended
                         // type. An XMP of 500 bytes gives 524.
-                        int xmpAtomSize = 8 + 16 + xmpLength;
+                        int xmpAtomSize = 8 + uuid.Length + xmpLength;
 
                         destinationStream = new FileStream(tmpVideoFilename, FileMode.Create, FileAccess.ReadWrite);
                         // Everything before moov is copied unchanged; media data after moov moves
@@ -126,7 +126,7 @@ namespace ImageProcessing
                         // bytes.
                         WriteInt32(destinationStream, xmpAtomSize);
                         destinationStream.Write(Encoding.ASCII.GetBytes("uuid"), 0, 4);
-                        destinationStream.Write(uuid, 0, 16);
+                        destinationStream.Write(uuid, 0, uuid.Length);
                         destinationStream.Write(xmpData, 0, xmpLength);
                         CopyData(sourceStream, destinationStream, trakAtom.Position + trakAtom.Size, sourceStream.Length);
                         ShiftChunkOffsets(destinationStream, moovAtom.Position + 8, moovAtom.Position + moovAtom.Size + xmpAtomSize, moovAtom.Position, xmpAtomSize);
