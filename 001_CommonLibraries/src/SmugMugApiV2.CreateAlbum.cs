@@ -14,10 +14,10 @@ namespace CommonLibraries
             // The signed-in user's record supplies the root folder URI that the album path is
             // built from.
             var authUserRequest = ApiRequest("/api/v2!authuser", null, "GET", "application/json");
-            dynamic array = JToken.Parse(authUserRequest);
-            string userUri = array.Response.User.Uris.UserAlbums.Uri;
-            string nodeUri = array.Response.User.Uris.Node.Uri;
-            string folderUri = array.Response.User.Uris.Folder.Uri;
+            dynamic authUser = JToken.Parse(authUserRequest);
+            string userUri = authUser.Response.User.Uris.UserAlbums.Uri;
+            string nodeUri = authUser.Response.User.Uris.Node.Uri;
+            string folderUri = authUser.Response.User.Uris.Folder.Uri;
             // Any privacy value other than these three, including null, falls back to Public.
             if (albumPrivacy != "Public" && albumPrivacy != "Private" && albumPrivacy != "Unlisted")
             {
@@ -30,7 +30,7 @@ namespace CommonLibraries
             newAlbum.AllowDownloads = showDownloadButtons;
             newAlbum.Printable = enableBuy;
             string newAlbumJson = newAlbum.ToString();
-            var createUri = folderUri.ToString();
+            var createUri = folderUri;
             // An empty or null path becomes "/", which splits into empty segments only, so the
             // album goes straight under the user's root folder.
             if (string.IsNullOrEmpty(folderPath)) folderPath = "/";
@@ -46,9 +46,9 @@ namespace CommonLibraries
                     newFolder.Name = newFolderName;
                     newFolder.UrlName = newFolderName;
                     newFolder.Privacy = albumPrivacy;
-                    string result555 = newFolder.ToString();
+                    string newFolderJson = newFolder.ToString();
                     // An existing folder answers Conflict, which ApiRequest returns as text.
-                    var folderResult = ApiRequest(createUri + "!folders", result555, "POST", "application/json");
+                    var folderResult = ApiRequest(createUri + "!folders", newFolderJson, "POST", "application/json");
                     // Each non-empty segment is appended with its first letter upper-cased, so
                     // "/photos/2020" under the root folder URI gives root + "/Photos/2020", and
                     // the album is posted there.

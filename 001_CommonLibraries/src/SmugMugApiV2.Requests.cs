@@ -98,9 +98,7 @@ namespace CommonLibraries
                 {
                     using (StreamReader respStreamReader = new StreamReader(respStream, Encoding.UTF8))
                     {
-                        string reqresponse = respStreamReader.ReadToEnd();
-
-                        return reqresponse;
+                        return respStreamReader.ReadToEnd();
                     }
                 }
             }
