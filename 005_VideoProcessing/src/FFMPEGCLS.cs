@@ -22,7 +22,7 @@ namespace VideoProcessing
         /// <summary>Runs ffmpeg on the input (after its input arguments) to the output (after its output arguments); a failure throws with ffmpeg's log.</summary>
         public string exec(string input, string output, string outputArguments, string inputArguments)
         {
-            return LaunchConverter2(string.Format("{0} -i \"{1}\" {2} \"{3}\"", inputArguments, input, outputArguments, output));
+            return LaunchConverterOrThrow(string.Format("{0} -i \"{1}\" {2} \"{3}\"", inputArguments, input, outputArguments, output));
         }
     }
 }

@@ -84,8 +84,7 @@ namespace VideoProcessing
             string conversionResult = LaunchConverter(arguments);
 
             // ffmpeg returns its output to the standard error
-            VideoFileInformation videoFileInfo = VideoFileInformation.Parse(conversionResult);
-            return videoFileInfo;
+            return VideoFileInformation.Parse(conversionResult);
         }
 
         /// <param name="previewFramePosition">Time position of the preview frame from the beginning of the video in seconds</param>
@@ -201,7 +200,7 @@ namespace VideoProcessing
         /// Same launch as LaunchConverter, but failures propagate and a nonzero exit code raises an
         /// exception carrying the collected log.
         /// </summary>
-        public string LaunchConverter2(string arguments)
+        public string LaunchConverterOrThrow(string arguments)
         {
             var _converterStartInfo = new ProcessStartInfo(ConverterPath, arguments)
             {

@@ -34,8 +34,8 @@ namespace VideoProcessing
             VideoFileInformation info = new VideoFileInformation();
 
             // duration
-            Regex durationRegex = new Regex(@"[D|d]uration:.((\d|:|\.)*)");
-            Match match = durationRegex.Match(input);
+            Regex regex = new Regex(@"[D|d]uration:.((\d|:|\.)*)");
+            Match match = regex.Match(input);
             if (match.Success)
             {
                 string duration = match.Groups[1].Value;
@@ -48,8 +48,8 @@ namespace VideoProcessing
             }
 
             // bitrate
-            durationRegex = new Regex(@"[B|b]itrate:.((\d|:)*)");
-            match = durationRegex.Match(input);
+            regex = new Regex(@"[B|b]itrate:.((\d|:)*)");
+            match = regex.Match(input);
             double bitRateResult = 0;
             if (match.Success)
             {
@@ -59,16 +59,16 @@ namespace VideoProcessing
             info.BitRate = bitRateResult;
 
             // audio format
-            durationRegex = new Regex(@": [A|a]udio: (\w+)");
-            match = durationRegex.Match(input);
+            regex = new Regex(@": [A|a]udio: (\w+)");
+            match = regex.Match(input);
             if (match.Success)
             {
                 info.AudioFormat = match.Groups[1].Value;
             }
 
             // video format
-            durationRegex = new Regex(@": [V|v]ideo: (\w+)");
-            match = durationRegex.Match(input);
+            regex = new Regex(@": [V|v]ideo: (\w+)");
+            match = regex.Match(input);
             if (match.Success)
             {
                 info.VideoFormat = match.Groups[1].Value;
@@ -76,8 +76,8 @@ namespace VideoProcessing
 
             //framesize
             //Stream #0:0: Video: h264 (Main), yuv420p, 720x1280, q=2-31, 932 kb/s, 29.63 fps, 30.03 tbr, 90k tbn, 30.03 tbc
-            durationRegex = new Regex(@", (\d{2,4})x(\d{2,4})");
-            match = durationRegex.Match(input);
+            regex = new Regex(@", (\d{2,4})x(\d{2,4})");
+            match = regex.Match(input);
             int FrameWidth = 0;
             int FrameHeight = 0;
             if (match.Success)
@@ -89,8 +89,8 @@ namespace VideoProcessing
             }
 
             // frame rate
-            durationRegex = new Regex(@", ([0-9\.]+) fps");
-            match = durationRegex.Match(input);
+            regex = new Regex(@", ([0-9\.]+) fps");
+            match = regex.Match(input);
             if (match.Success)
             {
                 double FrameRate = 0;
@@ -100,8 +100,8 @@ namespace VideoProcessing
             }
 
             // read new resolution from infos:
-            durationRegex = new Regex(@"rotate\s+: ([0-9\-]+)");
-            match = durationRegex.Match(input);
+            regex = new Regex(@"rotate\s+: ([0-9\-]+)");
+            match = regex.Match(input);
             if (match.Success)
             {
                 
