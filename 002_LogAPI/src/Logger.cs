@@ -2,7 +2,7 @@
  * Writes each log message to its own text file under a root folder, with one subfolder per day,
  * and can also keep errors in memory grouped by ErrorType. The enum-based WriteLog overloads turn
  * the error type into a lowercase file prefix and pass it to the string overloads. Those all end
- * in WriteLog2, which creates the folder, picks a unique file name, writes the content, call stack
+ * in WriteLogFile, which creates the folder, picks a unique file name, writes the content, call stack
  * and app version, then raises OnLog. The error dictionary and the lock object are static, so all
  * Logger instances share one error store and serialize their file writes, while each instance
  * keeps its own root path. WriteServiceInfo uses the same path to record service usage under a
@@ -455,7 +455,7 @@ namespace LogAPI
         {
             // Every string-based overload ends here, with limitLogFiles left at its default of
             // true.
-            return WriteLog2(filePrefix, content, subfolder, writeStackTrace, writeToErrorForm);
+            return WriteLogFile(filePrefix, content, subfolder, writeStackTrace, writeToErrorForm);
         }
 
         /// <summary>
@@ -463,7 +463,7 @@ namespace LogAPI
         /// before a name is picked; all exceptions, including those from OnLog handlers, are
         /// swallowed.
         /// </summary>
-        public string WriteLog2(string filePrefix, string content, string subfolder = null, bool writeStackTrace = true, bool writeToErrorForm = false, bool limitLogFiles = true)
+        public string WriteLogFile(string filePrefix, string content, string subfolder = null, bool writeStackTrace = true, bool writeToErrorForm = false, bool limitLogFiles = true)
         {
             string fileFullPath = "";
 
@@ -677,7 +677,7 @@ namespace LogAPI
             // Convert provided error key from string to enum. If unmatched, it will be a general error
             ErrorType type = GetErrorTypeByKey(errorKey);
 
-            // Only called from WriteLog2 under the log lock, so this check-then-add does not race
+            // Only called from WriteLogFile under the log lock, so this check-then-add does not race
             // with other writers.
             if (!Errors.ContainsKey(type))
             {
